@@ -1,0 +1,96 @@
+using System;
+using Android.Runtime;
+
+namespace Org.Jalmerel.Utils.Math
+{
+	public abstract partial class Interpolation
+	{
+		/// <summary>
+		/// Elastic is the base of ElasticIn and ElasticOut, which inherit this Apply rather than
+		/// overriding it.
+		/// </summary>
+		[Register ("org/jalmerel/utils/math/Interpolation$Elastic", DoNotGenerateAcw=true)]
+		public unsafe class Elastic : Org.Jalmerel.Utils.Math.Interpolation {
+			new internal static IntPtr java_class_handle;
+
+			/// <summary>
+			/// This hides Interpolation.class_ref, so every lookup here targets
+			/// Interpolation$Elastic.
+			/// </summary>
+			new internal static IntPtr class_ref {
+				get {
+					return JNIEnv.FindClass ("org/jalmerel/utils/math/Interpolation$Elastic", ref java_class_handle);
+				}
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override Type ThresholdType {
+				get { return typeof (Elastic); }
+			}
+
+			protected Elastic (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+			static IntPtr id_ctor_FF;
+			/// <summary>
+			/// value and power are passed to Java unchanged, and nothing is checked here.
+			/// </summary>
+			[Register (".ctor", "(FF)V", "")]
+			public Elastic (float value, float power) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				var __args = stackalloc JValue [2];
+				__args [0] = new JValue (value);
+				__args [1] = new JValue (power);
+				// A managed subclass is created from its own Java type with the (FF)V signature.
+				if (GetType () != typeof (Elastic)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(FF)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(FF)V", __args);
+					return;
+				}
+
+				if (id_ctor_FF == IntPtr.Zero)
+					id_ctor_FF = JNIEnv.GetMethodID (class_ref, "<init>", "(FF)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_FF, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_FF, __args);
+			}
+
+			static Delegate cb_apply_F;
+			static IntPtr id_apply_F;
+			#pragma warning disable 0169
+			static Delegate GetApply_FHandler ()
+			{
+				if (cb_apply_F == null)
+					cb_apply_F = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, float, float>) n_Apply_F);
+				return cb_apply_F;
+			}
+
+			static float n_Apply_F (IntPtr jnienv, IntPtr native__this, float a)
+			{
+				Org.Jalmerel.Utils.Math.Interpolation.Elastic __this = Java.Lang.Object.GetObject<Org.Jalmerel.Utils.Math.Interpolation.Elastic> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				return __this.Apply (a);
+			}
+			#pragma warning restore 0169
+
+			[Register ("apply", "(F)F", "GetApply_FHandler")]
+			public override unsafe float Apply (float a)
+			{
+				// The ID is resolved on Elastic once. It also serves ElasticIn and ElasticOut,
+				// because their ThresholdType overrides send them down the virtual branch.
+				if (id_apply_F == IntPtr.Zero)
+					id_apply_F = JNIEnv.GetMethodID (class_ref, "apply", "(F)F");
+				var __args = stackalloc JValue [1];
+				__args [0] = new JValue (a);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallFloatMethod (Handle, id_apply_F, __args);
+				else
+					return JNIEnv.CallNonvirtualFloatMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "apply", "(F)F"), __args);
+			}
+		}
+	}
+}

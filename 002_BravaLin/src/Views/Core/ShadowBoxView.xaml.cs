@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+
+namespace BravaLin.Views.Core
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ShadowBoxView : ContentView
+    {
+        public ShadowBoxView ()
+        {
+        }
+    }
+}

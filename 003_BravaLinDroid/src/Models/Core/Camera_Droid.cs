@@ -1,0 +1,15 @@
+using System;
+using BravaLin.Models.Core.Camera;
+
+namespace BravaLin.Droid.Models.Core
+{
+	public class Camera_Droid : ICamera
+	{
+		public void GetPermission(Action<bool> callback)
+		{
+			// 123502 must stay distinct from the other CheckPermission request codes (123504,
+			// 123505).
+			MainActivity.Current.CheckPermission(123502, callback);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace BravaLin.DataContracts
+{
+    /// <summary>
+    /// Carries no fields; serializes as an empty object.
+    /// </summary>
+    public class MarkerDeleteDataContract
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace BravaLin.Entities
+{
+    /// <summary>
+    /// ChecklistGroupId links the item back to its ChecklistGroupEntity.
+    /// </summary>
+    public class ChecklistGroupItemEntity : ChecklistBaseEntity
+    {
+        public long ChecklistItemId { get; set; }
+        public long ChecklistGroupId { get; set; }
+    }
+}

@@ -1,0 +1,62 @@
+using AutoMapper;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using BravaLin.Common.Constants;
+using BravaLin.Common.Models;
+using BravaLin.DataObjects;
+using BravaLin.Entities;
+using BravaLin.Entities.Request;
+using BravaLin.Entities.Request.Base;
+using BravaLin.Managers.Base;
+using BravaLin.Managers.Helpers;
+using BravaLin.Managers.Interfaces;
+using BravaLin.WebServices.Interfaces;
+
+namespace BravaLin.Managers
+{
+    /// <summary>
+    /// Sends and fetches the user's packing checklists; nothing is stored locally.
+    /// </summary>
+    public class ChecklistManager : ManagerBase, IChecklistManager
+    {
+        private readonly IChecklistWebService _checklistWebService;
+
+        public ChecklistManager(IManagerToolkit managerToolkit,
+            IChecklistWebService checklistWebService) : base(managerToolkit)
+        {
+            _checklistWebService = checklistWebService;
+        }
+        
+        /// <summary>
+        /// The checklist payload goes under PostDataKeys.Data next to the common request fields;
+        /// the response is mapped to entities for the caller.
+        /// </summary>
+        public async Task<List<ChecklistEntity>> UpdateChecklistAsync(ChecklistUpdateRequestEntity entity)
+        {
+            // Fails before building the request when there is no connection.
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var parameters = EntityHelper.ToPostData(entity);
+            parameters.Add(new PostData(PostDataKeys.Data, entity.Data));
+
+            var response = await _checklistWebService.UpdateChecklistAsync(parameters);
+
+            return ManagerToolkit.Map<List<ChecklistEntity>>(response);
+        }
+
+        /// <summary>
+        /// Returns the server's checklists for the user mapped to entities.
+        /// </summary>
+        public async Task<List<ChecklistEntity>> GetChecklistAsync(UserRequestEntityBase entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var parameters = EntityHelper.ToPostData(entity);
+
+            var response = await _checklistWebService.GetChecklistAsync(parameters);
+
+            return ManagerToolkit.Map<List<ChecklistEntity>>(response);
+        }
+    }
+}
