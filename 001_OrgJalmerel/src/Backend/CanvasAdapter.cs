@@ -11,7 +11,7 @@ namespace Org.Jalmerel.Backend
     /// <summary>
     /// CanvasAdapter.
     /// </summary>
-    [Android.Runtime.Register("org/jalmerel/backend/CanvasAdapter", DoNotGenerateAcw = true)]
+    [global::Android.Runtime.Register("org/jalmerel/backend/CanvasAdapter", DoNotGenerateAcw = true)]
     public abstract class CanvasAdapter : Java.Lang.Object {
         
         /// <summary>
@@ -21,7 +21,7 @@ namespace Org.Jalmerel.Backend
         public static float Scale
         {
             // Metadata.xml XPath method reference: path="/api/package[@name='org.jalmerel.backend']/class[@name='CanvasAdapter']/method[@name='getScale' and count(parameter)=0]"
-            [Android.Runtime.Register("getScale", "()F", "GetGetScaleHandler")]
+            [global::Android.Runtime.Register("getScale", "()F", "GetGetScaleHandler")]
             get
             {
                 // The JNI method ID is looked up on first use and cached in a static field.
@@ -29,7 +29,7 @@ namespace Org.Jalmerel.Backend
                 // same ID.
                 if (id_getScale == IntPtr.Zero)
                     id_getScale = JNIEnv.GetStaticMethodID (class_ref, "getScale", "()F");
-                return Android.Runtime.JNIEnv.CallStaticFloatMethod (class_ref, id_getScale);
+                return global::Android.Runtime.JNIEnv.CallStaticFloatMethod (class_ref, id_getScale);
             }
         }
         /// <summary>
@@ -456,7 +456,7 @@ namespace Org.Jalmerel.Backend
 
         static IntPtr id_ctor;
         // Metadata.xml XPath constructor reference: path="/api/package[@name='org.jalmerel.backend']/class[@name='CanvasAdapter']/constructor[@name='CanvasAdapter' and count(parameter)=0]"
-        [Android.Runtime.Register (".ctor", "()V", "")]
+        [global::Android.Runtime.Register (".ctor", "()V", "")]
         public CanvasAdapter () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means this object is being built around an existing Java instance,
@@ -469,9 +469,9 @@ namespace Org.Jalmerel.Backend
             // the managed overrides.
             if (GetType () != typeof (CanvasAdapter)) {
                 SetHandle (
-                        Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"), 
+                        global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"), 
                         JniHandleOwnership.TransferLocalRef);
-                Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
                 return;
             }
 
@@ -480,9 +480,9 @@ namespace Org.Jalmerel.Backend
             if (id_ctor == IntPtr.Zero)
                 id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
             SetHandle (
-                    Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor), 
+                    global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor), 
                     JniHandleOwnership.TransferLocalRef);
-            Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+            global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Org.Jalmerel.Layers
 
         static IntPtr id_ctor_Lorg_jalmerel_map_Map_ = IntPtr.Zero;
         [Register(".ctor", "(Lorg/jalmerel/map/Map;)V", "")]
-        public unsafe TileGridLayer(Map map) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe TileGridLayer(global::Org.Jalmerel.Map.Map map) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero Handle means a Java object already backs this instance, so creating
             // another would leave two Java objects. Only construct when none exists yet.
@@ -85,7 +85,7 @@ namespace Org.Jalmerel.Layers
 
         static IntPtr id_ctor_Lorg_jalmerel_map_Map_F = IntPtr.Zero;
         [Register(".ctor", "(Lorg/jalmerel/map/Map;F)V", "")]
-        public unsafe TileGridLayer(Map map, float scale) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe TileGridLayer(global::Org.Jalmerel.Map.Map map, float scale) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;
@@ -111,7 +111,7 @@ namespace Org.Jalmerel.Layers
 
         static IntPtr id_ctor_Lorg_jalmerel_map_Map_IFI = IntPtr.Zero;
         [Register(".ctor", "(Lorg/jalmerel/map/Map;IFI)V", "")]
-        public unsafe TileGridLayer(Map map, int color, float width, int repeat) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe TileGridLayer(global::Org.Jalmerel.Map.Map map, int color, float width, int repeat) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;
@@ -139,7 +139,7 @@ namespace Org.Jalmerel.Layers
 
         static IntPtr id_ctor_Lorg_jalmerel_map_Map_IFLorg_jalmerel_theme_styles_TextStyle_I = IntPtr.Zero;
         [Register(".ctor", "(Lorg/jalmerel/map/Map;IFLorg/jalmerel/theme/styles/TextStyle;I)V", "")]
-        public unsafe TileGridLayer(Map map, int color, float width, TextStyle text, int repeat) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe TileGridLayer(global::Org.Jalmerel.Map.Map map, int color, float width, TextStyle text, int repeat) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;

@@ -5,7 +5,6 @@ using System;
 
 namespace Org.Jalmerel.Android.GL
 {
-    [global::Android.Runtime.RegisterAttribute("org/jalmerel/android/gl/AndroidGL", DoNotGenerateAcw = true)]
     public partial class AndroidGL : Java.Lang.Object, IGL
     {
         private static void n_Scissor_IIII (IntPtr jnienv, IntPtr native__this, int x, int y, int width, int height)

@@ -6,7 +6,6 @@ using Org.Jalmerel.Backend;
 
 namespace Org.Jalmerel.Android.GL
 {
-    [global::Android.Runtime.RegisterAttribute("org/jalmerel/android/gl/AndroidGL", DoNotGenerateAcw = true)]
     public partial class AndroidGL : global::Java.Lang.Object, IGL
     {
 

@@ -407,7 +407,6 @@ namespace Org.Jalmerel.Android.GL
 
         static IntPtr id_depthRangef_FF;
 
-        static Delegate cb_detachShader_II;
 
         static IntPtr id_detachShader_II;
 
@@ -759,59 +758,45 @@ namespace Org.Jalmerel.Android.GL
 
         static IntPtr id_uniform4fv_IILjava_nio_FloatBuffer_;
 
-        static Delegate cb_uniform4i_IIIII;
 
         static IntPtr id_uniform4i_IIIII;
 
-        static Delegate cb_uniform4iv_IILjava_nio_IntBuffer_;
 
         static IntPtr id_uniform4iv_IILjava_nio_IntBuffer_;
 
-        static Delegate cb_uniformMatrix2fv_IIZLjava_nio_FloatBuffer_;
 
         static IntPtr id_uniformMatrix2fv_IIZLjava_nio_FloatBuffer_;
 
-        static Delegate cb_uniformMatrix3fv_IIZLjava_nio_FloatBuffer_;
 
         static IntPtr id_uniformMatrix3fv_IIZLjava_nio_FloatBuffer_;
 
-        static Delegate cb_uniformMatrix4fv_IIZLjava_nio_FloatBuffer_;
 
         static IntPtr id_uniformMatrix4fv_IIZLjava_nio_FloatBuffer_;
 
-        static Delegate cb_useProgram_I;
 
         static IntPtr id_useProgram_I;
 
-        static Delegate cb_validateProgram_I;
 
         static IntPtr id_validateProgram_I;
 
-        static Delegate cb_vertexAttrib1f_IF;
 
         static IntPtr id_vertexAttrib1f_IF;
 
-        static Delegate cb_vertexAttrib1fv_ILjava_nio_FloatBuffer_;
 
         static IntPtr id_vertexAttrib1fv_ILjava_nio_FloatBuffer_;
 
-        static Delegate cb_vertexAttrib2f_IFF;
 
         static IntPtr id_vertexAttrib2f_IFF;
 
-        static Delegate cb_vertexAttrib2fv_ILjava_nio_FloatBuffer_;
 
         static IntPtr id_vertexAttrib2fv_ILjava_nio_FloatBuffer_;
 
-        static Delegate cb_vertexAttrib3f_IFFF;
 
         static IntPtr id_vertexAttrib3f_IFFF;
 
-        static Delegate cb_vertexAttrib3fv_ILjava_nio_FloatBuffer_;
 
         static IntPtr id_vertexAttrib3fv_ILjava_nio_FloatBuffer_;
 
-        static Delegate cb_vertexAttrib4f_IFFFF;
 
         static IntPtr id_vertexAttrib4f_IFFFF;
 

@@ -238,7 +238,7 @@ namespace Org.Jalmerel.Renderer.Bucket {
         /// org/jalmerel/renderer/bucket/PolygonBucket$Shader
         /// </java-name>
         [global::Android.Runtime.Register ("org/jalmerel/renderer/bucket/PolygonBucket$Shader", DoNotGenerateAcw=true)]
-        public class Shader : global::Org.Jalmerel.Renderer.Bucket.GLShader {
+        public class Shader : global::Org.Jalmerel.Renderer.GLShader {
 
             internal static new IntPtr java_class_handle;
 

@@ -8,7 +8,7 @@ namespace Org.Jalmerel.Theme.Carto
     /// calls reach the override through the registered n_ handlers.
     /// </summary>
     [global::Android.Runtime.Register ("org/jalmerel/theme/carto/RenderTheme", DoNotGenerateAcw=true)]
-    public class RenderTheme : global::Java.Lang.Object, global::Org.Jalmerel.Theme.Carto.IRenderTheme
+    public class RenderTheme : global::Java.Lang.Object, global::Org.Jalmerel.Theme.IRenderTheme
     {
         /// <summary>
         /// Cached global class reference filled on first FindClass; shared by every instance, so it

@@ -430,9 +430,9 @@ namespace Org.Jalmerel.Theme.Styles
 				// type is created, and Java calls to overridden methods then land in managed code.
 				if (GetType () != typeof (SymbolBuilder)) {
 					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), __id, null),
+							JNIEnv.StartCreateInstance (GetType (), __id),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, __id, null);
+					JNIEnv.FinishCreateInstance (Handle, __id);
 					return;
 				}
 
@@ -440,9 +440,9 @@ namespace Org.Jalmerel.Theme.Styles
 				if (id_ctor == IntPtr.Zero)
 					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
 				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor, null),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor, null);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 			}
 
 			static Delegate cb_bitmap_Lorg_jalmerel_backend_canvas_Bitmap_;

@@ -6,7 +6,7 @@ namespace Org.Jalmerel.Layers.Tile.Buildings
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jalmerel.layers.tile.buildings']/class[@name='BuildingLayer']"
 	[global::Android.Runtime.Register ("org/jalmerel/layers/tile/buildings/BuildingLayer", DoNotGenerateAcw=true)]
-	public partial class BuildingLayer : global::Org.Jalmerel.Layers.Layer, global::Org.Jalmerel.Layers.ZoomLimiter.IZoomLimiter, global::Org.Jalmerel.Layers.Tile.Vector.VectorTileLayer.ITileLoaderThemeHook {
+	public partial class BuildingLayer : global::Org.Jalmerel.Layers.Layer, global::Org.Jalmerel.Layers.Tile.ZoomLimiter.IZoomLimiter, global::Org.Jalmerel.Layers.Tile.Vector.VectorTileLayer.ITileLoaderThemeHook {
 		internal new static IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
 			get {

@@ -37,7 +37,7 @@ public class LineDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             // not used.
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(LineDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "([DLorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "([DLorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "([DLorg/jalmerel/layers/vector/geometries/Style;)V", __args);
                 return;
             }
@@ -45,7 +45,7 @@ public class LineDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             // constructions skip the lookup.
             if (id_ctor_arrayDLorg_jalmerel_layers_vector_geometries_Style_ == IntPtr.Zero)
                 id_ctor_arrayDLorg_jalmerel_layers_vector_geometries_Style_ = JNIEnv.GetMethodID(class_ref, "<init>", "([DLorg/jalmerel/layers/vector/geometries/Style;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_arrayDLorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_arrayDLorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_arrayDLorg_jalmerel_layers_vector_geometries_Style_, __args);
         }
         finally
@@ -81,13 +81,13 @@ public class LineDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             __args[0] = new JValue(native_points);
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(LineDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Ljava/util/List;)V", __args);
                 return;
             }
             if (id_ctor_Ljava_util_List_ == IntPtr.Zero)
                 id_ctor_Ljava_util_List_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Ljava/util/List;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Ljava_util_List_, __args);
         }
         finally
@@ -114,13 +114,13 @@ public class LineDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             __args[1] = new JValue(style);
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(LineDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args);
                 return;
             }
             if (id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_ == IntPtr.Zero)
                 id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args);
         }
         finally

@@ -33,14 +33,14 @@ public class PointDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
         // cached constructor id.
         if (((global::Java.Lang.Object)(this)).GetType() != typeof(PointDrawable))
         {
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(DDLorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(DDLorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(DDLorg/jalmerel/layers/vector/geometries/Style;)V", __args);
             return;
         }
         // Caches the constructor id on first use so later points skip the lookup.
         if (id_ctor_DDLorg_jalmerel_layers_vector_geometries_Style_ == IntPtr.Zero)
             id_ctor_DDLorg_jalmerel_layers_vector_geometries_Style_ = JNIEnv.GetMethodID(class_ref, "<init>", "(DDLorg/jalmerel/layers/vector/geometries/Style;)V");
-        ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_DDLorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
+        SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_DDLorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
         JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_DDLorg_jalmerel_layers_vector_geometries_Style_, __args);
         // Keeps style reachable until Java has received it.
         GC.KeepAlive(style);
@@ -60,13 +60,13 @@ public class PointDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
         __args[0] = new JValue(point);
         if (((global::Java.Lang.Object)(this)).GetType() != typeof(PointDrawable))
         {
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Lorg/jalmerel/core/GeoPoint;)V", __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Lorg/jalmerel/core/GeoPoint;)V", __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Lorg/jalmerel/core/GeoPoint;)V", __args);
             return;
         }
         if (id_ctor_Lorg_jalmerel_core_GeoPoint_ == IntPtr.Zero)
             id_ctor_Lorg_jalmerel_core_GeoPoint_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Lorg/jalmerel/core/GeoPoint;)V");
-        ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lorg_jalmerel_core_GeoPoint_, __args), JniHandleOwnership.TransferLocalRef);
+        SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lorg_jalmerel_core_GeoPoint_, __args), JniHandleOwnership.TransferLocalRef);
         JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Lorg_jalmerel_core_GeoPoint_, __args);
         GC.KeepAlive(point);
     }
@@ -86,13 +86,13 @@ public class PointDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
         __args[1] = new JValue(style);
         if (((global::Java.Lang.Object)(this)).GetType() != typeof(PointDrawable))
         {
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Lorg/jalmerel/core/GeoPoint;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Lorg/jalmerel/core/GeoPoint;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Lorg/jalmerel/core/GeoPoint;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args);
             return;
         }
         if (id_ctor_Lorg_jalmerel_core_GeoPoint_Lorg_jalmerel_layers_vector_geometries_Style_ == IntPtr.Zero)
             id_ctor_Lorg_jalmerel_core_GeoPoint_Lorg_jalmerel_layers_vector_geometries_Style_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Lorg/jalmerel/core/GeoPoint;Lorg/jalmerel/layers/vector/geometries/Style;)V");
-        ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lorg_jalmerel_core_GeoPoint_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
+        SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lorg_jalmerel_core_GeoPoint_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
         JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Lorg_jalmerel_core_GeoPoint_Lorg_jalmerel_layers_vector_geometries_Style_, __args);
         GC.KeepAlive(point);
         GC.KeepAlive(style);

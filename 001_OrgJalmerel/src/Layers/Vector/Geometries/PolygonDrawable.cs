@@ -31,13 +31,13 @@ public class PolygonDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             __args[0] = new JValue(native_points);
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(PolygonDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Ljava/util/List;)V", __args);
                 return;
             }
             if (id_ctor_Ljava_util_List_ == IntPtr.Zero)
                 id_ctor_Ljava_util_List_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Ljava/util/List;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Ljava_util_List_, __args);
         }
         finally
@@ -77,14 +77,14 @@ public class PolygonDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             // id below is not used.
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(PolygonDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Ljava/util/List;FIIF)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Ljava/util/List;FIIF)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Ljava/util/List;Ljava/util/List;FIIF)V", __args);
                 return;
             }
             // Resolves the constructor id once per process and reuses it for later polygons.
             if (id_ctor_Ljava_util_List_Ljava_util_List_FIIF == IntPtr.Zero)
                 id_ctor_Ljava_util_List_Ljava_util_List_FIIF = JNIEnv.GetMethodID(class_ref, "<init>", "(Ljava/util/List;Ljava/util/List;FIIF)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Ljava_util_List_FIIF, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Ljava_util_List_FIIF, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Ljava_util_List_Ljava_util_List_FIIF, __args);
         }
         finally
@@ -118,13 +118,13 @@ public class PolygonDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             __args[2] = new JValue(style);
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(PolygonDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Ljava/util/List;Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args);
                 return;
             }
             if (id_ctor_Ljava_util_List_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_ == IntPtr.Zero)
                 id_ctor_Ljava_util_List_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Ljava/util/List;Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Ljava_util_List_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args);
         }
         finally
@@ -155,13 +155,13 @@ public class PolygonDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             __args[1] = new JValue(style);
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(PolygonDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V", __args);
                 return;
             }
             if (id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_ == IntPtr.Zero)
                 id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Ljava/util/List;Lorg/jalmerel/layers/vector/geometries/Style;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Ljava_util_List_Lorg_jalmerel_layers_vector_geometries_Style_, __args);
         }
         finally
@@ -192,13 +192,13 @@ public class PolygonDrawable : Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable
             __args[1] = new JValue(native_points);
             if (((global::Java.Lang.Object)(this)).GetType() != typeof(PolygonDrawable))
             {
-                ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Lorg/jalmerel/layers/vector/geometries/Style;[Lorg/jalmerel/core/GeoPoint;)V", __args), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(((global::Java.Lang.Object)(this)).GetType(), "(Lorg/jalmerel/layers/vector/geometries/Style;[Lorg/jalmerel/core/GeoPoint;)V", __args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, "(Lorg/jalmerel/layers/vector/geometries/Style;[Lorg/jalmerel/core/GeoPoint;)V", __args);
                 return;
             }
             if (id_ctor_Lorg_jalmerel_layers_vector_geometries_Style_arrayLorg_jalmerel_core_GeoPoint_ == IntPtr.Zero)
                 id_ctor_Lorg_jalmerel_layers_vector_geometries_Style_arrayLorg_jalmerel_core_GeoPoint_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Lorg/jalmerel/layers/vector/geometries/Style;[Lorg/jalmerel/core/GeoPoint;)V");
-            ((global::Java.Lang.Object)(this)).SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lorg_jalmerel_layers_vector_geometries_Style_arrayLorg_jalmerel_core_GeoPoint_, __args), JniHandleOwnership.TransferLocalRef);
+            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lorg_jalmerel_layers_vector_geometries_Style_arrayLorg_jalmerel_core_GeoPoint_, __args), JniHandleOwnership.TransferLocalRef);
             JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)(this)).Handle, class_ref, id_ctor_Lorg_jalmerel_layers_vector_geometries_Style_arrayLorg_jalmerel_core_GeoPoint_, __args);
         }
         finally

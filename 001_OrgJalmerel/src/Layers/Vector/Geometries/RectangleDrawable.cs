@@ -6,7 +6,7 @@ namespace Org.Jalmerel.Layers.Vector.Geometries {
     /// DoNotGenerateAcw marks this as a binding of an existing Java class, so no Java wrapper is
     /// generated for it.
     /// </summary>
-    [Android.Runtime.Register ("org/jalmerel/layers/vector/geometries/RectangleDrawable", DoNotGenerateAcw=true)]
+    [global::Android.Runtime.Register ("org/jalmerel/layers/vector/geometries/RectangleDrawable", DoNotGenerateAcw=true)]
     public class RectangleDrawable : global::Org.Jalmerel.Layers.Vector.Geometries.JtsDrawable {
 
 

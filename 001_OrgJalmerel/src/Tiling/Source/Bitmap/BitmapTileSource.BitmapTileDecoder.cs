@@ -12,7 +12,7 @@ namespace Org.Jalmerel.Tiling.Source.Bitmap
 	{
 		// Metadata.xml XPath class reference: path="/api/package[@name='org.jalmerel.tiling.source.bitmap']/class[@name='BitmapTileSource.BitmapTileDecoder']"
 		[global::Android.Runtime.Register ("org/jalmerel/tiling/source/bitmap/BitmapTileSource$BitmapTileDecoder", DoNotGenerateAcw=true)]
-		public partial class BitmapTileDecoder : global::Java.Lang.Object, global::Org.Jalmerel.Tiling.ITileDecoder {
+		public partial class BitmapTileDecoder : global::Java.Lang.Object, global::Org.Jalmerel.Tiling.Source.ITileDecoder {
 			internal static IntPtr java_class_handle;
 			internal static IntPtr class_ref {
 				get {

@@ -80,7 +80,7 @@ namespace Org.Jalmerel.Tiling.Source.Bitmap {
 	
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.jalmerel.tiling.source.bitmap']/class[@name='BitmapTileSource.Builder']/method[@name='build' and count(parameter)=0]"
 			[Register ("build", "()Lorg/jalmerel/tiling/source/bitmap/BitmapTileSource;", "GetBuildHandler")]
-			public override unsafe global::Org.Jalmerel.Tiling.Source.TileSource? Build ()
+			public override unsafe global::Org.Jalmerel.Tiling.TileSource? Build ()
 			{
 				// Java's build returns BitmapTileSource, but the declared type is TileSource to
 				// match the overridden base. Callers need a cast to get the concrete type.
@@ -89,9 +89,9 @@ namespace Org.Jalmerel.Tiling.Source.Bitmap {
 				// For a subclass, this class's Java build is called nonvirtually, so a base call
 				// from an override does not recurse.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.TileSource> (JNIEnv.CallObjectMethod  (Handle, id_build), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.TileSource> (JNIEnv.CallObjectMethod  (Handle, id_build), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.TileSource> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "build", "()Lorg/jalmerel/tiling/source/bitmap/BitmapTileSource;")), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.TileSource> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "build", "()Lorg/jalmerel/tiling/source/bitmap/BitmapTileSource;")), JniHandleOwnership.TransferLocalRef);
 			}
 	
 		}

@@ -4,7 +4,7 @@ using System;
 
 namespace Org.Jalmerel.Tiling.Source.Geojson {
 	[global::Android.Runtime.Register ("org/jalmerel/tiling/source/geojson/TileDecoder", DoNotGenerateAcw=true)]
-	public class TileDecoder : global::Java.Lang.Object, global::Org.Jalmerel.Tiling.ITileDecoder {
+	public class TileDecoder : global::Java.Lang.Object, global::Org.Jalmerel.Tiling.Source.ITileDecoder {
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {

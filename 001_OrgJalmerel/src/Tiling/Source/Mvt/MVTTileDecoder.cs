@@ -8,7 +8,7 @@ namespace Org.Jalmerel.Tiling.Source.Mvt
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jalmerel.tiling.source.mvt']/class[@name='MvtTileDecoder']"
 	[global::Android.Runtime.Register("org/jalmerel/tiling/source/mvt/MvtTileDecoder", DoNotGenerateAcw=true)]
-	public class MvtTileDecoder : global::Java.Lang.Object, global::Org.Jalmerel.Tiling.ITileDecoder {
+	public class MvtTileDecoder : global::Java.Lang.Object, global::Org.Jalmerel.Tiling.Source.ITileDecoder {
 
 		/// <summary>
 		/// Global reference to the Java class. It is looked up on the first use of class_ref and

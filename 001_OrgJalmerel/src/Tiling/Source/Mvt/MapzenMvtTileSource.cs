@@ -80,7 +80,7 @@ namespace Org.Jalmerel.Tiling.Source.Mvt
 			static IntPtr n_Build (IntPtr jnienv, IntPtr native__this)
 			{
 				global::Org.Jalmerel.Tiling.Source.Mvt.MapzenMvtTileSource.Builder __this = global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.Mvt.MapzenMvtTileSource.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-				global::Org.Jalmerel.Tiling.Source.TileSource __ret = __this.Build ();
+				global::Org.Jalmerel.Tiling.TileSource __ret = __this.Build ();
 				// The new local reference becomes the JNI return value, and the JVM owns it once
 				// this native method returns.
 				return JNIEnv.ToLocalJniHandle (__ret);
@@ -90,7 +90,7 @@ namespace Org.Jalmerel.Tiling.Source.Mvt
 			static IntPtr id_build;
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.jalmerel.tiling.source.mvt']/class[@name='MapzenMvtTileSource.Builder']/method[@name='build' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("build", "()Lorg/jalmerel/tiling/source/mvt/MapzenMvtTileSource;", "GetBuildHandler")]
-			public override unsafe global::Org.Jalmerel.Tiling.Source.TileSource Build ()
+			public override unsafe global::Org.Jalmerel.Tiling.TileSource Build ()
 			{
 				// The JNI descriptor must name the Java return type MapzenMvtTileSource exactly,
 				// even though the C# override returns the base TileSource.
@@ -100,9 +100,9 @@ namespace Org.Jalmerel.Tiling.Source.Mvt
 				// Subclass instances call the Java build nonvirtually, so a C# override that calls
 				// base.Build does not re-enter itself.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.TileSource> (JNIEnv.CallObjectMethod  (Handle, id_build), JniHandleOwnership.TransferLocalRef)!;
+					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.TileSource> (JNIEnv.CallObjectMethod  (Handle, id_build), JniHandleOwnership.TransferLocalRef)!;
 				else
-					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.TileSource> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "build", "()Lorg/jalmerel/tiling/source/mvt/MapzenMvtTileSource;")), JniHandleOwnership.TransferLocalRef)!;
+					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.TileSource> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "build", "()Lorg/jalmerel/tiling/source/mvt/MapzenMvtTileSource;")), JniHandleOwnership.TransferLocalRef)!;
 			}
 
 			static Delegate cb_locale_Ljava_lang_String_;

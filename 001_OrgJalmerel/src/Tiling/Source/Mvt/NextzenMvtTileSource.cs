@@ -277,15 +277,15 @@ namespace Org.Jalmerel.Tiling.Source.Mvt
 			static IntPtr id_build;
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.jalmerel.tiling.source.mvt']/class[@name='NextzenMvtTileSource.Builder']/method[@name='build' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("build", "()Lorg/jalmerel/tiling/source/mvt/NextzenMvtTileSource;", "GetBuildHandler")]
-			public override unsafe global::Org.Jalmerel.Tiling.Source.TileSource Build ()
+			public override unsafe global::Org.Jalmerel.Tiling.TileSource Build ()
 			{
 				if (id_build == IntPtr.Zero)
 					id_build = JNIEnv.GetMethodID (class_ref, "build", "()Lorg/jalmerel/tiling/source/mvt/NextzenMvtTileSource;");
 
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.TileSource> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef)!;
+					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.TileSource> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef)!;
 				else
-					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.Source.TileSource> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "build", "()Lorg/jalmerel/tiling/source/mvt/NextzenMvtTileSource;")), JniHandleOwnership.TransferLocalRef)!;
+					return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Tiling.TileSource> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "build", "()Lorg/jalmerel/tiling/source/mvt/NextzenMvtTileSource;")), JniHandleOwnership.TransferLocalRef)!;
 			}
 
 			static Delegate? cb_locale_Ljava_lang_String_;

@@ -13,7 +13,7 @@ using Java.Interop;
 		/// org/jalmerel/tiling/source/mvt/TileDecoder
 		/// </java-name>
 		[global::Android.Runtime.Register ("org/jalmerel/tiling/source/mvt/TileDecoder", DoNotGenerateAcw=true)]
-		public class TileDecoder : global::Org.Jalmerel.Tiling.Source.Mvt.PbfDecoder {
+		public class TileDecoder : global::Org.Jalmerel.Tiling.Source.PbfDecoder {
 			/// <summary>
 			/// Class reference for the Java decoder. It is resolved on first use and cached, as in
 			/// the tile source.

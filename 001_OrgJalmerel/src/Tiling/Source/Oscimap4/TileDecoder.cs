@@ -5,7 +5,7 @@ namespace Org.Jalmerel.Tiling.Source.Oscimap4 {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jalmerel.tiling.source.oscimap4']/class[@name='TileDecoder']"
 	[global::Android.Runtime.Register ("org/jalmerel/tiling/source/oscimap4/TileDecoder", DoNotGenerateAcw=true)]
-	public class TileDecoder : global::Org.Jalmerel.Tiling.Source.Oscimap4.PbfDecoder {
+	public class TileDecoder : global::Org.Jalmerel.Tiling.Source.PbfDecoder {
 
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Org.Jalmerel.Core {
+
+	[global::Android.Runtime.Register ("org/jalmerel/core/TagSet", DoNotGenerateAcw=true)]
+	public partial class TagSet : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("org/jalmerel/core/TagSet", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (TagSet); }
+		}
+
+		protected TagSet (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Org.Jalmerel.Utils.Async {
+
+	[global::Android.Runtime.Register ("org/jalmerel/utils/async/Task", DoNotGenerateAcw=true)]
+	public abstract partial class Task : global::Java.Lang.Object {
+
+		[Register ("go", "(Z)I", "")]
+		public abstract int Go (bool canceled);
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("org/jalmerel/utils/async/Task", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (Task); }
+		}
+
+		protected Task (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
