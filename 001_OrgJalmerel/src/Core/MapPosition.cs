@@ -1,5 +1,5 @@
+// Binding of the Java type org.jalmerel.core.MapPosition (no first-commit file had it): the members its callers use.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Org.Jalmerel.Core {

@@ -1,5 +1,5 @@
+// Binding of the Java type org.jalmerel.map.Layers (no first-commit file had it): the members its callers use.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Org.Jalmerel.Map {
@@ -33,22 +33,6 @@ namespace Org.Jalmerel.Map {
 				__args [0] = new JValue (index);
 				__args [1] = new JValue (layer);
 				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_add_ILorg_jalmerel_layers_Layer_, __args);
-			} finally {
-				GC.KeepAlive (layer);
-			}
-		}
-
-		static IntPtr id_add_Lorg_jalmerel_layers_Layer_I;
-		[Register ("add", "(Lorg/jalmerel/layers/Layer;I)V", "")]
-		public unsafe void Add (global::Org.Jalmerel.Layers.Layer layer, int group)
-		{
-			if (id_add_Lorg_jalmerel_layers_Layer_I == IntPtr.Zero)
-				id_add_Lorg_jalmerel_layers_Layer_I = JNIEnv.GetMethodID (class_ref, "add", "(Lorg/jalmerel/layers/Layer;I)V");
-			try {
-				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (layer);
-				__args [1] = new JValue (group);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_add_Lorg_jalmerel_layers_Layer_I, __args);
 			} finally {
 				GC.KeepAlive (layer);
 			}
