@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Essentials;
 using BravaLin.Common.Constants;
 using BravaLin.Common.Models;
 using BravaLin.Common.Validation;

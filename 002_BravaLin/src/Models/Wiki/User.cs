@@ -1,4 +1,3 @@
-using Microsoft.AppCenter.Crashes;
 using BravaLin.DataContracts.Contracts;
 using BravaLin.Entities.Response;
 using BravaLin.Localization;

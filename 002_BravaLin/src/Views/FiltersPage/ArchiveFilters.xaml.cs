@@ -14,7 +14,6 @@ using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using System.Linq;
 using BravaLin.Models.Sites;
-using Essential;
 
 namespace BravaLin.Views.FiltersPage
 {

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using SkiaSharp;
-using SkiaSharp.Views.Forms;
 
 using BravaLin.Common.Enums;
 using BravaLin.Localization;

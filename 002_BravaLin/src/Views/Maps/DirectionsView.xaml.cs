@@ -5,7 +5,6 @@ using BravaLin.Models.Maps;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Planner;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,6 @@
 using BravaLin.Localization;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels.Common;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

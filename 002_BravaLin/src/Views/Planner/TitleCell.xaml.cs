@@ -1,9 +1,6 @@
 using System;
 
-using Essential;
 using Xamarin.CommunityToolkit;
-using Xamarin.CommunityToolkit.Extensions;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using BravaLin.Common.Enums;

@@ -10,7 +10,6 @@ namespace BravaLin.Views.Planner
     using Core;
     using Entities.DataContracts;
     using Localization;
-    using Microsoft.AppCenter.Analytics;
     using Models.Core;
     using Models.Databases;
     using Models.Planner;

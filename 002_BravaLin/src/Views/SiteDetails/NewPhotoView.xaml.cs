@@ -1,7 +1,6 @@
 using System;
 using System.Timers;
 using BravaLin.Common.Enums;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Essential.UndoService;
 using BravaLin.Common.Enums;
 using BravaLin.Environment;
 using BravaLin.Localization;

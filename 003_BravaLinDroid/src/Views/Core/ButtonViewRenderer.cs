@@ -13,7 +13,6 @@ using BravaLin.Models.Core;
 using BravaLin.ExternalPlugins;
 using Android.Graphics;
 using SkiaSharp;
-using Plugin.CurrentActivity;
 using Android.Content;
 using Android.Views;
 using Android.Graphics.Drawables;

@@ -44,7 +44,6 @@ using BravaLin.Models.Sites;
 using static BravaLin.Views.Maps.MapController;
 using Android.Util;
 using SQLite;
-using Plugin.CurrentActivity;
 using BravaLin.Services.Core;
 using BravaLin.Repositories;
 using BravaLin.Models.Maps.MapFiles;
