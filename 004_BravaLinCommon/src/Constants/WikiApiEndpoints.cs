@@ -21,6 +21,7 @@ namespace BravaLin.Common.Constants
         /// strings differ and are separate calls.
         /// </summary>
         public static readonly string SaveUserAppFilterLog = "saveUserAppFilterLog";
+        public static readonly string CrashLog = "crashLog";
 
         /// <summary>
         /// Calls for device activation, purchase checks and the account's ad status.
@@ -33,6 +34,10 @@ namespace BravaLin.Common.Constants
             public static readonly string ClaimDeviceActivation = "claimDeviceActivation";
             public static readonly string GetAccountAdStatus = "getAccountAdStatus";
             public static readonly string CreateNoAdPurchase = "createNoAdPurchase";
+            public static readonly string ActivateCheck = CheckDeviceActivation;
+            public static readonly string ActivateCode = ClaimActivationCode;
+            public static readonly string RetroactiveActivation = "retroactiveActivation";
+            public static readonly string RetroactiveUpdateDB = "retroactiveUpdateDB";
         }
 
         /// <summary>
@@ -56,6 +61,12 @@ namespace BravaLin.Common.Constants
             public static readonly string FetchFavourites = "accountFavourites";
             public static readonly string GetAdminsList = "listAdmins";
             public static readonly string FilterUsers = "accountFilterUsers";
+            public static readonly string AccountCreate = CreateAccount;
+            public static readonly string AccountSignIn = SignIn;
+            public static readonly string AccountForgot = ForgotPassword;
+            public static readonly string AccountUpdate = UpdateAccount;
+            public static readonly string AccountVerify = EmailVerifyAccount;
+            public static readonly string AccountStats = "accountStats";
         }
 
         public static class Checklists
@@ -118,6 +129,7 @@ namespace BravaLin.Common.Constants
         public static class CustomNotifications
         {
             public static readonly string GetCustomNotifications = "getCustomNotifications";
+            public static readonly string GetCustomNotification = GetCustomNotifications;
         }
 
         /// <summary>
@@ -166,6 +178,13 @@ namespace BravaLin.Common.Constants
             public static readonly string BlockForumUser = "blockForumUser";
             public static readonly string DeleteBlockedForumUser = "deleteBlockedForumUser";
             public static readonly string GetBlockedForumUsers = "getBlockedForumUsers";
+
+            public static readonly string ForumRead = "forumRead";
+            public static readonly string ForumAdmin = "forumAdmin";
+            public static readonly string ForumDelete = "forumDelete";
+            public static readonly string ForumFollow = "forumFollow";
+            public static readonly string PostForum = "postForum";
+            public static readonly string ReportContent = "forumReportContent";
         }
         /// <summary>
         /// Ban lookups. Ban scopes are in AppConstants.Bans_* and BanPlace.
@@ -218,6 +237,55 @@ namespace BravaLin.Common.Constants
             public static readonly string AddMarkerClosedReport = "addMarkerClosedReport";
             public static readonly string AddReportForumPost = "addReportForumPost";
             public static readonly string AddReportForumPostComment = "addReportForumPostComment";
+        }
+
+        /// <summary>
+        /// Site calls of the app's own generation. The five that WikiApiEndpointsV1.Sites already
+        /// names are the same calls.
+        /// </summary>
+        public static class Sites
+        {
+            public static readonly string GetSiteInfo = WikiApiEndpointsV1.Sites.GetSiteInfo;
+            public static readonly string GetSitesList = WikiApiEndpointsV1.Sites.GetSitesList;
+            public static readonly string ReportContent = WikiApiEndpointsV1.Sites.ReportContent;
+            public static readonly string ReportSite = WikiApiEndpointsV1.Sites.ReportSite;
+            public static readonly string GetContentList = WikiApiEndpointsV1.Sites.GetContentList;
+            public static readonly string PostSite = "postSite";
+            public static readonly string PostDetails = "postDetails";
+            public static readonly string PostComment = "postComment";
+            public static readonly string PostPrice = "postPrice";
+            public static readonly string PostPhoto = "postPhoto";
+            public static readonly string PostContentRate = "postContentRate";
+            public static readonly string DeleteContent = "deleteContent";
+            public static readonly string GetSiteRate = "getSiteRate";
+            public static readonly string GetHeroesList = "getHeroesList";
+            public static readonly string SetSiteHero = "setSiteHero";
+            public static readonly string GetSiteHistory = "getSiteHistory";
+        }
+
+        public static class SiteReactions
+        {
+            public static readonly string AccountFavourites = Accounts.FetchFavourites;
+            public static readonly string GetCampsitesByReaction = "getCampsitesByReaction";
+            public static readonly string BulkUploadCampsiteReactions = "bulkUploadCampsiteReactions";
+        }
+
+        public static class Users
+        {
+            public static readonly string AccountFilterUsers = Accounts.FilterUsers;
+            public static readonly string GetAdminList = "getAdminList";
+            public static readonly string GetUserBans = "getUserBans";
+        }
+
+        public static class UserSitePersonalNote
+        {
+            public static readonly string GetPersonalNote = MarkerPersonalNotes.GetPersonalNote;
+            public static readonly string PostPersonalNote = "postPersonalNote";
+        }
+
+        public static class Filters
+        {
+            public static readonly string LogUserFilter = WikiApiEndpointsV1.Filters.LogUserFilter;
         }
     }
 }

@@ -14,5 +14,7 @@ namespace BravaLin.Common.Enums
         TEST,
         [Description("PROD")]
         PROD,
+        [Description("PROD")]
+        Live = PROD,
     }
 }

@@ -10,6 +10,13 @@ namespace BravaLin.Common.Enums
         TopRight,
         TopCenter,
         Left,
-        Right
+        Right,
+        Top,
+        Up = Top,
+        Down,
+        AngleRed,
+        BottomRight,
+        DiagonalUp,
+        Horizontal
     }
 }

@@ -7,6 +7,7 @@ namespace BravaLin.Common.Enums
     {
         Any,
         Portrait,
-        Landscape
+        Landscape,
+        Null = Any
     }
 }

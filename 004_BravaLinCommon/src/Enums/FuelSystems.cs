@@ -7,6 +7,9 @@ namespace BravaLin.Common.Enums
     {
         KmLitre,
         MilesLitre,
-        MilesGallon
+        MilesGallon,
+        Metric = KmLitre,
+        Imperial = MilesLitre,
+        USImperial = MilesGallon
     }
 }

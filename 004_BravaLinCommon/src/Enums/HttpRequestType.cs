@@ -9,6 +9,10 @@ namespace BravaLin.Common.Enums
         Get,
         Post,
         Put,
-        Patch
+        Patch,
+        DELETE = Delete,
+        POST = Post,
+        PUT = Put,
+        PATCH = Patch
     }
 }

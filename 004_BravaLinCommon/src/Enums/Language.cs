@@ -15,5 +15,6 @@ namespace BravaLin.Common.Enums
         AR,
         [Description("Spanish")]
         ES,
+        English = EN,
     }
 }

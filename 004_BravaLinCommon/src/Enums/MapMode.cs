@@ -7,6 +7,8 @@ namespace BravaLin.Common.Enums
     {
         Normal,
         Satellite,
-        Offline
+        Offline,
+        Map = Normal,
+        Hybrid = Satellite
     }
 }

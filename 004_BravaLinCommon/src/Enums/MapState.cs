@@ -11,6 +11,11 @@ namespace BravaLin.Common.Enums
         Obsolete,
         CanDownload,
         CanUpdate,
-        CanResume
+        CanResume,
+        NotDownloaded = CanDownload,
+        Updatable = CanUpdate,
+        Updated,
+        Missing,
+        Unavailable
     }
 }

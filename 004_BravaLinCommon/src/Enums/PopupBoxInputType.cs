@@ -10,6 +10,11 @@ namespace BravaLin.Common.Enums
         Text,
         Password,
         Integer,
-        Double
+        Double,
+        Default = Text,
+        Normal = Text,
+        Alpha = Text,
+        MultilineNoSpecial = Text,
+        Decimal = Double
     }
 }

@@ -7,6 +7,7 @@ namespace BravaLin.Common.Enums
     {
         Top,
         Center,
+        Centre = Center,
         Bottom
     }
 }

@@ -5,6 +5,7 @@ namespace BravaLin.Common.Enums
     /// </summary>
     public enum SiteListSortOptions
     {
+        None = -1,
         NearMe,
         NearPin,
         Alpha,

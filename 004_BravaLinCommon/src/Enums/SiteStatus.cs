@@ -7,6 +7,8 @@ namespace BravaLin.Common.Enums
     {
         Open,
         TemporaryClosed,
-        PermanentClosed
+        PermanentClosed,
+        Temporary = TemporaryClosed,
+        Permanent = PermanentClosed
     }
 }

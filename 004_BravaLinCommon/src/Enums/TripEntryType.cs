@@ -11,5 +11,9 @@ namespace BravaLin.Common.Enums
         Note,
         Progress = 99,
         Title = 98,
+        TitleInfo = Title,
+        TextNote = Note,
+        Divider = Header,
+        Site = Place,
     }
 }

@@ -13,6 +13,8 @@ namespace BravaLin.Common.Enums
         Reapply,
         Finishing,
         Finished,
-        Sorting
+        Sorting,
+        None = Stopped,
+        Disabled
     }
 }

@@ -739,5 +739,21 @@ namespace BravaLin.Common.Extensions
             // Get the string
             return items?.Any() != true ? string.Empty : string.Join("/", items.Where(u => !string.IsNullOrWhiteSpace(u)).Select(u => u.Trim('/', '\\')));
         }
+
+        // Server replies, read by the rules of ParserEx
+        public static (bool Ok, string Message) ParseXMLResult(this string xml)
+        {
+            return ParserEx.ParseXMLResult(xml);
+        }
+
+        public static (bool Ok, string Message) ParseJSONResultWithDataContractBase(this string json)
+        {
+            return ParserEx.ParseJSONResultWithDataContractBase(json);
+        }
+
+        public static (bool Ok, string Message, T Data) ParseJSONResultWithDataContractBase<T>(this string json)
+        {
+            return ParserEx.ParseJSONResultWithDataContractBase<T>(json);
+        }
     }
 }

@@ -1,0 +1,127 @@
+namespace BravaLin.Common.Constants
+{
+    /// <summary>
+    /// Names of the form fields posted to the server. Each value is the key's name in lower
+    /// camelCase; the device keys follow the names the tutorials page query already uses
+    /// (user_lat, user_lng, cellId, strength) and FavDate keeps the "favdate" field name.
+    /// </summary>
+    public static class PostDataKeys
+    {
+        public const string AStart = "aStart";
+        public const string Account = "account";
+        public const string AccountId = "accountId";
+        public const string ActivationCode = "activationCode";
+        public const string ActivationId = "activationId";
+        public const string AddList = "addList";
+        public const string All = "all";
+        public const string CStart = "cStart";
+        public const string Categories = "categories";
+        public const string Code = "code";
+        public const string Comment = "comment";
+        public const string CommentId = "commentId";
+        public const string Comments = "comments";
+        public const string CommentsPage = "commentsPage";
+        public const string Config = "config";
+        public const string ContentId = "contentId";
+        public const string CurrencyId = "currencyId";
+        public const string CurrentProgressSequenceNumber = "currentProgressSequenceNumber";
+        public const string Data = "data";
+        public const string Date = "date";
+        public const string DeleteHero = "deleteHero";
+        public const string Description = "description";
+        public const string Detailed = "detailed";
+        public const string Details = "details";
+        public const string Device = "device";
+        public const string DeviceId = "deviceId";
+        public const string DeviceInfo = "deviceInfo";
+        public const string Email = "email";
+        public const string EndDate = "endDate";
+        public const string FavDate = "favdate";
+        public const string Favourites = "favourites";
+        public const string FilterDate = "filterDate";
+        public const string Flags0 = "flags0";
+        public const string Flags1 = "flags1";
+        public const string Flags2 = "flags2";
+        public const string ForumId = "forumId";
+        public const string ForumPostCommentId = "forumPostCommentId";
+        public const string ForumPostId = "forumPostId";
+        public const string FuelDistancePerLiter = "fuelDistancePerLiter";
+        public const string FuelPricePerLiter = "fuelPricePerLiter";
+        public const string GlobalName = "globalName";
+        public const string GoogleAccount = "googleAccount";
+        public const string IStart = "iStart";
+        public const string Id = "id";
+        public const string InitList = "initList";
+        public const string IsPublic = "isPublic";
+        public const string ItemId = "itemId";
+        public const string ItemTypeId = "itemTypeId";
+        public const string Key = "key";
+        public const string LastTime = "lastTime";
+        public const string Lat = "lat";
+        public const string List = "list";
+        public const string Lng = "lng";
+        public const string LocalName = "localName";
+        public const string MarkerId = "markerId";
+        public const string MarkerItemId = "markerItemId";
+        public const string MarkerLatitude = "markerLatitude";
+        public const string MarkerLongitude = "markerLongitude";
+        public const string MarkerPhotoId = "markerPhotoId";
+        public const string Name = "name";
+        public const string NewEmail = "newEmail";
+        public const string NewPassword = "newPassword";
+        public const string Note = "note";
+        public const string NoteId = "noteId";
+        public const string OldId = "oldId";
+        public const string PStart = "pStart";
+        public const string Page = "page";
+        public const string Password = "password";
+        public const string Permanent = "permanent";
+        public const string PermanentlyClosed = "permanentlyClosed";
+        public const string PhotoId = "photoId";
+        public const string PhotoMetadata = "photoMetadata";
+        public const string Photos = "photos";
+        public const string PhotosPage = "photosPage";
+        public const string Platform = "platform";
+        public const string Post = "post";
+        public const string PostId = "postId";
+        public const string Previous = "previous";
+        public const string Price = "price";
+        public const string Prices = "prices";
+        public const string PricesPage = "pricesPage";
+        public const string ProductId = "productId";
+        public const string PurchaseDate = "purchaseDate";
+        public const string PurchaseId = "purchaseId";
+        public const string PurchaseRawData = "purchaseRawData";
+        public const string PurchaseState = "purchaseState";
+        public const string PurchaseToken = "purchaseToken";
+        public const string ReactionTypeId = "reactionTypeId";
+        public const string Reason = "reason";
+        public const string Region = "region";
+        public const string RemList = "remList";
+        public const string Remarks = "remarks";
+        public const string Reply = "reply";
+        public const string ReportTypeName = "reportTypeName";
+        public const string Score = "score";
+        public const string Search = "search";
+        public const string Segments = "segments";
+        public const string SiteAndReactions = "siteAndReactions";
+        public const string SiteId = "siteId";
+        public const string Source = "source";
+        public const string StartDate = "startDate";
+        public const string Temp = "temp";
+        public const string Text = "text";
+        public const string Time = "time";
+        public const string Title = "title";
+        public const string TopSegmentId = "topSegmentId";
+        public const string TripId = "tripId";
+        public const string Type = "type";
+        public const string U = "u";
+        public const string UserCellId = "cellId";
+        public const string UserCellStrength = "strength";
+        public const string UserId = "userId";
+        public const string UserLat = "user_lat";
+        public const string UserLng = "user_lng";
+        public const string Value = "value";
+        public const string Version = "version";
+    }
+}
