@@ -22,7 +22,7 @@ namespace BravaLin
     using Xamarin.Essentials.Implementation;
     using System.Threading.Tasks;
     using Xamarin.Essentials.Interfaces;
-    using BravaLin.Common.Enumerators;
+    using BravaLin.Common.Enums;
     using BravaLin.Models.Planner;
     using BravaLin.Common.Extensions;
     using DryIoc;

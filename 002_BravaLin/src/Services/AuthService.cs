@@ -18,7 +18,6 @@ using BravaLin.Models.Wiki;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Databases;
 using BravaLin.Common.Exceptions;
-using BravaLin.Models.FileCache;
 using Clipboard = BravaLin.Models.Core.Clipboard;
 using Connectivity = BravaLin.Models.Core.Connectivity;
 

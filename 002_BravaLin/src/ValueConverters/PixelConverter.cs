@@ -1,7 +1,7 @@
 using ValueConverters;
 using System;
 using System.Globalization;
-using BravaLin.Common.Enumerators;
+using BravaLin.Common.Enums;
 using BravaLin.Common.Extensions;
 using BravaLin.Localization.Helpers;
 using BravaLin.Managers;

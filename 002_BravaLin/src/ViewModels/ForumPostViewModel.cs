@@ -1,6 +1,5 @@
 using BravaLin.Models.Core;
 using BravaLin.Models.Wiki;
-using BravaLin.Resx;
 using BravaLin.Views.Forum;
 using Xamarin.Forms;
 using BravaLin.Models.Forum;

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using BravaLin.Models.Core;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
-using BravaLin.Resx;
 using BravaLin.Views.Core;
 using BravaLin.Views.SiteEditor;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using DryIoc;
 using Xamarin.Forms;
 using BravaLin.Common.Interfaces;
 using BravaLin.Managers.Interfaces;

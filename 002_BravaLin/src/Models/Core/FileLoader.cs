@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Essentials;
 using BravaLin.Common.Constants;
 using BravaLin.Common.Models;
-using BravaLin.Common.Validation;
 using Xamarin.Forms;
 
 namespace BravaLin.Models.Core

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using BravaLin.Common.Helpers;
 using BravaLin.Models.Maps;
 using BravaLin.Models.Wiki;
 using BravaLin.Localization;
 
-using BravaLin.Common.Validation;
-using BravaLin.Views.Camps;
 using Xamarin.Forms;
 
 namespace BravaLin.Models.Core

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 using BravaLin.Models.Core;
-using BravaLin.Models.Services;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;

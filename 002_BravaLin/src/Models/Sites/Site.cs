@@ -5,7 +5,6 @@ using BravaLin.Common.Constants;
 using BravaLin.Common.Enums;
 using BravaLin.Common.Extensions;
 using BravaLin.Common.Models;
-using BravaLin.DataContracts.Responses;
 using BravaLin.Localization;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;

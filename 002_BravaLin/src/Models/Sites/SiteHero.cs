@@ -1,8 +1,6 @@
 using SQLite;
-using BravaLin.Common.Settings;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
-using BravaLin.Models.Pictures;
 namespace BravaLin.Models.Sites
 {
 	/// <summary>

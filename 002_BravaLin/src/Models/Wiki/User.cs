@@ -1,18 +1,14 @@
-using Microsoft.AppCenter.Crashes;
-using BravaLin.DataContracts.Contracts;
 using BravaLin.Entities.Response;
 using BravaLin.Localization;
 using BravaLin.Managers;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Forum;
-using BravaLin.Models.Server;
 using BravaLin.Models.Sites;
 using BravaLin.ViewModels;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
-using BravaLin.Views.StartPage;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

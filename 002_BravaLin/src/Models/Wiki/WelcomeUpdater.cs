@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using BravaLin.Common.Constants.Analytics;
 using BravaLin.Common.Enums;
 using BravaLin.Common.Interfaces;
 using BravaLin.Entities.Request.Base;
