@@ -17,5 +17,7 @@ namespace BravaLin.Entities.Request
         /// Forum ids are longs, unlike post ids.
         /// </summary>
         public long ForumId { get; set; }
+
+        public int PostId { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace BravaLin.Entities.Request
 
         public string Platform { get; set;}
         public string DeviceInfo { get; set; }
+        public int DeviceId { get; set; }
+        public string AccEmail { get; set; }
     }
 }

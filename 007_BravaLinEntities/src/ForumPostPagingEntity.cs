@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace BravaLin.Entities
+{
+    public class ForumPostPagingEntity
+    {
+        public List<ForumPostEntity> Data { get; set; }
+        public int CurrentPage { get; set; }
+        public int PerPage { get; set; }
+        public int TotalRecords { get; set; }
+        public int TotalPages { get; set; }
+        public bool HasMorePage { get; set; }
+    }
+}

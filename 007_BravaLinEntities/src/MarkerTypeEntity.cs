@@ -1,0 +1,14 @@
+namespace BravaLin.Entities
+{
+    public class MarkerTypeEntity
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public string ColorCode { get; set; }
+        public bool IsEnabled { get; set; }
+        public string ShortName { get; set; }
+        public string PluralName { get; set; }
+        public string Code { get; set; }
+    }
+}
