@@ -10,14 +10,13 @@ namespace BravaLin.Profiles
 	/// AutoMapper profile turning service data contracts into entities; each map is one-way,
 	/// contract to entity, so mapping an entity back to a contract needs its own CreateMap.
 	/// </summary>
-	public class DataContractEntityProfile : Profile
+	public partial class DataContractEntityProfile : Profile
 	{
-		public DataContractEntityProfile()
+		private void CreateMaps2()
 		{
 			// Members are matched by name by AutoMapper's conventions.
 			CreateMap<AccountCheckDeleteProgressResponseDataContract, AccountCheckDeleteProgressResponseEntity>();
 
-			CreateMap<CustomNotificationDataContract, CustomNotificationEntity>();
 			CreateMap<SitePersonalNoteDataContract, SitePersonalNoteEntity>();
 
 			CreateMap<RetroactiveActionResponseDataContract, RetroactiveActionResponseEntity>();

@@ -10,7 +10,7 @@ namespace BravaLin.Profiles
     /// <summary>
     /// Profile for mapping data contracts and entities
     /// </summary>
-    public class DataContractEntityProfile : Profile
+    public partial class DataContractEntityProfile : Profile
     {
         /// <summary>
         /// Most maps here rely on matching member names; a renamed property on either side is
@@ -212,6 +212,8 @@ namespace BravaLin.Profiles
             CreateMap<TripSegmentRequestEntity, DataContracts.Requests.TripSegmentRequestDataContract>();
 
             #endregion
+
+            CreateMaps2();
         }
     }
 }
