@@ -6,7 +6,7 @@ namespace BravaLin.Common.Enums
     public enum CellFocus
     {
         Top,
-        Center,
+        Centre,
         Bottom
     }
 }

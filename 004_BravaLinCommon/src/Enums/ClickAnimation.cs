@@ -7,6 +7,7 @@ namespace BravaLin.Common.Enums
     {
         None,
         Flash,
-        Dip
+        Dip,
+        Scale
     }
 }

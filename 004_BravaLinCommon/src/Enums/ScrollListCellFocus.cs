@@ -6,7 +6,7 @@ namespace BravaLin.Common.Enums
     public enum ScrollListCellFocus
     {
         Top,
-        Center,
+        Centre,
         Bottom
     }
 }
