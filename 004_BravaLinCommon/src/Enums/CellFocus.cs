@@ -6,7 +6,8 @@ namespace BravaLin.Common.Enums
     public enum CellFocus
     {
         Top,
-        Centre,
+        Center,
+        Centre = Center,
         Bottom
     }
 }

@@ -6,7 +6,8 @@ namespace BravaLin.Common.Enums
     public enum ScrollListCellFocus
     {
         Top,
-        Centre,
+        Center,
+        Centre = Center,
         Bottom
     }
 }
