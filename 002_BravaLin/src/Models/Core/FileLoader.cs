@@ -4,7 +4,6 @@ using System.Linq;
 
 using BravaLin.Common.Constants;
 using BravaLin.Common.Models;
-using BravaLin.Common.Validation;
 using Xamarin.Forms;
 
 namespace BravaLin.Models.Core
