@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
+using BravaLin.Common.Exceptions;
 using BravaLin.Common.Interfaces;
 using BravaLin.Common.Models;
 using BravaLin.WebServices.Interfaces;
@@ -34,20 +36,20 @@ namespace BravaLin.WebServices.Base
 
         protected IAppHttpUtility AppHttpUtility { get; }
 
-        public Task<HttpResponseMessage> GetRequestAsync(string requestUri, bool validateValidUserSession = false)
-            => _httpClient.GetAsync(requestUri);
+        public async Task<HttpResponseMessage> GetRequestAsync(string requestUri, bool validateValidUserSession = false)
+            => Validate(await _httpClient.GetAsync(requestUri), validateValidUserSession);
 
-        public Task<HttpResponseMessage> PostRequestAsync(string requestUri, object content = null, bool validateValidUserSession = false)
-            => _httpClient.PostAsync(requestUri, ToFormContent(content as List<PostData>));
+        public async Task<HttpResponseMessage> PostRequestAsync(string requestUri, object content = null, bool validateValidUserSession = false)
+            => Validate(await _httpClient.PostAsync(requestUri, ToFormContent(content as List<PostData>)), validateValidUserSession);
 
-        public Task<HttpResponseMessage> PostMultipartRequestAsync(string requestUri, object content = null, List<PostMultipartModel> multipartData = null, bool validateValidUserSession = false)
-            => _httpClient.PostAsync(requestUri, ToMultipartContent(content as List<PostData>, multipartData));
+        public async Task<HttpResponseMessage> PostMultipartRequestAsync(string requestUri, object content = null, List<PostMultipartModel> multipartData = null, bool validateValidUserSession = false)
+            => Validate(await _httpClient.PostAsync(requestUri, ToMultipartContent(content as List<PostData>, multipartData)), validateValidUserSession);
 
-        public Task<HttpResponseMessage> PutRequestAsync(string requestUri, object content = null, bool validateValidUserSession = false)
-            => _httpClient.PutAsync(requestUri, ToFormContent(content as List<PostData>));
+        public async Task<HttpResponseMessage> PutRequestAsync(string requestUri, object content = null, bool validateValidUserSession = false)
+            => Validate(await _httpClient.PutAsync(requestUri, ToFormContent(content as List<PostData>)), validateValidUserSession);
 
-        public Task<HttpResponseMessage> DeleteRequestAsync(string requestUri, bool validateValidUserSession = false)
-            => _httpClient.DeleteAsync(requestUri);
+        public async Task<HttpResponseMessage> DeleteRequestAsync(string requestUri, bool validateValidUserSession = false)
+            => Validate(await _httpClient.DeleteAsync(requestUri), validateValidUserSession);
 
         protected Task<string> PostStringAsync(string baseUrl, string endpoint, List<PostData> data, bool validateValidUserSession = false)
             => PostStringAsync(baseUrl + endpoint, ToFormContent(data), validateValidUserSession);
@@ -62,14 +64,32 @@ namespace BravaLin.WebServices.Base
             }), false);
 
         /// <summary>
-        /// Returns the reply text, or null when the server answers with an error status.
+        /// Returns the reply text, or null when the server answers with an error status. A reply of
+        /// "<fail>account</fail>" or "<fail>user</fail>" means the signed-in account is no longer
+        /// accepted.
         /// </summary>
         private static async Task<string> PostStringAsync(string url, HttpContent content, bool validateValidUserSession)
         {
             using (var response = await StringClient.PostAsync(url, content))
             {
-                return response.IsSuccessStatusCode ? await response.Content.ReadAsStringAsync() : null;
+                var text = response.IsSuccessStatusCode ? await response.Content.ReadAsStringAsync() : null;
+
+                if (validateValidUserSession && (text?.ToLower() == "<fail>account</fail>" || text?.ToLower() == "<fail>user</fail>"))
+                    throw new UserSessionNotValidException();
+
+                return text;
             }
+        }
+
+        /// <summary>
+        /// The server answers 401 when the signed-in account is no longer accepted.
+        /// </summary>
+        private static HttpResponseMessage Validate(HttpResponseMessage response, bool validateValidUserSession)
+        {
+            if (validateValidUserSession && response.StatusCode == HttpStatusCode.Unauthorized)
+                throw new UserSessionNotValidException();
+
+            return response;
         }
 
         private static HttpContent ToFormContent(List<PostData> data)
