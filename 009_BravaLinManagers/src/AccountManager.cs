@@ -7,6 +7,7 @@ using BravaLin.DataContracts.Response;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
+using BravaLin.Entities.Response;
 using BravaLin.Managers.Base;
 using BravaLin.Managers.Helpers;
 using BravaLin.Managers.Interfaces;
@@ -24,6 +25,7 @@ namespace BravaLin.Managers
         #region Fields
 
         private readonly IAccountWebService _accountWebService;
+        private readonly IAccountWebServices _accountWebServices;
         private readonly IUserSettings _userSettings;
 
         #endregion
@@ -32,10 +34,12 @@ namespace BravaLin.Managers
 
         public AccountManager(IManagerToolkit managerToolkit,
                               IAccountWebService accountWebService,
-                              IUserSettings userSettings)
+                              IUserSettings userSettings,
+                              IAccountWebServices accountWebServices)
             : base(managerToolkit)
         {
             _accountWebService = accountWebService;
+            _accountWebServices = accountWebServices;
             _userSettings = userSettings;
         }
 
@@ -205,27 +209,23 @@ namespace BravaLin.Managers
             await _accountWebService.VerifyEmailAsync(postData);
         }
 
-        public async Task<UserAccountCheckDeleteProgressEntity> CheckDeleteProgressAsync(UserRequestEntityBase entity)
+        public async Task<ManagerResult<AccountCheckDeleteProgressResponseEntity>> CheckDeleteProgressAsync(UserRequestEntityBase entity)
         {
             ManagerToolkit.EnsureInternetAvailability();
 
             List<PostData> postData = entity.ToPostData();
 
-            DataContracts.UserAccountCheckDeleteProgressDataContract dataContract = await _accountWebService.CheckDeleteProgressAsync(postData);
-
-            UserAccountCheckDeleteProgressEntity userAccountCheckDeleteProgressEntity
-                = ManagerToolkit.Map<UserAccountCheckDeleteProgressEntity>(dataContract);
-
-            return userAccountCheckDeleteProgressEntity;
+            return ToResult<AccountCheckDeleteProgressResponseEntity, AccountCheckDeleteProgressResponseDataContract>(
+                await _accountWebServices.CheckDeleteAccountStatus(postData));
         }
 
-        public async Task DeleteAccountAsync(UserRequestEntityBase entity)
+        public async Task<ManagerResult> DeleteAccountAsync(UserRequestEntityBase entity)
         {
             ManagerToolkit.EnsureInternetAvailability();
 
             List<PostData> postData = entity.ToPostData();
 
-            await _accountWebService.DeleteAccountAsync(postData);
+            return ToResult(await _accountWebServices.DeleteAccount(postData));
         }
 
         /// <summary>
@@ -245,23 +245,14 @@ namespace BravaLin.Managers
             _userSettings.ClearTempUser();
         }
 
-        public async Task GetAccountInfoAsync(UserRequestEntityBase entity)
+        public async Task<ManagerResult<UserAccountInfoResponseEntity>> GetAccountInfoAsync(UserRequestEntityBase entity)
         {
             ManagerToolkit.EnsureInternetAvailability();
 
             List<PostData> postData = entity.ToPostData();
 
-            DataContracts.UserAccountDataContract userAccountDataContract = await _accountWebService.GetAccountInfoAsync(postData);
-            UserAccountEntity userAccountEntity = ManagerToolkit.Map<UserAccountEntity>(userAccountDataContract);
-
-            // The refreshed account is stored only when both a user and a temp user exist. In any
-            // other state the response is fetched and then dropped.
-            if (_userSettings.User != null && _userSettings.TempUser != null)
-            {
-                // The password comes from the request, not from settings, so it must match the
-                // account the response describes.
-                _userSettings.SetUser(userAccountEntity, entity.Password);
-            }
+            return ToResult<UserAccountInfoResponseEntity, DataContracts.UserAccountInfoResponseDataContract>(
+                await _accountWebServices.GetAccountInfo(postData));
         }
 
         public async Task<List<long>> GetAdminListAsync(RequestEntityBase entity)
@@ -270,9 +261,76 @@ namespace BravaLin.Managers
 
             List<PostData> postData = entity.ToPostData();
 
-            AccountAdminListDataContract response = await _accountWebService.GetAdminListAsync(postData);
+            UserAccountAdminListResponseDataContract response = await _accountWebService.GetAdminListAsync(postData);
 
             return response.AdminAccountIds;
+        }
+
+        public async Task<ManagerResult<AccountSignInResponseEntity>> SignInAsync(AccountSignInRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.Welcome, entity.Welcome));
+            postData.Add(new PostData(PostDataKeys.Email, entity.Email));
+            postData.Add(new PostData(PostDataKeys.Password, entity.Password));
+
+            return ToResult<AccountSignInResponseEntity>(await _accountWebServices.SignInAsync(postData));
+        }
+
+        /// <summary>
+        /// The avatar bytes, when given, go with the form fields in the same request.
+        /// </summary>
+        public async Task<ManagerResult<AccountCreateResponseEntity>> CreateAccountAsync(AccountCreateRequestEntity entity, byte[] photo)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.Email, entity.Email));
+            postData.Add(new PostData(PostDataKeys.Password, entity.Password));
+            postData.Add(new PostData(PostDataKeys.Name, entity.Name));
+            postData.Add(new PostData(PostDataKeys.Flags, entity.Flags));
+            postData.Add(new PostData(PostDataKeys.PhotoMetadata, entity.PhotoMetadata));
+
+            return ToResult<AccountCreateResponseEntity>(await _accountWebServices.CreateAccount(postData, photo));
+        }
+
+        public async Task<ManagerResult<AccountUpdateResponseEntity>> UpdateAccountAsync(AccountUpdateRequestEntity entity, byte[] photo)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.Account, entity.AccountId));
+            postData.Add(new PostData(PostDataKeys.Password, entity.Password));
+            postData.Add(new PostData(PostDataKeys.Email, entity.Email));
+            postData.Add(new PostData(PostDataKeys.NewPassword, entity.NewPassword));
+            postData.Add(new PostData(PostDataKeys.Name, entity.Name));
+            postData.Add(new PostData(PostDataKeys.Flags, entity.Flags));
+            postData.Add(new PostData(PostDataKeys.PhotoMetadata, entity.PhotoMetadata));
+
+            return ToResult<AccountUpdateResponseEntity>(await _accountWebServices.UpdateAccountDetails(postData, photo));
+        }
+
+        public async Task<ManagerResult> ForgotPasswordAsync(AccountForgotPasswordRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.Email, entity.Email));
+
+            return ToResult(await _accountWebServices.ForgotPasswordAsync(postData));
+        }
+
+        /// <summary>
+        /// Asks for the verification email. Message is set whether or not the call is ok.
+        /// </summary>
+        public async Task<ManagerResult> AccountVerifyAsync(UserRequestEntityBase entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+
+            return ToResult(await _accountWebServices.VerifyAccount(postData));
         }
 
         #endregion

@@ -5,7 +5,9 @@ using BravaLin.Common.Constants;
 using BravaLin.Common.Models;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
+using BravaLin.DataContracts.Response;
 using BravaLin.Entities.Request.Base;
+using BravaLin.Entities.Response;
 using BravaLin.Managers.Base;
 using BravaLin.Managers.Helpers;
 using BravaLin.Managers.Interfaces;
@@ -22,6 +24,7 @@ namespace BravaLin.Managers
         #region Fields
 
         private readonly IActivationWebService _activationWebService;
+        private readonly IActivationWebServices _activationWebServices;
         private readonly IUserSettings _userSettings;
 
         #endregion
@@ -30,10 +33,12 @@ namespace BravaLin.Managers
 
         public ActivationManager(IManagerToolkit managerToolkit,
                                  IActivationWebService activationWebService,
-                                 IUserSettings userSettings)
+                                 IUserSettings userSettings,
+                                 IActivationWebServices activationWebServices)
             : base(managerToolkit)
         {
             _activationWebService = activationWebService;
+            _activationWebServices = activationWebServices;
             _userSettings = userSettings;
         }
 
@@ -142,6 +147,55 @@ namespace BravaLin.Managers
             postData.Add(new PostData(PostDataKeys.Source, entity.DeviceInfo));
 
             await _activationWebService.CreateNoAdPurchase(postData);
+        }
+
+        /// <summary>
+        /// Email carries the device's Google accounts (Base64); State 2 means activated.
+        /// </summary>
+        public async Task<ManagerResult<ActivationCheckResponseEntity>> CheckActivation(ActivationCheckRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.Email, entity.Email));
+
+            return ToResult<ActivationCheckResponseEntity>(await _activationWebServices.CheckActivation(postData));
+        }
+
+        /// <summary>
+        /// A wrong code fails with the message "Wrong".
+        /// </summary>
+        public async Task<ManagerResult> ActivateCode(ActivationActivateCodeRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.ActivationCode, entity.ActCode));
+            postData.Add(new PostData(PostDataKeys.Email, entity.Email));
+
+            return ToResult(await _activationWebServices.ActivateCode(postData));
+        }
+
+        public async Task<ManagerResult<RetroactiveActionResponseEntity>> CheckPurchaseClaims(RequestEntityBase entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+
+            return ToResult<RetroactiveActionResponseEntity, RetroactiveActionResponseDataContract>(
+                await _activationWebServices.CheckPurchaseClaims(postData));
+        }
+
+        public async Task<ManagerResult<RetroactiveUpdateResponseEntity>> UpdatePurchaseClaims(ActivationUpdatePurchaseClaimsRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            List<PostData> postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.ActivationId, entity.ActivationId));
+            postData.Add(new PostData(PostDataKeys.GoogleAccount, entity.Gmail));
+
+            return ToResult<RetroactiveUpdateResponseEntity, RetroactiveUpdateResponseDataContract>(
+                await _activationWebServices.UpdatePurchaseClaims(postData));
         }
 
         #endregion

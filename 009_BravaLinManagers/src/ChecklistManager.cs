@@ -21,11 +21,14 @@ namespace BravaLin.Managers
     public class ChecklistManager : ManagerBase, IChecklistManager
     {
         private readonly IChecklistWebService _checklistWebService;
+        private readonly IChecklistWebServices _checklistWebServices;
 
         public ChecklistManager(IManagerToolkit managerToolkit,
-            IChecklistWebService checklistWebService) : base(managerToolkit)
+            IChecklistWebService checklistWebService,
+            IChecklistWebServices checklistWebServices) : base(managerToolkit)
         {
             _checklistWebService = checklistWebService;
+            _checklistWebServices = checklistWebServices;
         }
         
         /// <summary>
@@ -57,6 +60,31 @@ namespace BravaLin.Managers
             var response = await _checklistWebService.GetChecklistAsync(parameters);
 
             return ManagerToolkit.Map<List<ChecklistEntity>>(response);
+        }
+
+        /// <summary>
+        /// The account's checklists as the server holds them.
+        /// </summary>
+        public async Task<ManagerResult<Entities.Response.ChecklistFetchResponseEntity>> GetChecklist(UserRequestEntityBase entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var parameters = EntityHelper.ToPostData(entity);
+
+            return ToResult<Entities.Response.ChecklistFetchResponseEntity>(await _checklistWebServices.GetChecklist(parameters));
+        }
+
+        /// <summary>
+        /// Data is the whole checklist XML document in Base64.
+        /// </summary>
+        public async Task<ManagerResult> UpdateChecklist(ChecklistUpdateRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var parameters = EntityHelper.ToPostData(entity);
+            parameters.Add(new PostData(PostDataKeys.Data, entity.Data));
+
+            return ToResult(await _checklistWebServices.UpdateChecklist(parameters));
         }
     }
 }

@@ -20,13 +20,16 @@ namespace BravaLin.Managers
     public class ForumsManager : ManagerBase, IForumsManager
     {
         private readonly IForumsWebService _forumsWebService;
+        private readonly IForumsWebServices _forumsWebServices;
 
         public ForumsManager(
             IManagerToolkit managerToolkit,
-            IForumsWebService forumsWebService) : 
+            IForumsWebService forumsWebService,
+            IForumsWebServices forumsWebServices) : 
             base(managerToolkit)
         {
             _forumsWebService = forumsWebService;
+            _forumsWebServices = forumsWebServices;
         }
 
         public async Task<List<ForumEntity>> GetForumsAsync(UserRequestEntityBase entity)
@@ -340,6 +343,93 @@ namespace BravaLin.Managers
             var dataResponse = await _forumsWebService.SearchAsync(data);
 
             return ManagerToolkit.Map<ForumSearchResponseEntity>(dataResponse);
+        }
+
+        /// <summary>
+        /// One page of a forum or thread; Search (Base64) may be empty for no search.
+        /// </summary>
+        public async Task<ManagerResult<ForumFetchPostsResponseEntity>> FetchForumPosts(ForumFetchPostsRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var data = EntityHelper.ToPostData(entity);
+
+            data.Add(new PostData(PostDataKeys.ForumId, entity.ForumId));
+            data.Add(new PostData(PostDataKeys.Page, entity.Page));
+            data.Add(new PostData(PostDataKeys.Search, entity.Search));
+
+            return ToResult<ForumFetchPostsResponseEntity>(await _forumsWebServices.GetRead(data));
+        }
+
+        /// <summary>
+        /// Tool names the admin action ("lock", "priority"), Value its new value.
+        /// </summary>
+        public async Task<ManagerResult> UseAdminTool(ForumAdminToolRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var data = EntityHelper.ToPostData(entity);
+
+            data.Add(new PostData(PostDataKeys.Tool, entity.Tool));
+            data.Add(new PostData(PostDataKeys.PostId, entity.PostId));
+            data.Add(new PostData(PostDataKeys.Value, entity.Value));
+
+            return ToResult(await _forumsWebServices.UseAdminTool(data));
+        }
+
+        /// <summary>
+        /// OldId 0 creates a post, any other id edits that post; the reply carries the post's id.
+        /// </summary>
+        public async Task<ManagerResult<ForumPostResponseEntity>> Post(ForumPostRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var data = EntityHelper.ToPostData(entity);
+
+            data.Add(new PostData(PostDataKeys.OldId, entity.OldId));
+            data.Add(new PostData(PostDataKeys.ParentId, entity.ParentId));
+            data.Add(new PostData(PostDataKeys.Text, entity.Text));
+            data.Add(new PostData(PostDataKeys.Follow, entity.Follow));
+
+            return ToResult<ForumPostResponseEntity>(await _forumsWebServices.Post(data));
+        }
+
+        public async Task<ManagerResult> Delete(ForumDeleteRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var data = EntityHelper.ToPostData(entity);
+
+            data.Add(new PostData(PostDataKeys.PostId, entity.PostId));
+
+            return ToResult(await _forumsWebServices.Delete(data));
+        }
+
+        /// <summary>
+        /// Follow 1 follows the thread, 0 stops following it.
+        /// </summary>
+        public async Task<ManagerResult> Follow(ForumFollowRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var data = EntityHelper.ToPostData(entity);
+
+            data.Add(new PostData(PostDataKeys.ForumId, entity.ForumId));
+            data.Add(new PostData(PostDataKeys.Follow, entity.Follow));
+
+            return ToResult(await _forumsWebServices.Follow(data));
+        }
+
+        public async Task<ManagerResult> ReportContent(ForumReportContentEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var data = EntityHelper.ToPostData(entity);
+
+            data.Add(new PostData(PostDataKeys.PostId, entity.PostId));
+            data.Add(new PostData(PostDataKeys.SiteId, entity.SiteId));
+
+            return ToResult(await _forumsWebServices.ReportContent(data));
         }
     }
 }

@@ -6,6 +6,7 @@ using BravaLin.DataContracts;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
+using BravaLin.Entities.Response;
 using BravaLin.Managers.Base;
 using BravaLin.Managers.Helpers;
 using BravaLin.Managers.Interfaces;
@@ -22,14 +23,17 @@ namespace BravaLin.Managers
         #region Declarations
 
         private readonly IWikiWebService _wikiWebService;
+        private readonly IWikiWebServices _wikiWebServices;
 
         #endregion
 
         public WikiManager(IManagerToolkit managerToolkit,
-                           IWikiWebService wikiWebService)
+                           IWikiWebService wikiWebService,
+                           IWikiWebServices wikiWebServices)
             : base(managerToolkit)
         {
             _wikiWebService = wikiWebService;
+            _wikiWebServices = wikiWebServices;
         }
 
         public string VideoPlayer => WikiApiEndpoints.VideoPlayer;
@@ -96,6 +100,32 @@ namespace BravaLin.Managers
             // the contract shape, which ParseAppData-style readers expect.
             var dataContract = ManagerToolkit.Map<WeatherDataContract>(entity);
             return JsonSerializer.Serialize(dataContract);
+        }
+
+        /// <summary>
+        /// The server's file times and version for this device; fails with "Unregister",
+        /// "Account" or "Version" when the device, account or app version is no longer accepted.
+        /// </summary>
+        public async Task<ManagerResult<WelcomeResponseEntity>> GetWelcomeStats(UserRequestEntityBase entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var postData = entity.ToPostData();
+            return ToResult<WelcomeResponseEntity>(await _wikiWebServices.GetWelcomeStats(postData));
+        }
+
+        public async Task<ManagerResult> SendContactUsEmail(SendContactUsEmailRequestEntity entity)
+        {
+            ManagerToolkit.EnsureInternetAvailability();
+
+            var postData = entity.ToPostData();
+            postData.Add(new PostData(PostDataKeys.Name, entity.Name));
+            postData.Add(new PostData(PostDataKeys.Reply, entity.Reply));
+            postData.Add(new PostData(PostDataKeys.Text, entity.Text));
+            postData.Add(new PostData(PostDataKeys.DeviceId, entity.DeviceId));
+            postData.Add(new PostData(PostDataKeys.Platform, entity.Platform));
+            postData.Add(new PostData(PostDataKeys.AccEmail, entity.AccEmail));
+            return ToResult(await _wikiWebServices.SendContactUsEmail(postData));
         }
     }
 }

@@ -8,6 +8,7 @@ namespace BravaLin.Common.Constants
     public static class PostDataKeys
     {
         public const string AStart = "aStart";
+        public const string AccEmail = "accEmail";
         public const string Account = "account";
         public const string AccountId = "accountId";
         public const string ActivationCode = "activationCode";
@@ -39,9 +40,11 @@ namespace BravaLin.Common.Constants
         public const string FavDate = "favdate";
         public const string Favourites = "favourites";
         public const string FilterDate = "filterDate";
+        public const string Flags = "flags";
         public const string Flags0 = "flags0";
         public const string Flags1 = "flags1";
         public const string Flags2 = "flags2";
+        public const string Follow = "follow";
         public const string ForumId = "forumId";
         public const string ForumPostCommentId = "forumPostCommentId";
         public const string ForumPostId = "forumPostId";
@@ -74,6 +77,7 @@ namespace BravaLin.Common.Constants
         public const string OldId = "oldId";
         public const string PStart = "pStart";
         public const string Page = "page";
+        public const string ParentId = "parentId";
         public const string Password = "password";
         public const string Permanent = "permanent";
         public const string PermanentlyClosed = "permanentlyClosed";
@@ -112,6 +116,7 @@ namespace BravaLin.Common.Constants
         public const string Text = "text";
         public const string Time = "time";
         public const string Title = "title";
+        public const string Tool = "tool";
         public const string TopSegmentId = "topSegmentId";
         public const string TripId = "tripId";
         public const string Type = "type";
@@ -123,5 +128,6 @@ namespace BravaLin.Common.Constants
         public const string UserLng = "user_lng";
         public const string Value = "value";
         public const string Version = "version";
+        public const string Welcome = "welcome";
     }
 }

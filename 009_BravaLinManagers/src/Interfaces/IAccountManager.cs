@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
+using BravaLin.Entities.Response;
 
 namespace BravaLin.Managers.Interfaces
 {
@@ -31,14 +32,24 @@ namespace BravaLin.Managers.Interfaces
         /// Returns deletion progress, letting the caller check a pending account deletion before
         /// acting.
         /// </summary>
-        Task<UserAccountCheckDeleteProgressEntity> CheckDeleteProgressAsync(UserRequestEntityBase entity);
+        Task<ManagerResult<AccountCheckDeleteProgressResponseEntity>> CheckDeleteProgressAsync(UserRequestEntityBase entity);
 
-        Task DeleteAccountAsync(UserRequestEntityBase entity);
+        Task<ManagerResult> DeleteAccountAsync(UserRequestEntityBase entity);
 
         void Signout();
 
-        Task GetAccountInfoAsync(UserRequestEntityBase entity);
+        Task<ManagerResult<UserAccountInfoResponseEntity>> GetAccountInfoAsync(UserRequestEntityBase entity);
 
         Task<List<long>> GetAdminListAsync(RequestEntityBase entity);
+
+        Task<ManagerResult<AccountSignInResponseEntity>> SignInAsync(AccountSignInRequestEntity entity);
+
+        Task<ManagerResult<AccountCreateResponseEntity>> CreateAccountAsync(AccountCreateRequestEntity entity, byte[] photo);
+
+        Task<ManagerResult<AccountUpdateResponseEntity>> UpdateAccountAsync(AccountUpdateRequestEntity entity, byte[] photo);
+
+        Task<ManagerResult> ForgotPasswordAsync(AccountForgotPasswordRequestEntity entity);
+
+        Task<ManagerResult> AccountVerifyAsync(UserRequestEntityBase entity);
     }
 }

@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
+using BravaLin.Entities.Response;
 
 namespace BravaLin.Managers.Interfaces
 {
@@ -24,5 +25,13 @@ namespace BravaLin.Managers.Interfaces
         Task<GetAccountAdStatusEntity> GetAccountAdStatusAsync(AccountAdStatusRequestEntity entity);
 
         Task CreateNoAdPurchaseAsync(PurchaseNoAdsRequestEntity entity);
+
+        Task<ManagerResult<ActivationCheckResponseEntity>> CheckActivation(ActivationCheckRequestEntity entity);
+
+        Task<ManagerResult> ActivateCode(ActivationActivateCodeRequestEntity entity);
+
+        Task<ManagerResult<RetroactiveActionResponseEntity>> CheckPurchaseClaims(RequestEntityBase entity);
+
+        Task<ManagerResult<RetroactiveUpdateResponseEntity>> UpdatePurchaseClaims(ActivationUpdatePurchaseClaimsRequestEntity entity);
     }
 }

@@ -14,5 +14,9 @@ namespace BravaLin.Managers.Interfaces
         Task<List<ChecklistEntity>> UpdateChecklistAsync(ChecklistUpdateRequestEntity entity);
 
         Task<List<ChecklistEntity>> GetChecklistAsync(UserRequestEntityBase entity);
+
+        Task<ManagerResult<Entities.Response.ChecklistFetchResponseEntity>> GetChecklist(UserRequestEntityBase entity);
+
+        Task<ManagerResult> UpdateChecklist(ChecklistUpdateRequestEntity entity);
     }
 }

@@ -63,5 +63,17 @@ namespace BravaLin.Managers.Interfaces
         Task<ForumFollowingPagingEntity> GetForumPostFollowingAsync(ForumGetFollowingPostsRequestEntity entity);
 
         Task<ForumSearchResponseEntity> SearchAsync(ForumSearchRequestEntity entity);
+
+        Task<ManagerResult<ForumFetchPostsResponseEntity>> FetchForumPosts(ForumFetchPostsRequestEntity entity);
+
+        Task<ManagerResult> UseAdminTool(ForumAdminToolRequestEntity entity);
+
+        Task<ManagerResult<ForumPostResponseEntity>> Post(ForumPostRequestEntity entity);
+
+        Task<ManagerResult> Delete(ForumDeleteRequestEntity entity);
+
+        Task<ManagerResult> Follow(ForumFollowRequestEntity entity);
+
+        Task<ManagerResult> ReportContent(ForumReportContentEntity entity);
     }
 }

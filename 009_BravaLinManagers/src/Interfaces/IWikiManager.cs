@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
+using BravaLin.Entities.Response;
 
 namespace BravaLin.Managers.Interfaces
 {
@@ -31,5 +32,9 @@ namespace BravaLin.Managers.Interfaces
         /// Serializes weather so it can be stored and read back later.
         /// </summary>
         string SerializeWeatherData(WeatherEntity entity);
+
+        Task<ManagerResult<WelcomeResponseEntity>> GetWelcomeStats(UserRequestEntityBase entity);
+
+        Task<ManagerResult> SendContactUsEmail(SendContactUsEmailRequestEntity entity);
     }
 }

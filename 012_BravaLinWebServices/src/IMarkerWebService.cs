@@ -4,7 +4,7 @@ using BravaLin.Common.Models;
 using BravaLin.DataContracts;
 using BravaLin.DataContracts.Response;
 
-namespace BravaLin.WebServices.Interfaces
+namespace BravaLin.WebServices
 {
     /// <summary>
     /// Site (marker) calls of the newer API.
