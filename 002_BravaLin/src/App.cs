@@ -234,6 +234,20 @@ namespace BravaLin
             Container.Register<IWikiWebServices, WikiWebServices>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IFiltersWebServices, FiltersWebServices>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
 
+            // The managers also take the newer singular web services. Each of these sets the base
+            // address of its own IAppHttpClient (not shared, so it is not a singleton).
+            Container.Register<IWikiAppCenter, WikiAppCenter>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IAppHttpClient, WebServices.Base.AppHttpClient>(ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IAppHttpUtility, WebServices.Utilities.AppHttpUtility>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IAccountWebService, AccountWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IActivationWebService, ActivationWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IChecklistWebService, ChecklistWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<ICustomNotificationsWebService, CustomNotificationsWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IFilterWebService, FilterWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IForumsWebService, ForumsWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IWikiWebService, WikiWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<IUserSettings, UserSettings>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+
 
             Container.Register<IServiceMapper, Managers.Mappers.ServiceMapper>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
 
