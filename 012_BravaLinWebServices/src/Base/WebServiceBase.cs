@@ -15,8 +15,8 @@ namespace BravaLin.WebServices.Base
     /// Base of every web service. The singular services are built with an IAppHttpClient whose
     /// base address they set, and post relative endpoints through it; the plural services are
     /// built without arguments and post form fields to base URL + endpoint, getting the reply text.
-    /// Form fields go as application/x-www-form-urlencoded, or multipart/form-data when files are
-    /// attached.
+    /// Form fields go as application/x-www-form-urlencoded, or as multipart/form-data on the calls
+    /// that can carry files.
     /// </summary>
     public class WebServiceBase : IWebServiceBase
     {
