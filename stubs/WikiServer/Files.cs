@@ -1,0 +1,114 @@
+// Part of the replacement of the app's server (see Program.cs): the map list and map files, weather
+// for a point, contact messages, and the refusals of the licence server.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using BravaLin.Common.Constants;
+using BravaLin.DataContracts;
+using Microsoft.AspNetCore.Http;
+
+namespace WikiServer
+{
+    public static class Files
+    {
+        // maps/<code>: one area per map file in the maps folder, with its download link.
+        public static IResult MapList(Call c, string code)
+        {
+            var root = new XElement("maps");
+            var files = Directory.GetFiles(c.Wiki.MapsFolder, "*.map").OrderBy(f => f, StringComparer.Ordinal).ToList();
+            var url = $"{c.Http.Request.Scheme}://{c.Http.Request.Host}/maps/files/";
+            for (var i = 0; i < files.Count; i++)
+            {
+                var info = new FileInfo(files[i]);
+                var area = Sites.E("area", ("id", i + 1), ("name", Path.GetFileNameWithoutExtension(info.Name)), ("notes", ""),
+                    ("day", (int)(new DateTimeOffset(info.LastWriteTimeUtc).ToUnixTimeSeconds() / 86400)), ("size", info.Length));
+                area.Add(Sites.E("link", ("url", url + Uri.EscapeDataString(info.Name)), ("weight", 1)));
+                root.Add(area);
+            }
+            return Call.Xml(root);
+        }
+
+        /// <summary>
+        /// Loads FOLDER/weather.csv (place,name,lat,lng,yyyy-MM-dd,min,max,main,icon per line) into
+        /// the store, so forecasts are read from stored data.
+        /// </summary>
+        public static void ImportWeather(Wiki wiki)
+        {
+            var path = Path.Combine(wiki.DataFolder, "weather.csv");
+            if (!File.Exists(path))
+            {
+                return;
+            }
+
+            foreach (var line in File.ReadAllLines(path).Where(l => l.Length > 0 && char.IsDigit(l[0])))
+            {
+                var f = line.Split(',');
+                var day = (int)(DateTimeOffset.Parse(f[4], CultureInfo.InvariantCulture).ToUnixTimeSeconds() / 86400);
+                wiki.Db.Exec("INSERT OR REPLACE INTO weather (place, name, lat, lng, day, min, max, main, icon) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    int.Parse(f[0]), f[1], double.Parse(f[2], CultureInfo.InvariantCulture), double.Parse(f[3], CultureInfo.InvariantCulture), day,
+                    double.Parse(f[5], CultureInfo.InvariantCulture), double.Parse(f[6], CultureInfo.InvariantCulture), f[7], f[8]);
+            }
+        }
+
+        /// <summary>
+        /// The stored forecast of the place nearest to lat/lng, from today on.
+        /// </summary>
+        public static List<Row> Forecast(Store db, double lat, double lng)
+        {
+            var today = (int)(DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400);
+            var place = db.First("SELECT place FROM weather WHERE day >= ? ORDER BY (lat - ?) * (lat - ?) + (lng - ?) * (lng - ?) LIMIT 1", today, lat, lat, lng, lng);
+            return place == null ? new List<Row>() : db.Rows("SELECT * FROM weather WHERE place = ? AND day >= ? ORDER BY day", place.I("place"), today);
+        }
+
+        // Weather for a point, as the WeatherDataContract: by GET (TripPlannerApiEndpoints.Weather,
+        // lat and lng in the query; the weather tab reads the bare forecast) or by POST
+        // (WikiApiEndpoints.Weather, inside the envelope).
+        public static IResult Weather(Call c)
+        {
+            var days = Forecast(c.Db, c.Double(PostDataKeys.Lat), c.Double(PostDataKeys.Lng));
+            if (days.Count == 0)
+            {
+                return HttpMethods.IsGet(c.Http.Request.Method) ? Results.NotFound() : Call.JsonFail("No forecast here");
+            }
+
+            var forecast = new WeatherDataContract
+            {
+                City = new WeatherCityDataContract { Id = days[0].I("place"), Name = days[0].S("name"), Coord = new WeatherCoordinateDataContract { Lat = days[0].D("lat"), Lon = days[0].D("lng") } },
+                Cod = 200,
+                Cnt = days.Count,
+                List = days.Select(d => new WeatherItemDataContract
+                {
+                    Dt = d.L("day") * 86400,
+                    Temp = new WeatherTemperatureDataContract { Min = d.D("min"), Max = d.D("max"), Day = (d.D("min") + d.D("max")) / 2 },
+                    Weather = new List<WeatherInfoDataContract> { new WeatherInfoDataContract { Main = d.S("main"), Description = d.S("main"), Icon = d.S("icon") } },
+                }).ToList(),
+            };
+            return HttpMethods.IsGet(c.Http.Request.Method) ? Call.RawJson(forecast) : Call.Json(forecast);
+        }
+
+        private static string First(Call c, params string[] keys)
+        {
+            return keys.Select(c.Str).FirstOrDefault(v => v.Length > 0) ?? "";
+        }
+
+        // ContactUs (and "contactUs.php"): the message is kept in the mails table.
+        public static IResult Contact(Call c)
+        {
+            c.Db.Insert("INSERT INTO mails (kind, account, address, name, text, device, platform, time) VALUES ('contact', ?, ?, ?, ?, ?, ?, ?)",
+                c.AccountId, First(c, PostDataKeys.Reply, "reply"), First(c, PostDataKeys.Name, "name"), First(c, PostDataKeys.Text, "text"),
+                First(c, PostDataKeys.DeviceInfo, PostDataKeys.DeviceId, "deviceId"), First(c, PostDataKeys.Platform, "platform"), Call.Now);
+            return Call.Ok();
+        }
+
+        // The licence server's replacement: a code is always wrong, nothing is ever activated or
+        // purchased.
+        public static IResult RefuseCode(Call c) => Call.Fail("Wrong");
+
+        public static IResult Refuse(Call c) => Call.Fail("Not activated");
+
+        public static IResult RefuseJson(Call c) => Call.JsonFail("Not activated", 403);
+    }
+}
