@@ -55,8 +55,8 @@ namespace WikiServer
         }
 
         /// <summary>
-        /// The account as both account contracts read it (their field names differ only in case,
-        /// so one object serves both).
+        /// The account as UserAccountInfoResponseDataContract reads it, with the fields the app's
+        /// sign-in reply has (the same names, capitalised; JSON names are case-sensitive).
         /// </summary>
         public static JsonObject AccountJson(Store db, Row a)
         {
@@ -66,18 +66,19 @@ namespace WikiServer
                 Phone = a.S("phone"), State = a.S("state"), FavoritePlaceToCamp = a.S("place"), Verified = a.I("verified"), Flags = a.I("flags"),
                 Blocked = (int)db.Long("SELECT COUNT(*) FROM bans WHERE account = ?", a.I("id")) > 0 ? 1 : 0,
             };
-            var account = new UserAccountDataContract
-            {
-                Id = a.I("id"), EmailAddress = a.S("email"), AccountName = Call.XmlEnc(a.S("name")), RegionId = a.I("region"), Verified = a.I("verified") == 1,
-                DateJoined = DateTimeOffset.FromUnixTimeSeconds(a.L("joined")), IsAdmin = IsAdmin(db, a.I("id"), 0),
-                Profile = new UserAccountProfileDataContract { AccountId = a.I("id"), EmailAddress = a.S("email"), PhotoId = a.S("photo"), MobileNumber = a.S("phone") },
-            };
             var json = JsonSerializer.SerializeToNode(info).AsObject();
-            foreach (var field in JsonSerializer.SerializeToNode(account).AsObject())
-            {
-                json[field.Key] = field.Value?.DeepClone();
-            }
-            json["Id"] = a.I("id");
+            json["Id"] = info.AccountId;
+            json["Email"] = info.Email;
+            json["Name"] = info.Name;
+            json["Phone"] = info.Phone;
+            json["State"] = info.State;
+            json["DateOfBirth"] = info.DateOfBirth;
+            json["FavoritePlaceToCamp"] = info.FavoritePlaceToCamp;
+            json["Flags"] = info.Flags;
+            json["Photo"] = info.Photo;
+            json["Verified"] = info.Verified;
+            json["AccountId"] = info.AccountId;
+            json["PhotoId"] = info.Photo;
             return json;
         }
 
@@ -102,11 +103,9 @@ namespace WikiServer
 
             var id = c.Db.Insert(@"INSERT INTO accounts (email, password, name, flags, photo, verified, region, config, joined, device)
                 VALUES (?, ?, ?, ?, 0, 0, ?, ?, ?, ?)", email, Call.Hash(c.Str(PostDataKeys.Password)), c.Text(PostDataKeys.Name),
-                c.Int("flags"), c.Int(PostDataKeys.Region), c.Str(PostDataKeys.Config), Call.Now, c.DeviceId);
+                c.Int(PostDataKeys.Flags), c.Int(PostDataKeys.Region), c.Str(PostDataKeys.Config), Call.Now, c.DeviceId);
             SaveAvatar(c, id);
-            var json = AccountJson(c.Db, c.Db.First("SELECT * FROM accounts WHERE id = ?", id));
-            json["photoId"] = json["photo"]?.DeepClone();
-            return Call.Json(json);
+            return Call.Json(AccountJson(c.Db, c.Db.First("SELECT * FROM accounts WHERE id = ?", id)));
         }
 
         // Accounts.AccountSignIn: e-mail and password (both as the app encodes them).
@@ -151,11 +150,9 @@ namespace WikiServer
             }
             c.Db.Exec("UPDATE accounts SET region = COALESCE(?, region), config = COALESCE(?, config), flags = COALESCE(?, flags) WHERE id = ?",
                 c.Has(PostDataKeys.Region) ? c.Int(PostDataKeys.Region) : null, c.Has(PostDataKeys.Config) ? c.Str(PostDataKeys.Config) : null,
-                c.Has("flags") ? c.Int("flags") : null, id);
+                c.Has(PostDataKeys.Flags) ? c.Int(PostDataKeys.Flags) : null, id);
             SaveAvatar(c, id);
-            var json = AccountJson(c.Db, c.Db.First("SELECT * FROM accounts WHERE id = ?", id));
-            json["photoId"] = json["photo"]?.DeepClone();
-            return Call.Json(json);
+            return Call.Json(AccountJson(c.Db, c.Db.First("SELECT * FROM accounts WHERE id = ?", id)));
         }
 
         // Accounts.AccountForgot: the reset mail is kept in the mails table (no mail is sent).

@@ -193,9 +193,10 @@ namespace WikiServer
         }
 
         /// <summary>
-        /// A refused JSON call: the envelope says success false and the HTTP status says so too.
+        /// A refused JSON call: the envelope says success false. The app's own generation reads
+        /// only bodies of successful HTTP replies, so the status stays 200 unless asked.
         /// </summary>
-        public static IResult JsonFail(string message, int status = 400)
+        public static IResult JsonFail(string message, int status = 200)
         {
             var body = new ResponseContractBase { Success = false, Code = status, Message = message };
             return Results.Text(JsonSerializer.Serialize(body), "application/json", Encoding.UTF8, status);

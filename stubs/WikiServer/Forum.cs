@@ -75,7 +75,7 @@ namespace WikiServer
             var db = c.Db;
             EnsureRoot(db);
             var oldId = c.Int(PostDataKeys.OldId);
-            var parent = Live(db, c.Int("parentId"));
+            var parent = Live(db, c.Int(PostDataKeys.ParentId));
             var admin = Accounts.IsAdmin(db, c.AccountId, -1);
             int id;
             if (oldId > 0)
@@ -97,17 +97,17 @@ namespace WikiServer
                 id = db.Insert("INSERT INTO forum (parent, user, text, cdate, mdate) VALUES (?, ?, ?, ?, ?)", parent.I("id"), c.AccountId, c.Text(PostDataKeys.Text), Call.Now, Call.Now);
                 db.Exec("UPDATE forum SET mdate = ? WHERE id = ?", Call.Now, parent.I("id"));
             }
-            if (c.Int("follow") == 1)
+            if (c.Int(PostDataKeys.Follow) == 1)
             {
                 db.Exec("INSERT OR IGNORE INTO follows (account, post) VALUES (?, ?)", c.AccountId, parent?.I("parent") == 1 ? id : parent?.I("id") ?? id);
             }
             return Call.Json(new Dictionary<string, object> { ["Id"] = id });
         }
 
-        // Forums.ForumDelete: by the writer or a forum admin.
+        // Forums.ForumDelete: post PostId, by its writer or a forum admin.
         public static IResult Delete(Call c)
         {
-            var post = Live(c.Db, c.Int(PostDataKeys.ForumId));
+            var post = Live(c.Db, c.Int(PostDataKeys.PostId));
             if (c.Account == null)
             {
                 return Call.Fail("Account");
@@ -129,7 +129,7 @@ namespace WikiServer
                 return Call.Fail("Account");
             }
 
-            c.Db.Exec(c.Int("follow") == 1 ? "INSERT OR IGNORE INTO follows (account, post) VALUES (?, ?)" : "DELETE FROM follows WHERE account = ? AND post = ?",
+            c.Db.Exec(c.Int(PostDataKeys.Follow) == 1 ? "INSERT OR IGNORE INTO follows (account, post) VALUES (?, ?)" : "DELETE FROM follows WHERE account = ? AND post = ?",
                 c.AccountId, c.Int(PostDataKeys.ForumId));
             return Call.Json<object>(null);
         }
@@ -142,7 +142,7 @@ namespace WikiServer
                 return Call.Fail("Not allowed");
             }
 
-            var tool = c.Str("tool");
+            var tool = c.Str(PostDataKeys.Tool);
             if (tool != "lock" && tool != "priority")
             {
                 return Call.Fail("Unknown tool");

@@ -8,7 +8,6 @@ using System.Text.Json;
 using System.Xml.Linq;
 using BravaLin.Common.Constants;
 using BravaLin.DataContracts;
-using BravaLin.DataContracts.Response;
 using Microsoft.AspNetCore.Http;
 
 namespace WikiServer
@@ -120,34 +119,40 @@ namespace WikiServer
 
         private const int ListKind = 0, GroupKind = 1, ItemKind = 2;
 
-        private static List<ChecklistsGetResponseDataContract> Checklists(Call c)
+        /// <summary>
+        /// The caller's lists with their groups and items, in the shape of the app's
+        /// ChecklistFetchResponseEntity (ChecklistList), each element with the Id, ListId,
+        /// GroupId, Name, Flags and Timestamp it was uploaded with.
+        /// </summary>
+        private static Dictionary<string, object> Checklists(Call c)
         {
             var rows = c.Db.Rows("SELECT rowid, * FROM checklists WHERE account = ? ORDER BY kind, name", c.AccountId);
-            T Fill<T>(T item, Row r) where T : ChecklistBaseDataContract
+            Dictionary<string, object> Item(Row r) => new Dictionary<string, object>
             {
-                item.Id = r.L("rowid");
-                item.ChecklistId = r.S("uid");
-                item.Name = r.S("name");
-                item.Flags = r.I("flags");
-                item.Deleted = r.I("deleted") != 0;
-                item.DateCreated = DateTime.TryParse(r.S("created"), out var created) ? created : DateTime.UtcNow;
-                item.DateLastModified = DateTime.TryParse(r.S("stamp"), out var stamp) ? stamp : null;
-                return item;
-            }
+                ["Id"] = r.L("rowid"), ["ChecklistId"] = r.S("list"), ["UniqueId"] = r.S("uid"), ["ListUniqueId"] = r.S("list"), ["GroupUniqueId"] = r.S("grp"),
+                ["Name"] = r.S("name"), ["Flags"] = r.I("flags"), ["Deleted"] = r.I("deleted") != 0, ["Timestamp"] = r.S("stamp"),
+                ["DateCreated"] = DateTime.Parse(r.S("created")), ["DateLastModified"] = DateTime.Parse(r.S("modified")),
+            };
 
-            return rows.Where(r => r.I("kind") == ListKind).Select(l =>
+            var lists = rows.Where(l => l.I("kind") == ListKind).Select(l =>
             {
-                var list = Fill(new ChecklistsGetResponseDataContract(), l);
-                list.Groups = rows.Where(g => g.I("kind") == GroupKind && g.S("list") == l.S("uid")).Select(g =>
+                var list = Item(l);
+                list["Groups"] = rows.Where(g => g.I("kind") == GroupKind && g.S("list") == l.S("uid")).Select(g =>
                 {
-                    var group = Fill(new ChecklistGroupDataContract(), g);
-                    group.ChecklistGroupId = g.L("rowid");
-                    group.Items = rows.Where(i => i.I("kind") == ItemKind && i.S("list") == l.S("uid") && i.S("grp") == g.S("uid"))
-                        .Select(i => { var item = Fill(new ChecklistItemDataContract(), i); item.ChecklistGroupId = g.L("rowid"); item.ChecklistItemId = i.L("rowid"); return item; }).ToList();
+                    var group = Item(g);
+                    group["ChecklistGroupId"] = g.L("rowid");
+                    group["Items"] = rows.Where(i => i.I("kind") == ItemKind && i.S("list") == l.S("uid") && i.S("grp") == g.S("uid")).Select(i =>
+                    {
+                        var item = Item(i);
+                        item["ChecklistGroupId"] = g.L("rowid");
+                        item["ChecklistItemId"] = i.L("rowid");
+                        return item;
+                    }).ToList();
                     return group;
                 }).ToList();
                 return list;
             }).ToList();
+            return new Dictionary<string, object> { ["ChecklistList"] = lists };
         }
 
         // Checklists.GetChecklist: the caller's lists with their groups and items.
