@@ -103,6 +103,14 @@ namespace WikiServer
             return Call.Ok();
         }
 
+        // Filter usage logs and crash logs: every field sent is kept in the mails table.
+        public static IResult Keep(Call c)
+        {
+            var text = string.Join("\n", c.Form.Keys.Select(k => k + "=" + c.Form[k]));
+            c.Db.Insert("INSERT INTO mails (kind, account, text, device, time) VALUES (?, ?, ?, ?, ?)", c.Http.Request.Path.Value, c.AccountId, text, c.DeviceCode, Call.Now);
+            return Call.Json<object>(null);
+        }
+
         // The licence server's replacement: a code is always wrong, nothing is ever activated or
         // purchased.
         public static IResult RefuseCode(Call c) => Call.Fail("Wrong");

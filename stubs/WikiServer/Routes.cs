@@ -17,6 +17,9 @@ namespace WikiServer
             w.Map(Api.ContactUs, Files.Contact);
             w.Map("contactUs.php", Files.Contact);
             w.Map(Api.Weather, Files.Weather);
+            w.Map(Api.CrashLog, Files.Keep);
+            w.Map(Api.SaveUserAppFilterLog, Files.Keep);
+            w.Map(Api.Filters.LogUserFilter, Files.Keep);
             w.Map(Trip.Weather, Files.Weather);
 
             w.Map(Api.Accounts.AccountCreate, Accounts.Create);
