@@ -12,7 +12,7 @@ using BravaLin.DataContracts;
 using BravaLin.DataContracts.Response;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Accounts
     {

@@ -12,7 +12,7 @@ using BravaLin.Common.Constants;
 using BravaLin.DataContracts.Response;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public class Call
     {

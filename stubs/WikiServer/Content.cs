@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using BravaLin.Common.Constants;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Content
     {

@@ -10,7 +10,7 @@ using BravaLin.Common.Constants;
 using BravaLin.DataContracts;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Files
     {
@@ -113,7 +113,7 @@ namespace WikiServer
 
         // The licence server's replacement: a code is always wrong, nothing is ever activated or
         // purchased.
-        public static IResult RefuseCode(Call c) => Call.Fail("Wrong");
+        public static IResult RefuseCode(Call c) => Call.JsonFail("Wrong");
 
         public static IResult Refuse(Call c) => Call.Fail("Not activated");
 

@@ -5,7 +5,7 @@ using System.Linq;
 using BravaLin.Common.Constants;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Forum
     {

@@ -10,7 +10,7 @@ using BravaLin.Common.Constants;
 using BravaLin.DataContracts;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Personal
     {

@@ -21,7 +21,7 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Program
     {

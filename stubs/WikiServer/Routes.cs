@@ -5,7 +5,7 @@ using BravaLin.Common.Constants;
 using Api = BravaLin.Common.Constants.WikiApiEndpoints;
 using Trip = BravaLin.Common.Constants.TripPlannerApiEndpoints;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Routes
     {
@@ -88,7 +88,6 @@ namespace WikiServer
             w.Map(Trip.TripRestore, Trips.TripRestore);
 
             // The licence server: always refused.
-            w.Map(Api.Activation.ActivateCode, Files.RefuseCode);
             w.Map(Api.Activation.ActivateCheck, Files.Refuse);
             w.Map(Api.Activation.RetroactiveActivation, Files.Refuse);
             w.Map(Api.Activation.RetroactiveUpdateDB, Files.Refuse);
@@ -98,6 +97,8 @@ namespace WikiServer
             {
                 w.Map(name, Files.RefuseJson);
             }
+            // The app's own generation posts its code to the same call and reads "Wrong".
+            w.Map(Api.Activation.ActivateCode, Files.RefuseCode);
         }
     }
 }

@@ -10,7 +10,7 @@ using BravaLin.Common.Constants;
 using BravaLin.Common.Models;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Sites
     {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Microsoft.Data.Sqlite;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     /// <summary>
     /// One row of a query, read by column name.

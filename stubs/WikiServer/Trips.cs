@@ -10,7 +10,7 @@ using BravaLin.DataContracts;
 using BravaLin.DataContracts.Requests;
 using Microsoft.AspNetCore.Http;
 
-namespace WikiServer
+namespace BravaLin.Server
 {
     public static class Trips
     {

@@ -20,6 +20,7 @@ namespace BravaLin.Tests
 {
     // A manager call is a form POST through its web service to the server's base URL (WikiServer.ApiUrl) +
     // endpoint, and the reply envelope becomes the ManagerResult the app reads.
+    [Collection("Server address")]
     public class ManagerServerCallTests
     {
         private class Online : IConnectivity

@@ -11,7 +11,8 @@ using BravaLin.Common.Models;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
 using BravaLin.Managers;
-using BravaLin.Managers.Interfaces;
+using BravaLin.Managers.Base;
+using BravaLin.Managers.Mappers;
 using BravaLin.WebServices;
 using Microsoft.AspNetCore.Builder;
 using Xunit;
@@ -38,7 +39,7 @@ namespace BravaLin.Tests
 
         public async Task InitializeAsync()
         {
-            server = global::WikiServer.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", data });
+            server = BravaLin.Server.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", data });
             await server.StartAsync();
             Common.Models.WikiServer.LoadDefaults(AppEnvironment.TEST, new List<ServerSettings> { new ServerSettings { Env = "TEST", ApiUrl = server.Urls.First() + "/" } });
         }
@@ -50,19 +51,17 @@ namespace BravaLin.Tests
             Directory.Delete(data, true);
         }
 
-        // Only the internet check is used by the calls below.
-        private class Online : IManagerToolkit
+        private class Online : Xamarin.Essentials.Interfaces.IConnectivity
         {
-            public bool HasNoInternetConnection => false;
-            public void EnsureInternetAvailability() { }
-            public TDestination Map<TDestination>(object value) => throw new NotSupportedException();
-            public TDestination Map<TSource, TDestination>(TSource value) => throw new NotSupportedException();
+            public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
         }
+
+        private static AccountManager Accounts => new AccountManager(new ManagerToolkit(new Online(), new ServiceMapper()), null, null, new AccountWebServices());
 
         [Fact]
         public async Task SignInFindsTheAccountCreatedAndRefusesAWrongPassword()
         {
-            var accounts = new AccountManager(new Online(), null, null, new AccountWebServices());
+            var accounts = Accounts;
             var name = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Bob &amp; Co"));
             var created = await accounts.CreateAccountAsync(new AccountCreateRequestEntity(Base) { Email = "e-mail", Password = "pw-1", Name = name }, null);
 
@@ -78,7 +77,7 @@ namespace BravaLin.Tests
         [Fact]
         public async Task CommentPostedOnASiteComesBackInItsRegionsContent()
         {
-            var accounts = new AccountManager(new Online(), null, null, new AccountWebServices());
+            var accounts = Accounts;
             var account = (await accounts.CreateAccountAsync(new AccountCreateRequestEntity(Base) { Email = "e-mail", Password = "pw-1", Name = "Qm9i" }, null)).Data.AccountId;
             List<PostData> Post(params (string key, object value)[] fields)
             {
