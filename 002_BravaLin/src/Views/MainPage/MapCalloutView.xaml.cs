@@ -1,7 +1,7 @@
 using BravaLin.Common.Enums;
 using BravaLin.Managers;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.ViewMotion;
+using static BravaLin.Models.Core.ViewMotion;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Helper;
 using BravaLin.Models.Sites;

@@ -8,7 +8,7 @@ using Xamarin.Forms.Xaml;
 using BravaLin.Common.Enums;
 using BravaLin.Localization;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.ViewMotion;
+using static BravaLin.Models.Core.ViewMotion;
 using BravaLin.Models.Planner;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using BravaLin.ViewModels;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.ViewMotion;
+using static BravaLin.Models.Core.ViewMotion;
 using BravaLin.Views.Core;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Databases;

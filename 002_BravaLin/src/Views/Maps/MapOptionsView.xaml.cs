@@ -12,6 +12,7 @@ using BravaLin.Views.Planner;
 using BravaLin.Views.SiteEditor;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Essentials;
+using Launcher = BravaLin.Models.Core.Launcher;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ViewMotion=BravaLin.Models.Core.ViewMotion;

@@ -36,7 +36,7 @@ namespace BravaLin.Views.SatFinder
         string satName;
         readonly List<double> readings = new List<double>();
 
-        Compass compass;
+        Models.Core.Compass compass;
         bool canChange = true;
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace BravaLin.Views.SatFinder
             // only sees a message.
             new ViewMotion.MyAnimation(x => TranslationX = x, 300, 0).Commit(this, "Slide", ViewMotion.FrameRate, 250, Easing.SinOut, () =>
             {
-                compass = new Compass();
+                compass = new Models.Core.Compass();
                 if (compass.IsSupported)
                 {
                     compass.Start(OnCompassReading, OnAccelerometerReading);
