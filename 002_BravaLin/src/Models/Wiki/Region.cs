@@ -6,9 +6,9 @@ namespace BravaLin.Models.Wiki
     /// <summary>
     /// The country's regions. Offline (download the region's content) and SyncTime are kept in
     /// the settings "offline" + Id and "syncTime" + Id. Each region keeps its thumbnails in the
-    /// FileDB named FileDBName.
+    /// FileDB named FileDBName. IsShowing is in Region.Filters.cs.
     /// </summary>
-    public class Region
+    public partial class Region
     {
         public class RegionList : List<Region>
         {
@@ -42,11 +42,6 @@ namespace BravaLin.Models.Wiki
         public string FileDBName => "thumbs" + Id;
         public bool Offline { get; private set; }
         public int SyncTime { get; set; }
-
-        /// <summary>
-        /// True when the region's bit is set in Filters.regions (30 regions to an int).
-        /// </summary>
-        public bool IsShowing => (Filters.regions[Id / 30] & (1 << (Id % 30))) != 0;
 
         private Region(int id, string name, string shortName)
         {
