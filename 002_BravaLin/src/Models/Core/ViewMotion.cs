@@ -214,7 +214,7 @@ namespace BravaLin.Models.Core
             return result;
         }
 
-        public static void Animate(IAnimatable owner, string name, Action<double> callback, uint length = 250, Action finished = null)
+        public static void Animate(this IAnimatable owner, string name, Action<double> callback, uint length = 250, Action finished = null)
         {
             Animate(owner, name, callback, 0, 1, length, null, finished, null);
         }

@@ -3,7 +3,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using static BravaLin.Common.Constants;
 
 namespace BravaLin.Views.Core
 {

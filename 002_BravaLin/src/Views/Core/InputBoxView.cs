@@ -208,6 +208,11 @@ namespace BravaLin.Views.Core
             }
         }
 
+        public new bool IsFocused
+        {
+            get { return textView.IsFocused; }
+        }
+
         public new bool Focus()
         {
             return textView.Focus();

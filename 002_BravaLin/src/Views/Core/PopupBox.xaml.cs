@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using BravaLin.Common.Enums;
-using BravaLin.Common.Messages;
-using BravaLin.Common.Utils;
 using BravaLin.Effects;
 using BravaLin.Localization;
 using BravaLin.Models.Core;
 using BravaLin.Models.Wiki;
-using BravaLin.Models.XML;
 using BravaLin.Views.MainPage;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
