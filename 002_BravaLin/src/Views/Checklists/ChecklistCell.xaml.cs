@@ -100,7 +100,7 @@ namespace BravaLin.Views.Checklists
 			{
 				if (which2 == 0)
 				{
-					var t = text.ToSafeText();
+					var t = text.ToSafeText(false);
 					// A name that is empty after ToSafeText or unchanged is neither saved nor
 					// marked for sync.
 					if (t.Length > 0 && t != list.Name)

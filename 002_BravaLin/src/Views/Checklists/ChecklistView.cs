@@ -126,7 +126,7 @@ namespace BravaLin.Views.Checklists
 			{
 				if (which == 0)
 				{
-					var name = text.ToSafeText(allowSpaceAtEnds: false);
+					var name = text.ToSafeText(false).Trim();
 					// Names are trimmed at both ends, and a name that is empty after trimming is
 					// ignored.
 					if (name.Length > 0)
@@ -292,7 +292,7 @@ namespace BravaLin.Views.Checklists
 			{
 				if (which == 0)
 				{
-					var name = text.ToSafeText(allowSpaceAtEnds: false);
+					var name = text.ToSafeText(false).Trim();
 					if (name.Length > 0)
 					{
 						Task.Run(() => 

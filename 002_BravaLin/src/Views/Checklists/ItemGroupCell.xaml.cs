@@ -69,7 +69,7 @@ namespace BravaLin.Views.Checklists
                         var newItem = default(ListItem);
                         // The main-thread block below reads newItem, so it expects this write to
                         // have set it by the time Open returns.
-                        Database.Checklists.Open(write: true, runThis: () => {
+                        Database.Checklists.Open(true, () => {
                             newItem = new ListItem()
                             {
                                 ListId         = group.ListId,
@@ -192,7 +192,7 @@ namespace BravaLin.Views.Checklists
             // The checks are cleared and the checklist is flagged syncable in one write, away from
             // the UI thread.
             Task.Run (() => {
-                Database.Checklists.Open (write: true, runThis: () => {
+                Database.Checklists.Open (true, () => {
                     group.ClearChecks (view.checklist);
                     view.checklist.IsSyncable = 1;
                     Database.Checklists.Update (view.checklist, typeof(Checklist));

@@ -35,7 +35,7 @@ namespace BravaLin.Views.Compass
                 compass = new Models.Core.Compass();
 
                 if (compass.IsSupported) {
-                    compass.Start(OnCompassReading);
+                    compass.Start(OnCompassReading, null);
                 }
                 else {
                     if (User.MyAdminSites.Contains(-5)) Toast.Show(MainPageView.Current, AppResources.Toast_DeviceDoesntHaveCompass, 2000);

@@ -691,7 +691,7 @@ namespace BravaLin.Views.Forum
 
                 if (which == 0)
                 {
-                    var text = tbMessage.Text.ToSafeText();
+                    var text = tbMessage.Text.ToSafeText(false);
 
                     // A thread needs at least 2 characters after ToSafeText, while a reply needs
                     // 10.
@@ -769,7 +769,7 @@ namespace BravaLin.Views.Forum
 
                 if (which == 0)
                 {
-                    var text = tbMessage.Text.ToSafeText();
+                    var text = tbMessage.Text.ToSafeText(false);
 
                     if (text.Length < 10)
                     {
@@ -1002,7 +1002,7 @@ namespace BravaLin.Views.Forum
                 {
                     // The text is set on the view model before upload because UploadPost sends
                     // vm.Post.
-                    vm.SetText(tbMessage.Text.ToSafeText());
+                    vm.SetText(tbMessage.Text.ToSafeText(false));
 
                     // Empty text keeps the editor open with nothing sent.
                     if (vm.Text.Length == 0)

@@ -155,7 +155,7 @@ namespace BravaLin.Views.Planner
       {
 		 // Validates the same ToSafeText value that is stored, so whitespace-only names are
 		 // rejected.
-		 if (string.IsNullOrWhiteSpace(TxtName.Text.ToSafeText()))
+		 if (string.IsNullOrWhiteSpace(TxtName.Text.ToSafeText(false)))
 			 {
 				TxtName.FlashError(AppResources.FlashError_Required.ToUpper());
 
@@ -169,7 +169,7 @@ namespace BravaLin.Views.Planner
                                            vm = new TripEntryViewModel(new TripEntry { Id = 0, Type = Common.Enums.TripEntryType.Header });
                                         }
 
-                                     vm.Name = TxtName.Text.ToSafeText();
+                                     vm.Name = TxtName.Text.ToSafeText(false);
 
                                      selectedColor = MathEx.Clamp(selectedColor, 0, HeaderColors.Color.Length - 1);
 

@@ -105,8 +105,8 @@ namespace BravaLin.Views.Planner
 
         void BtnSave_Clicked(object sender, EventArgs e)
         {
-            var name = TxtName.Text.ToSafeText(alsoTrim: true);
-            var note = TxtNotes.Text.ToSafeText(lineEndings: true, alsoTrim: true);
+            var name = TxtName.Text.ToSafeText(false).Trim();
+            var note = TxtNotes.Text.ToSafeText(true).Trim();
 
             var valid = true;
 

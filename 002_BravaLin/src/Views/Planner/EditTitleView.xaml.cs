@@ -114,7 +114,7 @@ namespace BravaLin.Views.Planner
 
         void BtnSave_Clicked(object sender, EventArgs e)
         {
-            var name = TxtName.Text.ToSafeText();
+            var name = TxtName.Text.ToSafeText(false);
 
             if (string.IsNullOrWhiteSpace(name))
             {

@@ -113,7 +113,7 @@ namespace BravaLin.Views.SiteDetails
 				{
 					var siteId = site.SafeId;
 					bool admin = site.Loader.IsAdmin(User.Me.Id);
-					text = text.ToSafeText(includeLineBreaks: false);
+					text = text.ToSafeText(false);
 					int value = StringToPrice(price);
 
 					Post(siteId, admin, text, value);
@@ -122,7 +122,7 @@ namespace BravaLin.Views.SiteDetails
 		}
 		bool SavePrice(string originalText, int originalValue, string txt, string val)
 		{
-			string txtSafe = txt.ToSafeText(includeLineBreaks: false);
+			string txtSafe = txt.ToSafeText(false);
 			int valInt = StringToPrice(val);
 
 			// Nothing changed, so the popup just closes without a save.

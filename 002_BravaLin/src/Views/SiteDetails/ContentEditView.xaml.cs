@@ -571,7 +571,7 @@ namespace BravaLin.Views.SiteDetails
 		{
 			// GET NEW TEXT:
 
-			string text = txt.ToSafeText(doTrim: true);
+			string text = txt.ToSafeText(false).Trim();
 			// Returning false keeps the input box open. Any non-empty text returns true at once,
 			// even though the save finishes later in the background.
 			if (text.Length == 0)

@@ -156,7 +156,7 @@ namespace BravaLin.Views.SiteEditor
 
 		public void Validate(Action<bool, List<string>> callback)
 		{
-			var name = TxtName.Text.ToSafeText();
+			var name = TxtName.Text.ToSafeText(false);
 
             // Names typed all in lower or all in upper case are title-cased; mixed case is kept as
             // typed.
@@ -166,10 +166,10 @@ namespace BravaLin.Views.SiteEditor
             var failed = new List<string>();
 
 			// Main
-			var address = TxtAddress.Text.ToSafeText();
+			var address = TxtAddress.Text.ToSafeText(false);
             var state = Models.Wiki.Region.Find(TxtRegion.Text);
-            var email = TxtEmail.Text.ToSafeText().Trim();
-			var website = TxtWebsite.Text.ToSafeText().Trim();
+            var email = TxtEmail.Text.ToSafeText(false).Trim();
+			var website = TxtWebsite.Text.ToSafeText(false).Trim();
 
 			// Name and address failures always take focus. Later fields take focus only while
 			// nothing has failed yet, so the earliest failing field among those ends up focused.
@@ -331,16 +331,16 @@ namespace BravaLin.Views.SiteEditor
 		{
 			int siteID = SiteEditorView.NewSite.SafeId;
 
-			string address = TxtAddress.Text.ToSafeText();
+			string address = TxtAddress.Text.ToSafeText(false);
 
-            string phone1 = TxtPhone1.Text.ToSafeText();
-            string phone2 = TxtPhone2.Text.ToSafeText();
+            string phone1 = TxtPhone1.Text.ToSafeText(false);
+            string phone2 = TxtPhone2.Text.ToSafeText(false);
 
-			string website = TxtWebsite.Text.ToSafeText();
+			string website = TxtWebsite.Text.ToSafeText(false);
             // Only one trailing slash is removed.
             if (website.EndsWith("/")) website = website.Substring(0, website.Length - 1);
-            string email = TxtEmail.Text.ToSafeText();
-            string facebook = TxtFacebook.Text != null ? CleanFacebook(TxtFacebook.Text).ToSafeText() : "";
+            string email = TxtEmail.Text.ToSafeText(false);
+            string facebook = TxtFacebook.Text != null ? CleanFacebook(TxtFacebook.Text).ToSafeText(false) : "";
             if (facebook.EndsWith("/")) facebook = facebook.Substring(0, facebook.Length - 1);
 
 
