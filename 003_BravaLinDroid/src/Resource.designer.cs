@@ -7,5 +7,18 @@ namespace BravaLin.Droid {
         static Resource() {
             global::Android.Runtime.ResourceIdManager.UpdateIdValues();
         }
+
+        public partial class Drawable {
+
+            // aapt resource value: 0x7f080000
+            public const int white_cursor = 2131230720;
+
+            static Drawable() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Drawable() {
+            }
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace Android.Runtime
         public int ApiSince { get; set; }
     }
 
-    [AttributeUsage (AttributeTargets.Enum | AttributeTargets.Field)]
+    [AttributeUsage (AttributeTargets.Enum | AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
     public sealed class GeneratedEnumAttribute : Attribute
     {
     }

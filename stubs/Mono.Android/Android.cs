@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Content
 {
     [Register ("android/content/Context", DoNotGenerateAcw = true)]
-    public class Context : Java.Lang.Object
+    public partial class Context : Java.Lang.Object
     {
         public Context () { }
         protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
@@ -16,13 +16,13 @@ namespace Android.Content
 namespace Android.Content.Res
 {
     [Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
-    public class Resources : Java.Lang.Object
+    public partial class Resources : Java.Lang.Object
     {
         protected Resources (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
 
     [Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
-    public class AssetManager : Java.Lang.Object
+    public partial class AssetManager : Java.Lang.Object
     {
         protected AssetManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
@@ -31,7 +31,7 @@ namespace Android.Content.Res
 namespace Android.Database.Sqlite
 {
     [Register ("android/database/sqlite/SQLiteDatabase", DoNotGenerateAcw = true)]
-    public sealed class SQLiteDatabase : Java.Lang.Object
+    public sealed partial class SQLiteDatabase : Java.Lang.Object
     {
         SQLiteDatabase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
@@ -50,19 +50,19 @@ namespace Android.Database.Sqlite
 namespace Android.Graphics
 {
     [Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
-    public sealed class Bitmap : Java.Lang.Object
+    public sealed partial class Bitmap : Java.Lang.Object
     {
         Bitmap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
 
     [Register ("android/graphics/Canvas", DoNotGenerateAcw = true)]
-    public class Canvas : Java.Lang.Object
+    public partial class Canvas : Java.Lang.Object
     {
         protected Canvas (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
 
     [Register ("android/graphics/Paint", DoNotGenerateAcw = true)]
-    public class Paint : Java.Lang.Object
+    public partial class Paint : Java.Lang.Object
     {
         protected Paint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
@@ -71,7 +71,7 @@ namespace Android.Graphics
 namespace Android.Graphics.Drawables
 {
     [Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
-    public class Drawable : Java.Lang.Object
+    public partial class Drawable : Java.Lang.Object
     {
         protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
@@ -80,13 +80,13 @@ namespace Android.Graphics.Drawables
 namespace Android.Views
 {
     [Register ("android/view/MotionEvent", DoNotGenerateAcw = true)]
-    public sealed class MotionEvent : Java.Lang.Object
+    public sealed partial class MotionEvent : Java.Lang.Object
     {
         MotionEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
     }
 
     [Register ("android/view/View", DoNotGenerateAcw = true)]
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         Android.Content.Context context;
 
@@ -101,7 +101,7 @@ namespace Android.Views
     }
 
     [Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-    public abstract class ViewGroup : View
+    public abstract partial class ViewGroup : View
     {
         protected ViewGroup (Android.Content.Context context) : base (context) { }
         protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
@@ -111,7 +111,7 @@ namespace Android.Views
 namespace Android.Widget
 {
     [Register ("android/widget/FrameLayout", DoNotGenerateAcw = true)]
-    public class FrameLayout : Android.Views.ViewGroup
+    public partial class FrameLayout : Android.Views.ViewGroup
     {
         public FrameLayout (Android.Content.Context context) : base (context) { }
         protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
@@ -121,7 +121,7 @@ namespace Android.Widget
 namespace Android.OS
 {
     [Register ("android/os/Bundle", DoNotGenerateAcw = true)]
-    public sealed class Bundle : Java.Lang.Object
+    public sealed partial class Bundle : Java.Lang.Object
     {
         public Bundle () { }
         Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }

@@ -40,3 +40,20 @@ namespace Java.Interop
         public string[] TypeParameters { get; }
     }
 }
+
+namespace Java.Interop
+{
+    // Names a method that Java code may call; nothing calls it here.
+    [AttributeUsage (AttributeTargets.Method)]
+    public sealed class ExportAttribute : Attribute
+    {
+        public ExportAttribute () { }
+
+        public ExportAttribute (string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+}

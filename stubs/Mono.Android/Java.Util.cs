@@ -61,3 +61,35 @@ namespace Java.Net
         public virtual void Close () { }
     }
 }
+
+namespace Java.Util.Regex
+{
+    public sealed class Pattern : Java.Lang.Object
+    {
+        readonly System.Text.RegularExpressions.Regex regex;
+
+        Pattern (string expression)
+        {
+            regex = new System.Text.RegularExpressions.Regex ("^(?:" + expression + ")$");
+        }
+
+        public static Pattern Compile (string regularExpression) => new Pattern (regularExpression);
+
+        public Matcher Matcher (string input) => new Matcher (regex, input);
+    }
+
+    public sealed class Matcher : Java.Lang.Object
+    {
+        readonly System.Text.RegularExpressions.Regex regex;
+        readonly string input;
+
+        internal Matcher (System.Text.RegularExpressions.Regex regex, string input)
+        {
+            this.regex = regex;
+            this.input = input;
+        }
+
+        // The whole input must match.
+        public bool Matches () => regex.IsMatch (input);
+    }
+}

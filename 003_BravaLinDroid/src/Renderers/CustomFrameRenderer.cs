@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Color = Xamarin.Forms.Color;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Frame), typeof(BravaLin.Droid.Renderers.CustomFrameRenderer))]
+
 namespace BravaLin.Droid.Renderers
 {
     /// <summary>

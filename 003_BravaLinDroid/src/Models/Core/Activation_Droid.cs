@@ -5,12 +5,14 @@ using Android.OS;
 using Android.Util;
 using Java.Util.Regex;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.Activation;
+using static BravaLin.Models.Core.Activation;
 using Plugin.InAppBilling;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Activation_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

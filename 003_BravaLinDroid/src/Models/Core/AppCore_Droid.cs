@@ -2,7 +2,9 @@ using System.Threading.Tasks;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using BravaLin.Models.Core.AppCore;
+using static BravaLin.Models.Core.AppCore;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.AppCore_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -1,8 +1,10 @@
 using System;
-using BravaLin.Models.Core.AppData;
+using static BravaLin.Models.Core.AppData;
 using Android.Content;
 using Android.Content.PM;
 using BravaLin.Common.Extensions;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.AppData_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

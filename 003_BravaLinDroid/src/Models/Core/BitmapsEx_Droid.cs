@@ -1,7 +1,7 @@
 using System;
 using Android.Graphics;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.BitmapsEx;
+using static BravaLin.Models.Core.BitmapsEx;
 using Xamarin.Forms;
 using Bitmap = Android.Graphics.Bitmap;
 using Color = Xamarin.Forms.Color;
@@ -12,6 +12,8 @@ using Rect = Android.Graphics.Rect;
 using System.IO;
 using Matrix = Android.Graphics.Matrix;
 using Math = System.Math;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.BitmapsEx_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -1,11 +1,13 @@
 using System;
 using Android.Graphics;
 using BravaLin.Common.Enums;
-using BravaLin.Models.Core.Bitmaps;
+using static BravaLin.Models.Core.Bitmaps;
 using BravaLin.Common.Models;
 using BravaLin.Models.Core;
 using Xamarin.Forms;
 using Color = Xamarin.Forms.Color;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Bitmaps_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -1,5 +1,7 @@
 using System;
-using BravaLin.Models.Core.Camera;
+using static BravaLin.Models.Core.Camera;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Camera_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

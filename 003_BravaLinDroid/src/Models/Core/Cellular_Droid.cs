@@ -1,8 +1,9 @@
 using Android.Telephony;
 using System.Collections.Generic;
 using System.Linq;
-using BravaLin.Models.Core.Cellular;
-using BravaLin.ViewModels.Search;
+using static BravaLin.Models.Core.Cellular;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Cellular_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -2,7 +2,9 @@ using Android.Content;
 using Android.OS;
 using System.Threading.Tasks;
 using Android.App;
-using BravaLin.Models.Core.Clipboard;
+using static BravaLin.Models.Core.Clipboard;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Clipboard_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

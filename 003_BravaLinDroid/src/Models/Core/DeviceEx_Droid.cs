@@ -1,6 +1,8 @@
 using Android.OS;
 using BravaLin.Models.Core.Extensions.DeviceEx;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.DeviceEx_Droid))]
+
 namespace BravaLin.Droid.Models.Core
 {
 	public class DeviceEx_Droid : IDeviceEx

@@ -5,9 +5,11 @@ using System.IO;
 using Java.IO;
 using BravaLin.Common.Extensions;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.FileLoader;
+using static BravaLin.Models.Core.FileLoader;
 using BravaLin.Common.Models;
 using File = Java.IO.File;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.FileLoader_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -5,9 +5,11 @@ using Android.Content;
 using Android.Net;
 using BravaLin.Common.Extensions;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.Launcher;
+using static BravaLin.Models.Core.Launcher;
 using BravaLin.Models.Core.Navigation;
 using BravaLin.Models.Maps;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Launcher_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -2,8 +2,10 @@ using Android.App;
 using Android.Graphics;
 using Xamarin.Forms;
 using System;
-using BravaLin.Models.Core.MeasureText;
+using static BravaLin.Models.Core.MeasureText;
 using Android.Widget;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.MeasureText_Droid))]
 
 namespace BravaLin.Droid.Models.Core
 {

@@ -21,6 +21,8 @@ using File = Java.IO.File;
 using Android.Media;
 using System.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Photo_Droid))]
+
 namespace BravaLin.Droid.Models.Core
 {
     /// <summary>

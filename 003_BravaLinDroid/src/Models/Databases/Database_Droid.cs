@@ -2,8 +2,10 @@ using Android.Content;
 using Android.Database.Sqlite;
 using Android.OS;
 using System;
-using BravaLin.Models.Databases.DatabaseFile;
+using static BravaLin.Models.Databases.DatabaseFile;
 using BravaLin.Models.Wiki;
+
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Databases.Database_Droid))]
 
 namespace BravaLin.Droid.Models.Databases
 {

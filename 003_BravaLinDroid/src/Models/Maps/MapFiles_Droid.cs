@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using BravaLin.Models.Maps.MapFiles;
 
+[assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Maps.MapFiles_Droid))]
+
 namespace BravaLin.Droid.Models.Maps
 {
 	/// <summary>

@@ -10,6 +10,8 @@ using Xamarin.Forms.Platform.Android;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.ActivityRing), typeof(BravaLin.Droid.Views.Core.ActivityRingRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
 	/// <summary>

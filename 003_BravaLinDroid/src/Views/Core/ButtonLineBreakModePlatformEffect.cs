@@ -5,6 +5,9 @@ using BravaLin.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("BravaLin")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(BravaLin.Droid.Views.Core.ButtonLineBreakModePlatformEffect), "ButtonLineBreakModeEffect")]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

@@ -10,7 +10,6 @@ using AColor = Android.Graphics.Color;
 using ATextUtils = Android.Text.TextUtils;
 using Color = Xamarin.Forms.Color;
 using BravaLin.Models.Core;
-using BravaLin.ExternalPlugins;
 using Android.Graphics;
 using SkiaSharp;
 using Android.Content;
@@ -20,6 +19,8 @@ using Android.Graphics.Drawables.Shapes;
 using Android.Content.Res;
 using BravaLin.Models.Wiki;
 using BravaLin.Droid.Models.Core;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.ButtonView2), typeof(BravaLin.Droid.Views.Core.ButtonViewRenderer))]
 
 namespace BravaLin.Droid.Views.Core
 {

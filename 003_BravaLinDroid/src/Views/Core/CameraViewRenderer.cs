@@ -13,6 +13,8 @@ using Xamarin.Forms.Platform.Android;
 using BravaLin.Views.Core;
 using BravaLin.Droid;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.CameraView), typeof(BravaLin.Droid.Views.Core.CameraViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     [Obsolete]

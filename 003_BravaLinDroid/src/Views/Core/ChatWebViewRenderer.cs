@@ -3,6 +3,8 @@ using Xamarin.Forms;
 using Android.Content;
 using Android.Webkit;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.ChatWebView), typeof(BravaLin.Droid.Views.Core.ChatWebViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

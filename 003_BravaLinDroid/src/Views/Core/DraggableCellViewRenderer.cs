@@ -5,6 +5,8 @@ using BravaLin.Models.Core;
 using BravaLin.Views.Core;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.DraggableCellView), typeof(BravaLin.Droid.Views.Core.DraggableCellViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

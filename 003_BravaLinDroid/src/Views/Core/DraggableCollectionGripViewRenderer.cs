@@ -6,6 +6,8 @@ using BravaLin.Models.Core;
 using BravaLin.Views.Core;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.DraggableCollectionGripView), typeof(BravaLin.Droid.Views.Core.DraggableCollectionGripViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

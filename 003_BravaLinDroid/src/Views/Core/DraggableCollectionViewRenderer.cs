@@ -11,6 +11,9 @@ using BravaLin.Views.Core;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
+using Rect = Android.Graphics.Rect;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.DraggableCollectionView), typeof(BravaLin.Droid.Views.Core.DraggableCollectionViewRenderer))]
 
 namespace BravaLin.Droid.Views.Core
 {

@@ -10,6 +10,8 @@ using BravaLin.Droid;
 using BravaLin.Views.Core;
 using BravaLin.Models.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.GestureGrid), typeof(BravaLin.Droid.Views.Core.GestureGridRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

@@ -9,6 +9,8 @@ using BravaLin.Droid;
 using BravaLin.Models.Core;
 using BravaLin.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.ImageView), typeof(BravaLin.Droid.Views.Core.ImageViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

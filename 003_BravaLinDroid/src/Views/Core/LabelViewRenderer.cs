@@ -10,6 +10,8 @@ using BravaLin.Droid;
 using BravaLin.Droid.Models.Core;
 using BravaLin.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Label), typeof(BravaLin.Droid.Views.Core.LabelViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

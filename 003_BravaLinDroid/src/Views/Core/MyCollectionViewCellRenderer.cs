@@ -4,6 +4,8 @@ using BravaLin.Views.Core;
 using Xamarin.Forms.Platform.Android;
 using View2 = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.MyCollectionViewCell), typeof(BravaLin.Droid.Views.Core.MyCollectionViewCellRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

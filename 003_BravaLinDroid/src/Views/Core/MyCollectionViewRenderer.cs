@@ -10,6 +10,8 @@ using Display = BravaLin.Models.Core.Display;
 using Point = Xamarin.Forms.Point;
 using Rect = Android.Graphics.Rect;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.MyCollectionView), typeof(BravaLin.Droid.Views.Core.MyCollectionViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 
 using BravaLin.Droid.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.WebView), typeof(BravaLin.Droid.Views.Core.MyWebViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

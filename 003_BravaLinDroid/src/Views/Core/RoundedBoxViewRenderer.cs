@@ -10,6 +10,8 @@ using Xamarin.Forms.Platform.Android;
 using BravaLin.Models.Core;
 using BravaLin.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.RoundedBoxView), typeof(BravaLin.Droid.Views.Core.RoundedBoxViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

@@ -14,6 +14,8 @@ using BravaLin.Droid;
 using BravaLin.Droid.Models.Core;
 using BravaLin.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.TextArea), typeof(BravaLin.Droid.Views.Core.TextAreaRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

@@ -16,6 +16,8 @@ using BravaLin.Droid;
 using BravaLin.Droid.Models.Core;
 using BravaLin.Views.Core;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Core.TextView), typeof(BravaLin.Droid.Views.Core.TextViewRenderer))]
+
 namespace BravaLin.Droid.Views.Core
 {
     /// <summary>

@@ -25,7 +25,6 @@ using Org.Jalmerel.Layers;
 using Org.Jalmerel.Backend.Canvas;
 
 using BravaLin.Droid;
-using BravaLin.Droid.ViewModels.Core;
 using BravaLin.Droid.Views.Maps;
 using BravaLin.Models.Core;
 using BravaLin.Models.Maps;
@@ -36,18 +35,18 @@ using Bitmaps = BravaLin.Models.Core.Bitmaps;
 using Bitmaps_Droid = BravaLin.Droid.Models.Core.Bitmaps_Droid;
 using Location = BravaLin.Models.Maps.Location;
 
-using static BravaLin.Common.Constants;
+using BravaLin.Common.Constants;
 using Android.Widget;
-using static BravaLin.Common.Enums.Enums;
 using BravaLin.Common.Enums;
 using BravaLin.Models.Sites;
 using static BravaLin.Views.Maps.MapController;
 using Android.Util;
 using SQLite;
-using BravaLin.Services.Core;
 using BravaLin.Repositories;
 using BravaLin.Models.Maps.MapFiles;
 using BravaLin.Droid.Models.Core;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Maps.MapController), typeof(BravaLin.Droid.Views.Maps.MapControllerRenderer))]
 
 namespace BravaLin.Droid.Views.Maps
 {

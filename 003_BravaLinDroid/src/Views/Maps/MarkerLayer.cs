@@ -3,7 +3,6 @@ using Org.Jalmerel.Backend.Canvas;
 using Org.Jalmerel.Layers.Marker;
 using Org.Jalmerel.Map;
 using System.Collections;
-using Org.Jalmerel.Core.Geom;
 using Org.Jalmerel.Core;
 using Point = Org.Jalmerel.Core.Point;
 using Org.Jalmerel.Layers;
@@ -12,7 +11,6 @@ using Java.Util;
 using Org.Jalmerel.Utils;
 using Org.Jalmerel.Renderer.Atlas;
 using Org.Jalmerel.Utils.Geom;
-using Org.Jalmerel.Backend.GL;
 using System.Runtime.ExceptionServices;
 using Org.Jalmerel.Event;
 
@@ -39,7 +37,7 @@ namespace BravaLin.Droid.Views.Maps
         protected MarkerItem selectedMarker;
 
         public MarkerLayer(Map map, CalloutLayer calloutLayer, IMapTappedListener listener)
-            : base(map, new System.Collections.ArrayList(), null, null)
+            : base(map, new System.Collections.ArrayList(), (MarkerSymbol)null, null)
         {
             this.map = map;
             this.calloutLayer = calloutLayer;

@@ -17,10 +17,7 @@ using Org.Jalmerel.Layers.Tile.Vector.Labeling;
 using Org.Jalmerel.Map;
 using Org.Jalmerel.Theme;
 using Org.Jalmerel.Tiling.Source.Mapfile;
-using Org.Jalmerel.Tiling.Source.JalmeRel;
 using BravaLin.Droid.Models.Maps;
-using BravaLin.Droid.Services;
-using BravaLin.Droid.Views.Controls;
 using BravaLin.Models.Core;
 using BravaLin.Models.Maps;
 using BravaLin.Views.Maps;
@@ -28,7 +25,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
-using CalloutLayer = BravaLin.Droid.Views.Controls.CalloutLayer;
+using CalloutLayer = BravaLin.Droid.Views.Maps.CalloutLayer;
 using Location = BravaLin.Models.Maps.Location;
 
 namespace BravaLin.Droid.Views.Maps

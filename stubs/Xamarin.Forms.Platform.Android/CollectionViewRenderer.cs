@@ -1,0 +1,133 @@
+// Stands in for Xamarin.Forms.Platform.Android's CollectionViewRenderer (a RecyclerView) and ItemContentView:
+// for each item of ItemsSource the item template's view is made (bound to the item and added as a logical child
+// of the CollectionView, so it gets its own renderer) and held in an ItemContentView child, in item order. The
+// items are made again when ItemsSource, ItemTemplate or the source's contents change.
+using System.Collections;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using Android.Content;
+using Android.Views;
+using AndroidX.RecyclerView.Widget;
+using AView = Android.Views.View;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class ItemContentView : ViewGroup
+    {
+        public ItemContentView(Context context) : base(context)
+        {
+        }
+
+        public View Content { get; internal set; }
+    }
+
+    public class CollectionViewRenderer : RecyclerView, IVisualElementRenderer, IEffectControlProvider
+    {
+        INotifyCollectionChanged observedSource;
+
+        public CollectionViewRenderer(Context context) : base(context)
+        {
+        }
+
+        public ItemsView Element { get; private set; }
+
+        VisualElement IVisualElementRenderer.Element => Element;
+
+        public AView View => this;
+
+        public void SetElement(VisualElement element)
+        {
+            var oldElement = Element;
+            if (oldElement != null)
+            {
+                oldElement.PropertyChanged -= OnElementPropertyChanged;
+            }
+            Element = (ItemsView)element;
+            if (Element != null)
+            {
+                Element.PropertyChanged += OnElementPropertyChanged;
+                Platform.SetRenderer(Element, this);
+            }
+            OnElementChanged(new ElementChangedEventArgs<ItemsView>(oldElement, Element));
+            UpdateItems();
+            if (Element != null)
+            {
+                Element.EffectControlProvider = this;
+            }
+        }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<ItemsView> elementChangedEvent)
+        {
+        }
+
+        protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs changedProperty)
+        {
+            if (changedProperty.PropertyName == ItemsView.ItemsSourceProperty.PropertyName || changedProperty.PropertyName == ItemsView.ItemTemplateProperty.PropertyName)
+            {
+                UpdateItems();
+            }
+        }
+
+        void OnSourceChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            UpdateItems();
+        }
+
+        void UpdateItems()
+        {
+            for (int i = 0; i < ChildCount; i++)
+            {
+                if (GetChildAt(i) is ItemContentView old && old.Content != null)
+                {
+                    (old.Content.Parent as ItemsView)?.RemoveLogicalChild(old.Content);
+                }
+            }
+            RemoveAllViews();
+            if (observedSource != null)
+            {
+                observedSource.CollectionChanged -= OnSourceChanged;
+            }
+            observedSource = Element?.ItemsSource as INotifyCollectionChanged;
+            if (observedSource != null)
+            {
+                observedSource.CollectionChanged += OnSourceChanged;
+            }
+            if (Element?.ItemsSource == null)
+            {
+                return;
+            }
+            foreach (var item in Element.ItemsSource)
+            {
+                var template = Element.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, Element) : Element.ItemTemplate;
+                var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
+                view.BindingContext = item;
+                var content = new ItemContentView(Context) { Content = view };
+                Element.AddLogicalChild(view);
+                var renderer = Platform.GetRenderer(view) ?? Platform.CreateRendererWithContext(view, Context);
+                if (renderer != null)
+                {
+                    content.AddView(renderer.View);
+                }
+                AddView(content);
+            }
+        }
+
+        void IEffectControlProvider.RegisterEffect(Effect effect)
+        {
+            if (effect is PlatformEffect platformEffect)
+            {
+                platformEffect.SetContainer(this);
+                platformEffect.SetControl(this);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Element != null)
+            {
+                Element.PropertyChanged -= OnElementPropertyChanged;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

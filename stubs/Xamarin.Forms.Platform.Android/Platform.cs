@@ -1,0 +1,95 @@
+// Stands in for Xamarin.Forms.Platform.Android's Platform and FormsAppCompatActivity: LoadApplication makes the
+// application current, shows its MainPage and creates the registered renderer (Registrar, filled by Forms.Init from
+// [assembly: ExportRenderer]) of each element on it, of every element added later (pages pushed modally, children
+// added, a new MainPage), so the renderers' OnElementChanged runs. The activity's OnStart/OnResume/OnPause pass on
+// to the application's start, resume and sleep.
+using System.Linq;
+using Android.Content;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class Platform
+    {
+        static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
+
+        public static IVisualElementRenderer GetRenderer(VisualElement bindable)
+        {
+            return (IVisualElementRenderer)bindable.GetValue(RendererProperty);
+        }
+
+        public static void SetRenderer(VisualElement bindable, IVisualElementRenderer value)
+        {
+            bindable.SetValue(RendererProperty, value);
+        }
+
+        // Null when no renderer is registered for the element's type.
+        public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
+        {
+            var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context);
+            renderer?.SetElement(element);
+            return renderer;
+        }
+
+        internal static void Show(Element root, Context context)
+        {
+            foreach (var element in new[] { root }.Concat(root.Descendants()))
+            {
+                if (element is VisualElement visual && GetRenderer(visual) == null)
+                {
+                    CreateRendererWithContext(visual, context);
+                }
+            }
+        }
+    }
+
+    public static class VisualElementExtensions
+    {
+        public static IVisualElementRenderer GetRenderer(this VisualElement self)
+        {
+            return Platform.GetRenderer(self);
+        }
+    }
+
+    public class FormsAppCompatActivity : global::Android.App.Activity
+    {
+        Application application;
+
+        public void LoadApplication(Application application)
+        {
+            this.application = application;
+            Application.Current = application;
+            application.DescendantAdded += (sender, e) => Platform.Show(e.Element, this);
+            application.ModalPushed += (sender, e) => Platform.Show(e.Modal, this);
+            application.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage) && application.MainPage != null)
+                {
+                    Platform.Show(application.MainPage, this);
+                }
+            };
+            if (application.MainPage != null)
+            {
+                Platform.Show(application.MainPage, this);
+            }
+        }
+
+        protected override void OnStart()
+        {
+            base.OnStart();
+            application?.SendStart();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            application?.SendResume();
+        }
+
+        protected override void OnPause()
+        {
+            application?.SendSleep();
+            base.OnPause();
+        }
+    }
+}
