@@ -27,7 +27,7 @@ namespace BravaLin.Models.Core
 		private static readonly char[] base64Key = "uOY3yFzEIC.MG2VJAelPvco,91KgfN84QRDxXdr7q!wtTZhBpW5mUHaLbn0k6siS".ToCharArray();
 		private static int[] toInt = null;
 
-		public static string Base64Encode(String text)
+		public static string Base64Encode(this String text)
 		{
 			var data = text.ToCharArray();
 
