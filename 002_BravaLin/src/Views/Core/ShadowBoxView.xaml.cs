@@ -7,8 +7,11 @@ namespace BravaLin.Views.Core
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ShadowBoxView : ContentView
     {
+        public static readonly double CornerRadius = RoundedBoxView.DefaultRadius;
+
         public ShadowBoxView ()
         {
+            InitializeComponent();
         }
     }
 }
