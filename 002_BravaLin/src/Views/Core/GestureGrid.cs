@@ -14,5 +14,10 @@ namespace BravaLin.Views.Core
         public Action<int, double, double, long> OnTouchMove;
         public Action<int, double, double, long> OnTouchUp;
         public Action<int, double, double, long> OnTouchCancel;
+
+        /// <summary>
+        /// Position, wheel turn and time, from platforms with a mouse wheel.
+        /// </summary>
+        public Action<double, double, double, long> OnMouseWheel;
     }
 }
