@@ -97,7 +97,8 @@ namespace Android.Views
 
         protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-        public Android.Content.Context Context => context;
+        // A view the Java side made (through its binding) was given no context here: it has the application's.
+        public Android.Content.Context Context => context ?? Android.App.Application.Context;
     }
 
     [Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]

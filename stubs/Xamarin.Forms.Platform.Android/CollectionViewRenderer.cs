@@ -10,6 +10,8 @@ using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using AView = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.CollectionView), typeof(Xamarin.Forms.Platform.Android.CollectionViewRenderer))]
+
 namespace Xamarin.Forms.Platform.Android
 {
     public class ItemContentView : ViewGroup

@@ -2,12 +2,22 @@
 // renderer is an Android view group that is given its Forms element (SetElement raises OnElementChanged, then
 // follows the element's property changes and attaches its effects); ViewRenderer holds one native control.
 // The stock renderers create their native control (a Button, TextView, EditText, ImageView, WebView) and keep
-// its text in step with the element. PlatformEffect gets the renderer and its control.
+// its text in step with the element; they are registered for their Forms controls here, and an app's own
+// [assembly: ExportRenderer] for the same control takes their place. PlatformEffect gets the renderer and its control.
 using System;
 using System.ComponentModel;
 using Android.Content;
 using Android.Views;
 using AView = Android.Views.View;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Button), typeof(Xamarin.Forms.Platform.Android.ButtonRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Label), typeof(Xamarin.Forms.Platform.Android.LabelRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Entry), typeof(Xamarin.Forms.Platform.Android.EntryRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Editor), typeof(Xamarin.Forms.Platform.Android.EditorRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Image), typeof(Xamarin.Forms.Platform.Android.ImageRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.WebView), typeof(Xamarin.Forms.Platform.Android.WebViewRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.BoxView), typeof(Xamarin.Forms.Platform.Android.BoxRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Frame), typeof(Xamarin.Forms.Platform.Android.FrameRenderer))]
 
 namespace Xamarin.Forms.Platform.Android
 {
