@@ -4,8 +4,10 @@
 // ISystemResourcesProvider, and registers every loaded assembly's [assembly: ExportRenderer/ExportEffect/
 // Dependency] attributes through Registrar.RegisterAll.
 //
-// The host runs the main loop on the thread that called Forms.Init: Forms.MainLoop.RunPending() runs what is
-// queued, Forms.MainLoop.Run(token) (or Android.OS.Looper.Loop()) keeps running it until cancelled or quit.
+// Forms.Init runs on the main thread and makes the calling thread the main loop's (it sets the thread's
+// SynchronizationContext to post to the loop). The host runs the main loop on that thread:
+// Forms.MainLoop.RunPending() runs what is queued, Forms.MainLoop.Run(token) (or Android.OS.Looper.Loop()) keeps
+// running it until cancelled or quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,10 +36,7 @@ namespace Xamarin.Forms
         public static void Init(Context activity, Bundle bundle)
         {
             Context = activity;
-            if (MainLoop.Thread == null)
-            {
-                Looper.PrepareMainLooper();
-            }
+            Looper.PrepareMainLooper();
             SynchronizationContext.SetSynchronizationContext(new MainLoopSynchronizationContext());
 
             Device.PlatformServices = new AndroidPlatformServices(activity);
