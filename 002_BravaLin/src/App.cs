@@ -246,6 +246,7 @@ namespace BravaLin
             Container.Register<IFilterWebService, FilterWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IForumsWebService, ForumsWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IWikiWebService, WikiWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<ITripPlannerWebService, TripPlannerWebService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IUserSettings, UserSettings>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
 
 
@@ -263,6 +264,7 @@ namespace BravaLin
             Container.Register<ISitePersonalNotesManager, SitePersonalNotesManager>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IUsersManager, UsersManager>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IFiltersManager, FiltersManager>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
+            Container.Register<ITripPlannerManager, TripPlannerManager>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
 
             Container.Register<IAppDialogService, AppDialogService>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);
             Container.Register<IExceptionHandler, ExceptionHandler>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Keep);

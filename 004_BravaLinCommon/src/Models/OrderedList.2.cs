@@ -8,7 +8,7 @@ namespace BravaLin.Common.Models
     /// Sorted list keyed by an ID of any type. compare returns negative, zero or positive and must
     /// agree with the order items are stored in.
     /// </summary>
-    public class OrderedList<T, ID> : IEnumerable where T : class
+    public class OrderedList<T, ID> : IEnumerable<T> where T : class
     {
         private readonly List<T> list;
 
@@ -33,10 +33,12 @@ namespace BravaLin.Common.Models
             this.compare = compare;
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<T> GetEnumerator()
         {
             return list.GetEnumerator();
         }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         public int Count => list.Count;
 

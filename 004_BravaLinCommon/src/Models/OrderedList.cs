@@ -10,7 +10,7 @@ namespace BravaLin.Common.Models
     /// Items must not change id while stored. Add allows duplicate ids, which sit next to each
     /// other.
     /// </summary>
-    public class OrderedList<T> : IEnumerable where T : class
+    public class OrderedList<T> : IEnumerable<T> where T : class
     {
         private readonly List<T> list;
         private readonly Func<T, int> getId;
@@ -89,10 +89,12 @@ namespace BravaLin.Common.Models
             return ol;
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<T> GetEnumerator()
         {
             return list.GetEnumerator();
         }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         public int Count => list.Count;
 

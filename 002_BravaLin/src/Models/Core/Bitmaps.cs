@@ -153,7 +153,7 @@ namespace BravaLin.Models.Core
         {
             iBitmapsEx.FromBytes(bytes, callback);
         }
-        public static void ToFileBytes(object _bmp, bool jpeg, Action<byte[]> callback)
+        public static void ToFileBytes(this object _bmp, bool jpeg, Action<byte[]> callback)
         {
             if (_bmp == null)
             {
@@ -168,66 +168,66 @@ namespace BravaLin.Models.Core
         {
             return iBitmapsEx.NewBitmap(width, height);
         }
-        public static object Destroy(object _bmp)
+        public static object Destroy(this object _bmp)
         {
             iBitmapsEx.Destroy(_bmp);
             return null;
         }
 
-        public static void GetSize(object _bmp, out int width, out int height)
+        public static void GetSize(this object _bmp, out int width, out int height)
         {
             iBitmapsEx.GetSize(_bmp, out width, out height);
         }
 
-        public static int[] GetPixels(object _bmp)
+        public static int[] GetPixels(this object _bmp)
         {
             return iBitmapsEx.GetPixels(_bmp);
         }
 
-        public static object SetPixels(object _bmp, int[] pixels)
+        public static object SetPixels(this object _bmp, int[] pixels)
         {
             return iBitmapsEx.SetPixels(_bmp, pixels);
         }
 
-        public static object Resize(object src, int newWidth, int newHeight)
+        public static object Resize(this object src, int newWidth, int newHeight)
         {
             return iBitmapsEx.Resize(src, newWidth, newHeight);
         }
 
-        public static object Mirror(object _src)
+        public static object Mirror(this object _src)
         {
             return iBitmapsEx.Mirror(_src);
         }
 
-        public static object RotateX90(object _src, int steps = 1)
+        public static object RotateX90(this object _src, int steps = 1)
         {
             return iBitmapsEx.RotateX90(_src, steps);
         }
 
-        public static object StartDrawing(object _bmp)
+        public static object StartDrawing(this object _bmp)
         {
             return iBitmapsEx.StartDrawing(_bmp);
         }
-        public static object FinishDrawing(object _src)
+        public static object FinishDrawing(this object _src)
         {
             return iBitmapsEx.FinishDrawing(_src);
         }
 
-        public static void Clear(object _dst)
+        public static void Clear(this object _dst)
         {
             iBitmapsEx.Clear(_dst);
         }
-        public static void FillPolygon(object _dst, int[] _points, uint _color)
+        public static void FillPolygon(this object _dst, int[] _points, uint _color)
         {
             iBitmapsEx.FillPolygon(_dst, _points, _color);
         }
 
-        public static void Blit(object _dst, object _src, int dstX, int dstY, int dstW, int dstH, int srcX, int srcY, int srcW, int srcH)
+        public static void Blit(this object _dst, object _src, int dstX, int dstY, int dstW, int dstH, int srcX, int srcY, int srcW, int srcH)
         {
             iBitmapsEx.Blit(_dst, _src, dstX, dstY, dstW, dstH, srcX, srcY, srcW, srcH);
         }
 
-        public static object ClipImage(object src, int dstWidth, int dstHeight)
+        public static object ClipImage(this object src, int dstWidth, int dstHeight)
         {
             if (Device.RuntimePlatform == Device.UWP)
             {

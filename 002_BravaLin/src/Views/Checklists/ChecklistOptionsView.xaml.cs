@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 
 using BravaLin.Models.Checklists;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.Navigation;
+using static BravaLin.Models.Core.Navigation;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 

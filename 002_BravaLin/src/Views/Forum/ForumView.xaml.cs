@@ -253,7 +253,7 @@ namespace BravaLin.Views.Forum
                             {
                                 var post = new ForumPost
                                 {
-                                    id = s.Id,
+                                    id = s.Id.ToInt(),
                                     parentId = s.ParentId,
                                     priority = s.Priority,
                                     locked = s.Locked,

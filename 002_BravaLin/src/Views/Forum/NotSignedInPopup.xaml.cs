@@ -46,7 +46,7 @@ namespace BravaLin.Views.Forum
             for (int i = ForumView.forumPages.Count - 1; i >= 0; i--)
                 ForumView.forumPages[i].OnBackPressed();
 
-            MainMenuView.Current.OpenTo(1, backPressCount: 0);
+            MainMenuView.Current.OpenTo(1, 0);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace BravaLin.Views.MainMenu
 
             //------
 
-            if (User.ValidateEmail(TxtEmail.Text.Trim()) == false)
+            if (TxtEmail.Text.Trim().IsValidEmail() == false)
             {
                 TxtEmail.FlashError("INVALID!");
                 error = true;
@@ -104,7 +104,7 @@ namespace BravaLin.Views.MainMenu
                 {
                     // Show message to user
                     PopupBox.Message(MainPageView.Current, "Uh oh!",
-                          "Something went wrong. Please try again", null, null);
+                          "Something went wrong. Please try again", null, false);
                 }                                       
             }
         }
@@ -196,7 +196,7 @@ namespace BravaLin.Views.MainMenu
                         PopupBox.Message(MainPageView.Current,
 						      "Feedback Sent",
                               "Thank you for the feedback.\nWe will contact you via email if we require further information.",						      
-						      "Ok", (sender, response, tag) =>
+						      _ok: "Ok", _callback: (sender, response, tag) =>
 						      {
 								  // Mark as done
 								  Settings.Set("hasGivenBetaFeedback", true);
@@ -211,8 +211,8 @@ namespace BravaLin.Views.MainMenu
                     {
                         // Unable to send email                   
                         PopupBox.Message(MainPageView.Current, "Unable To Send",
-                              "Please try again later.", false, "Ok",
-                                     PopupBox.Transition.Center, null);
+                              "Please try again later.", null, false, "Ok",
+                                     null, Common.Enums.PopupBoxTransition.Center, null);
                     });
                 });
                 //---

@@ -95,7 +95,7 @@ namespace BravaLin.Views.MainMenu
 
             // Each detail goes through TryAction, so a failing probe writes its exception message
             // instead of stopping the send.
-            if (TogInfo.State == ANALOG_TOGGLE.ON)
+            if (TogInfo.State == 1)
             {
                 body += "\n\n**** Device Information ****";
                 body += TryAction("\nDevice Info: ", () => Models.Core.DeviceId.BetaDetails);

@@ -152,7 +152,7 @@ namespace BravaLin.Views.MainMenu
         {
             // Prepare data to count
             OrderedList<SiteRegion> siteRegions = new OrderedList<SiteRegion>(x => x.site);
-            for (int i = 0; i < SiteList.All.Length; i++)
+            for (int i = 0; i < SiteList.All.Count; i++)
             {
                 // The site-to-region map is built before the background task so the counting
                 // passes can look up regions by site Id.
@@ -194,7 +194,7 @@ namespace BravaLin.Views.MainMenu
 
                 // Photos are counted after the other content; the final pass refreshes every row
                 // once they are done.
-                List<string> folders = FileLoader.ListFolders("photos");
+                List<string> folders = FileLoader.ListFolders("photos", false);
                 for (int i = 0; i < folders.Count; i++)
                 {
                     CountPhotosInFolder(folders[i]);
@@ -211,7 +211,7 @@ namespace BravaLin.Views.MainMenu
         }
         private void CountPhotosInFolder(string path)
         {
-            List<string> files = FileLoader.ListFiles("photos/" + path);
+            List<string> files = FileLoader.ListFiles("photos/" + path, null, false);
             if (files.Count > 0)
             {
                 Database.Photos.Open(false, () =>
@@ -232,7 +232,7 @@ namespace BravaLin.Views.MainMenu
                 });
             }
 
-            List<string> folders = FileLoader.ListFolders("photos/" + path);
+            List<string> folders = FileLoader.ListFolders("photos/" + path, false);
             for (int i = 0; i < folders.Count; i++)
             {
                 // Recurses depth-first into every subfolder.

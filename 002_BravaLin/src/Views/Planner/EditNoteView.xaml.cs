@@ -85,8 +85,8 @@ namespace BravaLin.Views.Planner
         {
             PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_DeleteNote,
                               AppResources.PopupBox_Message_TripPlannerDeleteNoteQuestion,
-                              cancel: AppResources.Button_Cancel, accept: AppResources.Button_Delete, transition: PopupBoxTransition.Turn,
-                              callback: (box, which, text) =>
+                              _cancel: AppResources.Button_Cancel, _ok: AppResources.Button_Delete, _transition: PopupBoxTransition.Turn,
+                              _callback: (box, which, text) =>
             {
                 if (which == 0)
                 {

@@ -263,7 +263,7 @@ namespace BravaLin.Views.Planner {
 							Name=site.Name,
 							Coords=site.Coords,
 							Icon=PlaceIcons.GetIconForSiteType(site.Type.Id),
-							Address=(details.Find((int)SiteDetailType.Address)==null)?"":details.Find((int)SiteDetailType.Address).Text,
+							Address=(details.Find(SiteDetail.TypeAddress)==null)?"":details.Find(SiteDetail.TypeAddress).Text,
 							Changes=(int)TripEntryHidden.All,
 							SiteAvailability=Site.GetStatus(site.SiteAvailability)
 						});

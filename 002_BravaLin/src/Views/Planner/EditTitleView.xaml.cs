@@ -6,7 +6,7 @@ using BravaLin.Common.Enums;
 using BravaLin.Common.Extensions;
 using BravaLin.Localization;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.Navigation;
+using static BravaLin.Models.Core.Navigation;
 using BravaLin.Models.Core.Portables.MetaDataReader;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Planner;
@@ -217,7 +217,7 @@ namespace BravaLin.Views.Planner
             
             PopupBox.List(MainPageView.Current, AppResources.Button_OpenInBrowserQuestion, url, 
                 new []{ AppResources.Button_Open, AppResources.Button_CopyToClipboard}, 
-                callback: (box, which, text ) =>
+                _tapCallback: (box, which, text ) =>
             {
                 if (which == 0)
                     Launcher.OpenUrl(url);

@@ -32,9 +32,9 @@ namespace BravaLin.Views.Planner
                 MainPage.MainPageView.Current,
                 del + " " + Localization.AppResources.Lbl_Trip,
                 string.Format(Localization.AppResources.PopupBox_Message_TripConfirmFlexibleQuestion, del.ToLower()),
-                button_yes: Localization.AppResources.Button_Cancel,
-                button_no: del,
-                callback: (b, w, t) => {
+                _cancel: Localization.AppResources.Button_Cancel,
+                _ok: del,
+                _callback: (b, w, t) => {
 
                     if (w == 0)
                     {

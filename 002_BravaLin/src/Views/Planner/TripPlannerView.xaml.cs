@@ -663,7 +663,7 @@ namespace BravaLin.Views.Planner
         selectedEntry = vm.Entry;
         // The zoom is clamped to 9..12, so 5 becomes 9, 15 becomes 12 and 10 stays. The pin is
         // selected only if the move succeeded and no other row was tapped meanwhile.
-        if (mapCon != null) mapCon.MoveTo(vm.Coords, MathEx.Clamp(mapCon.Zoom, 9f, 12f), (success) =>
+        if (mapCon != null) mapCon.MoveTo(vm.Coords, (float)MathEx.Clamp(mapCon.Zoom, 9f, 12f), (success) =>
               {
                 if (success && selectedEntry == vm.Entry) mapCon?.SelectPin(mapCon?.GetPinWithLink(vm.Entry));
               });

@@ -47,7 +47,7 @@ namespace BravaLin.Views.SiteDetails
 
 			// Price is in cents, so 1250 shows as "12.50"; zero or less leaves the box empty to
 			// show the placeholder.
-			EntPrice.Text = price > 0 ? (price / 100.0).ToSafeString("0.00") : "";
+			EntPrice.Text = price > 0 ? (price / 100.0).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : "";
 
 			originalText = desc;
 			originalValue = price;
@@ -152,7 +152,7 @@ namespace BravaLin.Views.SiteDetails
 
 					if (success && priceViewModel.SitePrice.Id < 0)
 						Database.Prices.Open(true, () => { Database.Prices.Update(priceViewModel.SitePrice); });
-					else if (success) success = priceViewModel.SitePrice.Upload();
+					else if (success) success = priceViewModel.SitePrice.Upload(false);
 
 					await TaskEx.WaitForMainThread(() =>
 					{

@@ -55,7 +55,7 @@ namespace BravaLin.Views.SiteDetails
 
             List<string> buttons = new List<string>
             {
-                vm.Type == SiteContentType.Gallery ? AppResources.Button_ReportPhoto : AppResources.Button_ReportComment
+                vm.Type == Models.Sites.SiteContent.TypePhoto ? AppResources.Button_ReportPhoto : AppResources.Button_ReportComment
             };
 
             optionsView.Show(AppResources.PopupBox_Title_InappropriateQuestion, buttons, (o, which) =>

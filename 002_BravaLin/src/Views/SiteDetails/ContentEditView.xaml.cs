@@ -181,15 +181,15 @@ namespace BravaLin.Views.SiteDetails
 					// CANT SCORE YOUR OWN:
 
 					string content =
-						contentVM.Type == ContentTypes.Photo ?
+						contentVM.Type == SiteContent.TypePhoto ?
 						" " + AppResources.Lbl_Photo.ToLower() + "." :
 						" " + AppResources.Lbl_Content.ToLower() + ".";
 					string toilet =
-						contentVM.Type == ContentTypes.Fee ?
+						contentVM.Type == SiteContent.TypePrice ?
 						" " + AppResources.Lbl_Price.ToLower() + "." :
 						content;
 					string review =
-						contentVM.Type == ContentTypes.Review ?
+						contentVM.Type == SiteContent.TypeComment ?
 						" " + AppResources.Lbl_Review.ToLower() + "." :
 						toilet;
 					Toast.Show(
@@ -225,15 +225,15 @@ namespace BravaLin.Views.SiteDetails
 					// CANT SCORE YOUR OWN:
 
 					string content =
-						contentVM.Type == ContentTypes.Photo ?
+						contentVM.Type == SiteContent.TypePhoto ?
 						AppResources.Lbl_Photo.ToLower() :
 						"";
 					string toilet =
-						contentVM.Type == ContentTypes.Fee ?
+						contentVM.Type == SiteContent.TypePrice ?
 						AppResources.Lbl_Price.ToLower() :
 						content;
 					string review =
-						contentVM.Type == ContentTypes.Review ?
+						contentVM.Type == SiteContent.TypeComment ?
 						AppResources.Lbl_Review.ToLower() :
 						toilet;
 					Toast.Show(
@@ -263,11 +263,11 @@ namespace BravaLin.Views.SiteDetails
 				view.SetArrowPreference(ArrowDirection.Right, BtnEdit, 220);
 
 				string content =
-					contentVM.Type == ContentTypes.Photo ? AppResources.Lbl_Photo : String.Empty;
+					contentVM.Type == SiteContent.TypePhoto ? AppResources.Lbl_Photo : String.Empty;
 				string toilet =
-					contentVM.Type == ContentTypes.Fee ? AppResources.Lbl_Price : content;
+					contentVM.Type == SiteContent.TypePrice ? AppResources.Lbl_Price : content;
 				string review =
-					contentVM.Type == ContentTypes.Review ? AppResources.Lbl_Review : toilet;
+					contentVM.Type == SiteContent.TypeComment ? AppResources.Lbl_Review : toilet;
 				// For a photo, the edit option names the caption instead of the photo. For
 				// example, it reads "Edit " plus the caption label.
 				List<string> options = new List<string> {
@@ -313,7 +313,7 @@ namespace BravaLin.Views.SiteDetails
 					{
 						List<PostData> postData = new List<PostData> {
 							new PostData(PostId, contentVM.Id),
-							new PostData(PostDataKeys.Type, ContentTypes.Photo),
+							new PostData(PostDataKeys.Type, SiteContent.TypePhoto),
 							new PostData(SiteId, contentVM.SiteId),
 						};
 
@@ -321,16 +321,16 @@ namespace BravaLin.Views.SiteDetails
 
 						string xml = Downloader.PostToString(
 							UrlHeader + ReportContent, postData,
-							timeout: null, doPostRetries: true);
+							null, true);
 
-						Device.BeginInvokeOnMainThread(() => {
+						Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
 							BtnReport.ShowLoader = false;
 							BtnReport.IsEnabled = !BtnReport.ShowLoader;
 						});
 
 						Downloader.ProcessXml(xml, ok =>
 						{
-							Device.BeginInvokeOnMainThread(() => {
+							Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
 								BtnReport.ShowLoader = false;
 								BtnReport.IsEnabled = !BtnReport.ShowLoader;
 
@@ -341,7 +341,7 @@ namespace BravaLin.Views.SiteDetails
 							});
 						}, fail =>
 						{
-							Device.BeginInvokeOnMainThread(() => {
+							Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
 								BtnReport.ShowLoader = false;
 								BtnReport.IsEnabled = !BtnReport.ShowLoader;
 
@@ -385,7 +385,7 @@ namespace BravaLin.Views.SiteDetails
 
 					string xml = Downloader.PostToString(
 						UrlHeader + PostContentRate, postData,
-						timeout: null, doPostRetries: true);
+						null, true);
 
 					// This pass runs on the worker thread and stores the server's ups and downs in
 					// the local database. The second pass on the main thread only refreshes the
@@ -399,7 +399,7 @@ namespace BravaLin.Views.SiteDetails
 						database.Open(() => database.Update(content));
 					});
 
-					Device.BeginInvokeOnMainThread(() =>
+					Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
 					{
 						// The view can be rebound to another item while the request runs, so the
 						// spinner is cleared and the animation played only if it still shows the
@@ -443,7 +443,7 @@ namespace BravaLin.Views.SiteDetails
 							}, String.Format(
 								   AppResources.PopupBox_Message_UnableToRateThis,
 								   SiteContent.TypeNames[contentVM.Type].ToLower()),
-							   isSilent: true);
+							   connectionError: false);
 						}
 					});
 				});
@@ -456,7 +456,7 @@ namespace BravaLin.Views.SiteDetails
 		{
 			// EDIT COMMENT:
 
-			if (contentVM.Type == ContentTypes.Review)
+			if (contentVM.Type == SiteContent.TypeComment)
 			{
 				var cv = this.GetParentView<SiteCommentsView>();
 				EditComment((SiteCommentViewModel)contentVM, cv);
@@ -464,7 +464,7 @@ namespace BravaLin.Views.SiteDetails
 
 			// EDIT FEE:
 
-			else if (contentVM.Type == ContentTypes.Fee)
+			else if (contentVM.Type == SiteContent.TypePrice)
 			{
 				var pv = this.GetParentView<SitePricesView>();
 				EditPrice((SitePriceViewModel)contentVM, pv);
@@ -472,7 +472,7 @@ namespace BravaLin.Views.SiteDetails
 
 			// EDIT PHOTO:
 
-			else if (contentVM.Type == ContentTypes.Photo)
+			else if (contentVM.Type == SiteContent.TypePhoto)
 			{
 				var pv = this.GetParentView<PhotoViewer>();
 				EditPhoto((SitePhotoViewModel)contentVM, pv);
@@ -490,7 +490,7 @@ namespace BravaLin.Views.SiteDetails
 			try
 			{
 				MainPageView.Current.AddPopupView(new WriteReview(
-					contentVM, cv, originalText, isNewComment: false), isFullscreen: true);
+					contentVM, cv, originalText, IsNew: false), true);
 			}
 			catch (Exception ex)
 			{
@@ -526,7 +526,7 @@ namespace BravaLin.Views.SiteDetails
 			// SHOW EDIT TOILET / SHOWER VIEW:
 
 			MainPageView.Current.AddPopupView(new AddNewFee(
-				contentVM, pv, originalText, originalPrice, isNewFee: false), isFullscreen: true);
+				contentVM, pv, originalText, originalPrice, IsNew: false), true);
 		}
 
 		// ------------------------------------------------------------------------
@@ -618,7 +618,7 @@ namespace BravaLin.Views.SiteDetails
 						// SUCCESS, UPDATE LOCAL DATABASE:
 						// MOVED FOR 0002576:
 
-						success = contentVM.SitePhoto.Upload();
+						success = contentVM.SitePhoto.Upload(false, null);
 					}
 
 					await TaskEx.WaitForMainThread(() =>
@@ -696,7 +696,7 @@ namespace BravaLin.Views.SiteDetails
 
 							xml = Downloader.PostToString(
 								UrlHeader + DeleteContent, postData,
-								timeout: null, doPostRetries: true);
+								null, true);
 						}
 						else
 						{
@@ -756,7 +756,7 @@ namespace BravaLin.Views.SiteDetails
 							}, String.Format(
 								AppResources.PopupBox_Message_UnableToDelete,
 								SiteContent.TypeNames[contentVM.Type].ToLower()),
-							isSilent: true);
+							connectionError: false);
 						});
 					});
 				}

@@ -7,9 +7,7 @@ namespace BravaLin.Views.SiteDetails
     using System.Threading;
     using System.Threading.Tasks;
     using Common.Enums;
-    using Common.Portables.Pcl.Components;
     using Localization;
-    using Managers.Portables;
     using Models.Core;
     using Models.Core.Portables.MetaDataReader;
     using Models.Sites;

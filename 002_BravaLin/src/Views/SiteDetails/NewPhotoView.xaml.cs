@@ -134,7 +134,7 @@ namespace BravaLin.Views.SiteDetails
 						var previewPhoto = new PhotoPreviewView();
 
 						((Grid)MainPageView.Current.Content).Children.Add(previewPhoto);
-						previewPhoto.PopupPhoto(sitePhotosView, site, src);
+						previewPhoto.PopupPhoto(sitePhotosView, site, src, null);
 					}
 				}
 			}

@@ -56,7 +56,7 @@ namespace BravaLin.Views.SiteDetails
 
             animating = true;
 
-            Animate(this, "Popup", x => GrdBack.TranslationY = MathEx.Lerp(0, Height, x, Easing.SinIn), 250, () =>
+            ViewMotion.Animate(this, "Popup", x => GrdBack.TranslationY = MathEx.Lerp(0, Height, x, Easing.SinIn), 250, () =>
             {
                 (Parent as Grid)?.Children.Remove(this);
                 BackStack.Remove(this);
@@ -269,7 +269,7 @@ namespace BravaLin.Views.SiteDetails
                     {
                         Task.Run(() =>
                         {
-                            FileLoader.WriteBytesToFile("photos/" + photo.File, false, photoBytes);
+                            FileLoader.WriteBytesToFile("photos/" + photo.File, false, photoBytes, 0, photoBytes.Length);
 
                             Device.BeginInvokeOnMainThread(() =>
                             {

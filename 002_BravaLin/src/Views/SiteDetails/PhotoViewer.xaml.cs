@@ -264,7 +264,7 @@ namespace BravaLin.Views.SiteDetails
                         if (cancelToken == t1 && !t1.Canceled)
                         {
                             ScrPhoto.ImageView.Image = thumb;
-                            ScrPhoto.SetImage(ScrPhoto.ImageView);
+                            ScrPhoto.SetImage(ScrPhoto.ImageView, true);
                             // A fresh token is issued for the full photo. A rebind between the two
                             // stages replaces it, which stops the second result from being
                             // applied.

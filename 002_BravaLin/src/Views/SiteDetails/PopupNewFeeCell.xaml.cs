@@ -80,7 +80,7 @@ namespace BravaLin.Views.SiteDetails
             var anim = new[] { -10, 10, -10, 10, -5, 5, -2, 2, 0 };
             for (var i = 0; i < anim.Count(); i++)
             {
-                ViewMotion.TranslateToX(this, anim[i], duration: 70, easing: Easing.SinIn);
+                ViewMotion.TranslateToX(this, anim[i], TranslationY, 70, Easing.SinIn);
                 await Task.Delay(70);
             }
         }

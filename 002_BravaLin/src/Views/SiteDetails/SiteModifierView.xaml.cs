@@ -203,7 +203,7 @@ namespace BravaLin.Views.SiteDetails
 
 								                User.PostAccountId(postData);
 
-								                var xml = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.ReportSite, postData, cacheKey: null, isUserRequested: true);
+								                var xml = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.ReportSite, postData, null, true);
 
 								                Device.BeginInvokeOnMainThread(() =>
 								                {
@@ -246,7 +246,7 @@ namespace BravaLin.Views.SiteDetails
 
 							               User.PostAccountId(postData);
 
-							               var xml = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.ReportSite, postData, cacheKey: null, isUserRequested: true);
+							               var xml = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.ReportSite, postData, null, true);
 
 							               Device.BeginInvokeOnMainThread(() =>
 							               {
@@ -279,7 +279,7 @@ namespace BravaLin.Views.SiteDetails
 				ViewFunctions.GetParentView<SiteDetailsView>(this).BindingContext = x;
 			});
 
-			MainPageView.Current.AddPopupView(view, animated: false);
+			MainPageView.Current.AddPopupView(view, false);
 			view.DownloadHistory();
 		}
 

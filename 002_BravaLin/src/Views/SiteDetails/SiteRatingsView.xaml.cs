@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using BravaLin.Common.Enums;
-using BravaLin.Environment;
 using BravaLin.Localization;
 using BravaLin.Models.AccountBans;
 using BravaLin.Models.Core;

@@ -74,8 +74,8 @@ namespace BravaLin.Views.SiteDetails
         {
             // With Width 200 and x 50, half mode gives 50*10/200+1 = 3 (one and a half stars).
             // Whole mode gives (2)*2 = 4 (two stars). Touches past either edge clamp.
-            if (allowHalf) SetRating(((int)(x * 10 / Width + 1)).Clamp(1, 10));
-            else SetRating(((int)(x * 5 / Width + 1)).Clamp(1, 5) * 2);
+            if (allowHalf) SetRating(MathEx.Clamp((int)(x * 10 / Width + 1), 1, 10));
+            else SetRating(MathEx.Clamp((int)(x * 5 / Width + 1), 1, 5) * 2);
         }
 
         //============================================================
@@ -88,7 +88,7 @@ namespace BravaLin.Views.SiteDetails
             if (rating == _rating) return;
 
             var oldRating = rating;
-            rating = _rating.Clamp(0, 10);
+            rating = MathEx.Clamp(_rating, 0, 10);
 
             if (ready && rating != 0)
             {

@@ -59,7 +59,7 @@ namespace BravaLin.Views.SiteDetails {
                         BackgroundColor = Color.FromRgba(0, 0, 0, x * 0.75);
                         GrdPopup.Opacity = x;
                         GrdPopup.Scale = MathEx.Lerp(1.1, 1, x, Easing.SinOut);
-                    }, () => {
+                    }, 250, () => {
                         try {
                             TaskEx.DelayRun(200, () => {
                                 TxtComment.Focus();
@@ -79,7 +79,7 @@ namespace BravaLin.Views.SiteDetails {
 			// Closing asks for confirmation only when more than 10 characters were changed. Only
 			// answer 0 closes the popup.
 			if (TxtComment.Text != null && TxtComment.Text.Length > 10 && TxtComment.Text != originalText)
-				PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_Cancel, AppResources.PopupBox_Message_CancelQuestion, buttonNeg: AppResources.Button_Back, buttonPos: AppResources.Button_Yes, transition: PopupBoxTransition.None, callback: (PopupBox b, int w, string t) => {
+				PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_Cancel, AppResources.PopupBox_Message_CancelQuestion, _cancel: AppResources.Button_Back, _ok: AppResources.Button_Yes, _transition: PopupBoxTransition.None, _callback: (PopupBox b, int w, string t) => {
 					if (w == 0)
 						OnBackPressed();
 				});
@@ -91,7 +91,7 @@ namespace BravaLin.Views.SiteDetails {
 				BackgroundColor = Color.FromRgba(0, 0, 0, 0.75 - x * 0.75);
 				GrdPopup.Opacity = 1 - x;
 				GrdPopup.Scale = MathEx.Lerp(1, 0.9, x, Easing.SinIn);
-			}, () => {
+			}, 250, () => {
 				// The popup leaves BackStack and the page only after the disappear animation ends.
 				BackStack.Remove(this);
 				MainPageView.Current.RemovePopupView(this, true);

@@ -56,16 +56,16 @@ namespace BravaLin.Views.SiteEditor
 			}
 
 			TxtName.Text = site.Name;
-			TxtAddress.Text = site.Loader.GetDetail((int)DetailType.Address);
+			TxtAddress.Text = site.Loader.GetDetail(SiteDetail.TypeAddress);
 			TxtRegion.Text = Models.Wiki.Region.List.Find(site.Region)?.Name;
-			TxtPhone1.Text = site.Loader.GetDetail((int)DetailType.Phone1);
-			TxtPhone2.Text = site.Loader.GetDetail((int)DetailType.Phone2);
-			TxtWebsite.Text = site.Loader.GetDetail((int)DetailType.Website);
-			TxtEmail.Text = site.Loader.GetDetail((int)DetailType.Email);
+			TxtPhone1.Text = site.Loader.GetDetail(SiteDetail.TypePhone1);
+			TxtPhone2.Text = site.Loader.GetDetail(SiteDetail.TypePhone2);
+			TxtWebsite.Text = site.Loader.GetDetail(SiteDetail.TypeWebsite);
+			TxtEmail.Text = site.Loader.GetDetail(SiteDetail.TypeEmail);
             // The Facebook field is filled only when the site has a page; otherwise it keeps its
             // current text.
             if (site.HasFacebook)
-                TxtFacebook.Text = site.Loader.GetDetail((int)DetailType.Facebook);
+                TxtFacebook.Text = site.Loader.GetDetail(SiteDetail.TypeFacebook);
         }
 
         public void Init(Site sourceSite)
@@ -345,16 +345,16 @@ namespace BravaLin.Views.SiteEditor
 
 
             return new OrderedList<SiteDetail>(x => x.Type){
-				new SiteDetail() { SiteId = siteID, Type = -(int)DetailType.Address, Text = address },
+				new SiteDetail() { SiteId = siteID, Type = -SiteDetail.TypeAddress, Text = address },
 
-                new SiteDetail() { SiteId = siteID, Type = -(int)DetailType.Phone1, Text = phone1 },
-                new SiteDetail() { SiteId = siteID, Type = -(int)DetailType.Phone2, Text = phone2 },
+                new SiteDetail() { SiteId = siteID, Type = -SiteDetail.TypePhone1, Text = phone1 },
+                new SiteDetail() { SiteId = siteID, Type = -SiteDetail.TypePhone2, Text = phone2 },
 
-                new SiteDetail() { SiteId = siteID, Type = -(int)DetailType.Website, Text = website },
+                new SiteDetail() { SiteId = siteID, Type = -SiteDetail.TypeWebsite, Text = website },
 
-				new SiteDetail() { SiteId = siteID, Type = -(int)DetailType.Email, Text = email },
+				new SiteDetail() { SiteId = siteID, Type = -SiteDetail.TypeEmail, Text = email },
 
-                new SiteDetail() { SiteId = siteID, Type = -(int)DetailType.Facebook, Text = facebook },
+                new SiteDetail() { SiteId = siteID, Type = -SiteDetail.TypeFacebook, Text = facebook },
 
             };
 		}

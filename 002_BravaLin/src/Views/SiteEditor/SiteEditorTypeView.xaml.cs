@@ -88,9 +88,9 @@ namespace BravaLin.Views.SiteEditor
                             MainPageView.Current,
                             AppResources.PopupBox_Title_Warning,
                             AppResources.PopupBox_Message_ChangeSiteTypeQuestion,
-                            no: AppResources.Button_No,
-                            yes: AppResources.Button_Change,
-                            callback: (popupClicked, index, text) =>
+                            _cancel: AppResources.Button_No,
+                            _ok: AppResources.Button_Change,
+                            _callback: (popupClicked, index, text) =>
                             {
                                 // Only index 0 applies the change; any other answer leaves the
                                 // type as it was.

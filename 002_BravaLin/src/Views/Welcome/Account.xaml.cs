@@ -77,7 +77,7 @@ namespace BravaLin.Views.Welcome
 		void BtnSignUp_Clicked (object sender, EventArgs e)
 		{
 			_authService.CreateAccount (GrdMain, TxtNewEmail, TxtNewUsername, TxtNewPassword, TxtNewConfirm, TxtNewPhone,
-				TxtNewState, TxtNewDateOfBirth, TxtNewFavoritePlaceToCamp, clientId: 6, btnSignUp: BtnSignUp, callback: (success, accountId, photo, bytes) => {
+				TxtNewState, TxtNewDateOfBirth, TxtNewFavoritePlaceToCamp, null, 6, null, null, BtnSignUp, (success, accountId, photo, bytes) => {
 				if (success)
 				{
 					Toast.Show (MainPageView.Current, AppResources.Toast_SignedIn);
@@ -127,7 +127,7 @@ namespace BravaLin.Views.Welcome
 				states.Add (region.Name);
 			}
 
-			PopupBox.List (MainPageView.Current, AppResources.PopupBox_Title_SelectYourState, options: states.ToArray (), transition2: PopupBoxTransition.Bottom, callback: (box, index, text) => {
+			PopupBox.List (MainPageView.Current, AppResources.PopupBox_Title_SelectYourState, _list: states.ToArray (), _transition: PopupBoxTransition.Bottom, _tapCallback: (box, index, text) => {
 				// Index maps back into states, which follows Region.List order; -1 means nothing
 				// was picked.
 				if (index != -1)

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Xml;
 using BravaLin.Common.Enums;
 using BravaLin.Localization;
-using BravaLin.Models.Core;
+using BravaLin.Models.Sites;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 
-namespace BravaLin.Models.Sites
+namespace BravaLin.Models.Core
 {
     /// <summary>
     /// The fee descriptions offered when adding a price, from the server's "price" document:
