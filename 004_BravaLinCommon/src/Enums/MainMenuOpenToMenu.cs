@@ -11,5 +11,6 @@ namespace BravaLin.Common.Enums
         SignUp,
         SignIn,
         Home,
+        MapLayers = OfflineMaps,
     }
 }

@@ -204,11 +204,11 @@ namespace BravaLin.Models.Core
             return iBitmapsEx.RotateX90(_src, steps);
         }
 
-        public static object StartDrawing(object _bmp)
+        public static object StartDrawing(this object _bmp)
         {
             return iBitmapsEx.StartDrawing(_bmp);
         }
-        public static object FinishDrawing(object _src)
+        public static object FinishDrawing(this object _src)
         {
             return iBitmapsEx.FinishDrawing(_src);
         }
@@ -217,7 +217,7 @@ namespace BravaLin.Models.Core
         {
             iBitmapsEx.Clear(_dst);
         }
-        public static void FillPolygon(object _dst, int[] _points, uint _color)
+        public static void FillPolygon(this object _dst, int[] _points, uint _color)
         {
             iBitmapsEx.FillPolygon(_dst, _points, _color);
         }

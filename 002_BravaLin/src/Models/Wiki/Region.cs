@@ -38,7 +38,8 @@ namespace BravaLin.Models.Wiki
         public int Id { get; }
         public string Name { get; }
         public string ShortName { get; }
-        public object Icon { get; set; }
+        public string Icon { get; set; }
+        public string Phone { get; set; }
         public string FileDBName => "thumbs" + Id;
         public bool Offline { get; private set; }
         public int SyncTime { get; set; }

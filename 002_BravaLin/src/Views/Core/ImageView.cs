@@ -52,6 +52,8 @@ namespace BravaLin.Views.Core
             renderer = _renderer;
         }
 
+        public void InvalidateView() => renderer?.InvalidateView();
+
         private static void OnSourceChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var view = (ImageView)bindable;

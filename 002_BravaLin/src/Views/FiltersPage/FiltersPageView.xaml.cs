@@ -178,12 +178,12 @@ namespace BravaLin.Views.FiltersPage
                         MainPageView.Current,
                         AppResources.PopupBox_Title_NoResults,
                         AppResources.PopupBox_Message_NoResults_Sites,
-                        right: AppResources.Button_ResetAll,
-                        left:  AppResources.Button_Close,
-                        transitionType: PopupBoxTransition.FromTop,
-                        onClick: (b, w, t) => 
+                        _ok: AppResources.Button_ResetAll,
+                        _cancel:  AppResources.Button_Close,
+                        _transition: PopupBoxTransition.FromTop,
+                        _callback: (b, w, t) => 
                         {                                         
-                            if(w == -1)
+                            if(w == PopupBox.Ok)
                             {
                                 // The reset is delayed a further 200 ms, then saved and the count
                                 // refreshed.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BravaLin.Extensions;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;

@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using BravaLin.Models.Wiki;
 using BravaLin.Models.Core;
-using BravaLin.Models.Places;
 using BravaLin.Localization;
 
 namespace BravaLin.Views.FiltersPage

@@ -52,7 +52,7 @@ namespace BravaLin.Views.FiltersPage
 				return;
 
 			vm.Show = !vm.Show;
-			vm.Update(updateOtherViews: false);
+			vm.Update(false);
 		}
 
 		#endregion

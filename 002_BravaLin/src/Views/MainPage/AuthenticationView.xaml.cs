@@ -1,12 +1,9 @@
 using System;
 using DryIoc;
-using BravaLin.Core.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Wiki;
-using BravaLin.Models.System;
 using BravaLin.Services.Interfaces;
 using Device = Xamarin.Forms.Device;
-using BravaLin.Core;
 using BravaLin.Localization;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -95,7 +92,7 @@ namespace BravaLin.Views.MainPage
                     FramePopup.Scale = MathEx.Lerp(1.1, 1, x, Easing.SinOut);
                 }
 
-            });
+            }, 250);
         }
 
         public void OnBackPressed()
@@ -115,7 +112,7 @@ namespace BravaLin.Views.MainPage
                     FramePopup.Opacity = 1 - x;
                     FramePopup.Scale = MathEx.Lerp(1, 0.9, x, Easing.SinIn);
                 }                
-            }, returns: () =>
+            }, 250, () =>
             {
                 BackStack.Remove(this);
                 MainPageView.Current.RemovePopupView(this, true);

@@ -6,7 +6,6 @@ using BravaLin.Models.Databases;
 using BravaLin.Models.Planner;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
-using BravaLin.Models.Wiki.Web;
 using BravaLin.Views.Core;
 using BravaLin.Views.Maps;
 using BravaLin.Views.Welcome;

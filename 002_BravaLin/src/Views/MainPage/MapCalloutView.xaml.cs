@@ -3,7 +3,6 @@ using BravaLin.Managers;
 using BravaLin.Models.Core;
 using static BravaLin.Models.Core.ViewMotion;
 using BravaLin.Models.Databases;
-using BravaLin.Models.Helper;
 using BravaLin.Models.Sites;
 using BravaLin.Localization;
 using BravaLin.Views.Core;
@@ -34,7 +33,7 @@ namespace BravaLin.Views.MainPage
             base.OnBindingContextChanged();
 
             // This runs for any binding context, including one that is not a Site.
-            HeroesDB.LoadHero(this, ImgHero);
+            HeroesDB.LoadHero(this, ImgHero, false);
 
             if (BindingContext is Site site)
             {
@@ -173,10 +172,10 @@ namespace BravaLin.Views.MainPage
         {
             if (BindingContext is Site site)
             {
-                new OptionsView()
-                    .SetArrowDirection(ArrowDirection.Right)
-                    .SetPosition(BtnPlanner)
-                    .Show(AppResources.PopupBox_Title_TripPlanner, new List<string>() { AppResources.Button_RemoveFromTrip }, (o, which) =>
+                var menu = new OptionsView();
+                menu.SetArrowDirection(ArrowDirection.Right);
+                menu.SetPosition(BtnPlanner);
+                menu.Show(AppResources.PopupBox_Title_TripPlanner, new List<string>() { AppResources.Button_RemoveFromTrip }, (o, which) =>
                     {
                         switch (which)
                         {

@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using BravaLin.Managers.Core;
 using BravaLin.Models.Core;
 using BravaLin.Models.Wiki;
 

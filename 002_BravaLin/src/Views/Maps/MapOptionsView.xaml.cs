@@ -4,7 +4,6 @@ using BravaLin.Models.Core;
 using BravaLin.Models.Maps;
 using BravaLin.Models.Planner;
 using BravaLin.Models.Wiki;
-using BravaLin.Resources.UI;
 using BravaLin.ViewModels;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;

@@ -1,6 +1,6 @@
 using System;
 using BravaLin.Models.Core;
-using BravaLin.Models.Maps.MapFiles;
+using static BravaLin.Models.Maps.MapFiles;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static BravaLin.Models.Core.ViewMotion;

@@ -28,7 +28,7 @@ namespace BravaLin.Views.SiteDetails {
                 // Starting at 1.1 matches the XAML Scale, so the frame does not jump before the
                 // animation's first step.
                 GrdPopup.Scale = MathEx.Lerp(1.1, 1, x, Easing.SinOut);
-            });
+            }, 250);
         }
         private void ContentView_SizeChanged(object sender, EventArgs e)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using BravaLin.Models.App;
 using BravaLin.Models.Core;
 using BravaLin.Models.Maps;
 using BravaLin.Models.Sites;

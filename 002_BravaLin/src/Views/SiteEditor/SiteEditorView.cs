@@ -6,7 +6,7 @@ using BravaLin.Common.Enums;
 using BravaLin.Localization;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
-using BravaLin.Models.Maps.AddressQuery;
+using static BravaLin.Models.Maps.AddressQuery;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;

@@ -1,0 +1,162 @@
+using System;
+using BravaLin.Localization;
+using BravaLin.Models.Core;
+using BravaLin.Models.Wiki;
+using BravaLin.ViewModels;
+using BravaLin.Views.Checklists;
+using BravaLin.Views.Compass;
+using BravaLin.Views.Forum;
+using BravaLin.Views.MainPage;
+using BravaLin.Views.SatFinder;
+using Xamarin.Forms;
+
+namespace BravaLin.Views.MainMenu
+{
+    /// <summary>
+    /// The first page of the main menu: the account header and one entry per part of the app.
+    /// Menu pages open inside the menu; the full-screen tools open over the main page.
+    /// </summary>
+    public class HomePage : ContentView, MainMenuView.IMainMenu
+    {
+        public static HomePage Current;
+
+        private readonly ScrollView ScrMenu;
+        private readonly StackLayout StkMenu;
+        private readonly MainMenuItem ItmWaiting;
+        private readonly MainMenuItem ItmTrial;
+
+        public HomePage()
+        {
+            Current = this;
+            BindingContext = UserViewModel.vm;
+
+            var account = new MainMenuAccount();
+            account.OnBtnEditClicked += EditAccount_Clicked;
+
+            ItmWaiting = Item(AppResources.MainMenu_WaitingUploadsView_Title, (s, e) => AddToMenu(new WaitingUploadsView()));
+            ItmTrial = Item(AppResources.PopupBox_Title_TrialInfo, (s, e) => Activation.ShowTrialInfo());
+
+            StkMenu = new StackLayout
+            {
+                Spacing = 4,
+                Padding = new Thickness(0, 60, 0, 30),
+                Children =
+                {
+                    account,
+                    ItmTrial,
+                    Item(AppResources.MainMenu_Maps_OfflineMapsView_Title, OfflineMap_Clicked),
+                    Item(AppResources.MainMenu_RegionListHeader_Title, (s, e) => AddToMenu(new SiteContentView())),
+                    ItmWaiting,
+                    Item(AppResources.PopupBox_Title_TripPlanner, (s, e) => OpenOverMainPage(() => MainPageView.Current.ShowTripPlanner())),
+                    Item("Checklists", (s, e) => OpenOverMainPage(() => MainPageView.Current.AddPopupView(new ChecklistsListView(), true))),
+                    Item(AppResources.PopupBox_Title_Compass, (s, e) => OpenOverMainPage(() => MainPageView.Current.AddPopupView(new CompassView(), true))),
+                    Item("Satellite Finder", (s, e) => OpenOverMainPage(() => MainPageView.Current.AddPopupView(new SatFinderView(), true))),
+                    Item("Forum", (s, e) => OpenOverMainPage(() => MainPageView.Current.AddPopupView(new ForumView(), true))),
+                    Item("Help / FAQ", (s, e) => AddToMenu(new HelpFAQView())),
+                    Item("Tutorials", Tutorials_Clicked),
+                    Item(AppResources.MainMenu_EmailUs_Title, (s, e) => AddToMenu(new EmailUs())),
+                    Item("Community Guidelines", (s, e) => AddToMenu(new CommunityGuidelinesView())),
+                    Item("Disclaimer", (s, e) => AddToMenu(new DisclaimerView())),
+                    Item(AppResources.MainMenu_OtherAppsMenu_Title, (s, e) => AddToMenu(new OtherAppsMenu())),
+                }
+            };
+            ScrMenu = new ScrollView { Content = StkMenu };
+            ScrMenu.Scrolled += ScrollView_Scrolled;
+            Content = ScrMenu;
+
+            UpdateMenu();
+        }
+
+        private static MainMenuItem Item(string title, EventHandler clicked)
+        {
+            var item = new MainMenuItem { Title = title };
+            item.Clicked += clicked;
+            return item;
+        }
+
+        private void AddToMenu(ContentView page)
+        {
+            MainMenuView.GetMainMenu(this)?.AddViewToStack(page);
+        }
+
+        private void OpenOverMainPage(Action open)
+        {
+            MainMenuView.GetMainMenu(this)?.SlideOut();
+            open();
+        }
+
+        #region Menu state
+
+        public void OnAppear()
+        {
+            UpdateMenu();
+        }
+
+        public void OnDisappear()
+        {
+        }
+
+        public void UpdateMenu()
+        {
+            UpdateActivationTimeLeft();
+            UpdateWaiting();
+        }
+
+        public void UpdateWaiting()
+        {
+            ItmWaiting.SubText = new WaitingUploadsViewModel().HasAny ? AppResources.MainMenu_WaitingUploadsView_FollowingContentWaitingToBeUploaded : null;
+        }
+
+        /// <summary>
+        /// The trial entry shows the time left until the app is activated.
+        /// </summary>
+        public void UpdateActivationTimeLeft()
+        {
+            ItmTrial.IsVisible = !Activation.IsActivated();
+            if (ItmTrial.IsVisible)
+                ItmTrial.SubText = Activation.IsExpired() ? AppResources.PopupBox_Message_TrialInfo_Expired : Activation.GetRemainingTime();
+        }
+
+        public void ActivateApp()
+        {
+            UpdateActivationTimeLeft();
+        }
+
+        public void ScrollToTop()
+        {
+            ScrMenu.ScrollToAsync(0, 0, false);
+        }
+
+        /// <summary>
+        /// Keeps the menu's back button below the account header while the menu scrolls.
+        /// </summary>
+        public void ScrollView_Scrolled(object sender, ScrolledEventArgs e)
+        {
+            MainMenuView.GetMainMenu(this)?.MoveBackButton(Math.Max(0, -(ScrMenu?.ScrollY ?? 0)));
+        }
+
+        #endregion
+
+        #region Entries
+
+        public void OfflineMap_Clicked(object sender, EventArgs e)
+        {
+            AddToMenu(new OfflineMapsView(e is MainMenuView.OptionsEventArgs options && options.Options != 0));
+        }
+
+        public void EditAccount_Clicked(object sender, EventArgs e)
+        {
+            if (User.AccountId == 0)
+                AddToMenu(new AccountSignIn());
+            else
+                AddToMenu(new AccountDetails());
+        }
+
+        public void Tutorials_Clicked(object sender, EventArgs e)
+        {
+            AddToMenu(new TutorialsView());
+        }
+
+        #endregion
+    }
+}
