@@ -21,5 +21,12 @@ namespace BravaLin.Entities
         /// </summary>
         public DateTime? DateLastModified { get; set; }
         public int Flags { get; set; }
+
+        /// <summary>
+        /// The id the app keeps the list, group or item by (ChecklistId), and when it last
+        /// changed.
+        /// </summary>
+        public string UniqueId => ChecklistId;
+        public DateTime Timestamp => DateLastModified ?? DateCreated;
     }
 }

@@ -8,6 +8,7 @@ namespace BravaLin.Entities
     public class ChecklistGroupEntity : ChecklistBaseEntity
     {
         public long ChecklistGroupId { get; set; }
+        public string ListUniqueId { get; set; }
         public List<ChecklistGroupItemEntity> Items { get; set; }
     }
 }

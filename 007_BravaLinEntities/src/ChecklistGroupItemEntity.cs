@@ -7,5 +7,7 @@ namespace BravaLin.Entities
     {
         public long ChecklistItemId { get; set; }
         public long ChecklistGroupId { get; set; }
+        public string ListUniqueId { get; set; }
+        public string GroupUniqueId { get; set; }
     }
 }

@@ -71,7 +71,22 @@ namespace BravaLin.Managers
 
             var parameters = EntityHelper.ToPostData(entity);
 
-            return ToResult<Entities.Response.ChecklistFetchResponseEntity>(await _checklistWebServices.GetChecklist(parameters));
+            var result = ToResult<Entities.Response.ChecklistFetchResponseEntity>(await _checklistWebServices.GetChecklist(parameters));
+
+            // Groups and items learn the unique ids of the list and group they sit in.
+            foreach (var list in result.Data?.ChecklistList ?? new List<ChecklistEntity>())
+            {
+                foreach (var group in list.Groups ?? new List<ChecklistGroupEntity>())
+                {
+                    group.ListUniqueId = list.UniqueId;
+                    foreach (var item in group.Items ?? new List<ChecklistGroupItemEntity>())
+                    {
+                        item.ListUniqueId = list.UniqueId;
+                        item.GroupUniqueId = group.UniqueId;
+                    }
+                }
+            }
+            return result;
         }
 
         /// <summary>

@@ -8,8 +8,8 @@ namespace BravaLin.Entities.Response
     public class ForumFetchPostsResponseEntity : IEntity
     {
         public List<AccountEntity> Users { get; set; }
-        public List<ForumPostEntity> Posts { get; set; }
-        public ForumPostEntity CurrentPost { get; set; }
+        public List<ForumReadPostEntity> Posts { get; set; }
+        public ForumReadPostEntity CurrentPost { get; set; }
         public bool IsCurrentPostFollowing { get; set; }
         /// <summary>
         /// True when another page exists after this one.

@@ -253,10 +253,10 @@ namespace BravaLin.Views.Forum
                             {
                                 var post = new ForumPost
                                 {
-                                    id = s.Id.ToInt(),
+                                    id = s.Id,
                                     parentId = s.ParentId,
                                     priority = s.Priority,
-                                    locked = s.Locked,
+                                    locked = s.Locked ? 1 : 0,
                                     user = users.Find(s.UserId),
                                     admin = admins.Contains(s.UserId),
                                     cDate = s.CDate,
