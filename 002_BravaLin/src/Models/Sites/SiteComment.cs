@@ -45,7 +45,7 @@ namespace BravaLin.Models.Sites
                 new PostData(PostDataKeys.Text, Encode.ToBase64(Encode.XmlEncode(Text, false))),
             };
 
-            User.PostAccountId(args);
+            Wiki.User.PostAccountId(args);
 
             Downloader.ProcessXml(Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.PostComment, args, null), (ok) =>
             {

@@ -174,11 +174,11 @@ namespace BravaLin.Views.MainPage
         #region Popups
 
         /// <summary>
-        /// Shows a view over the page; fadeIn fades it in.
+        /// Shows a view over the page; animated fades it in.
         /// </summary>
-        public void AddPopupView(View view, bool fadeIn = false)
+        public void AddPopupView(View view, bool animated = false)
         {
-            if (fadeIn)
+            if (animated)
             {
                 view.Opacity = 0;
                 GrdMain.Children.Add(view);

@@ -37,13 +37,15 @@ namespace BravaLin.Views.MainPage
 
         public SearchBarView()
         {
-            Current = this;
+            if (GetType() == typeof(SearchBarView))
+                Current = this;
 
             BtnList = new ButtonView2 { ImageSource = "ui/sites/btn_sitelist.png", Text = "List", WidthRequest = 44, HorizontalOptions = LayoutOptions.Start, BackgroundColor = Color.Transparent };
             BtnList.Clicked += (s, e) => MainPageView.Current.ShowSiteList(!SiteListView.IsOpen);
 
             TxtSearch = new Entry { Placeholder = "Search", Margin = new Thickness(50, 0, 100, 0), VerticalOptions = LayoutOptions.Center, TextColor = WikiColor.Black };
             TxtSearch.TextChanged += (s, e) => UpdateResults();
+            TxtSearch.Focused += (s, e) => UpdateResults();
             TxtSearch.Completed += (s, e) => SelectFirstResult();
 
             BtnFilters = new ButtonView2 { ImageSource = "ui/searchbar/icon_filter.png", Text = "Filters", WidthRequest = 50, HorizontalOptions = LayoutOptions.End, Margin = new Thickness(0, 0, 46, 0), BackgroundColor = Color.Transparent };
@@ -152,7 +154,7 @@ namespace BravaLin.Views.MainPage
                         AddResult(new SiteCell { BindingContext = s }, SiteCell.CellHeight, () =>
                         {
                             Clear();
-                            MainPageView.Current.SelectSite(s);
+                            OnSiteChosen(s);
                         });
                         if (++found == MaxSiteResults)
                             break;
@@ -160,7 +162,7 @@ namespace BravaLin.Views.MainPage
                 }
             }
 
-            ScrResults.IsVisible = StkResults.Children.Count > 0 && TxtSearch.IsFocused || text.Length > 0;
+            ScrResults.IsVisible = StkResults.Children.Count > 0 && (TxtSearch.IsFocused || text.Length > 0);
         }
 
         private void AddResult(View cell, double height, Action tapped)
@@ -179,6 +181,19 @@ namespace BravaLin.Views.MainPage
                 tap.SendTapped(grid);
         }
 
+        /// <summary>
+        /// The map shows the site and selects it.
+        /// </summary>
+        protected virtual void OnSiteChosen(Site site)
+        {
+            MainPageView.Current.SelectSite(site);
+        }
+
+        protected virtual void OnPlaceChosen(Location location, float zoom)
+        {
+            MainPageView.Current.MoveMapTo(location, zoom, true);
+        }
+
         private void ApplyNameFilter(string text)
         {
             Clear();
@@ -191,10 +206,10 @@ namespace BravaLin.Views.MainPage
         private void GoTo(Location location, float zoom)
         {
             Clear();
-            MainPageView.Current.MoveMapTo(location, zoom, true);
+            OnPlaceChosen(location, zoom);
         }
 
-        private void Clear()
+        protected void Clear()
         {
             TxtSearch.Text = "";
             TxtSearch.Unfocus();

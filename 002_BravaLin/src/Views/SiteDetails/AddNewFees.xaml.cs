@@ -26,7 +26,7 @@ namespace BravaLin.Views.SiteDetails
             // The popup opens with one empty row.
             StackFees.Children.Add(new PopupNewFeeCell(this, 1));
 
-            this.Animate("Appear", delegate (double x)
+            ViewMotion.Animate(this, "Appear", delegate (double x)
             {
                 BackgroundColor = Color.FromRgba(0, 0, 0, x * 0.75);
                 GrdPopup.Opacity = x;
@@ -47,7 +47,7 @@ namespace BravaLin.Views.SiteDetails
         // **** PUBLIC ****
         public void OnBackPressed()
         {
-            this.Animate("Disappear", delegate (double x)
+            ViewMotion.Animate(this, "Disappear", delegate (double x)
             {
                 // Starts at 0.75 so the fade-out picks up where the fade-in ended.
                 BackgroundColor = Color.FromRgba(0, 0, 0, 0.75 - (x * 0.75));
