@@ -213,7 +213,7 @@ namespace BravaLin.Models.Wiki
         {
             if (site.Type == null || !site.IsOfType(types))
                 return false;
-            if ((regions[site.Region / 30] & (1 << (site.Region % 30))) == 0 && Region.List.Find(site.Region) != null)
+            if (Region.List.Find(site.Region) != null && (regions[site.Region / 30] & (1 << (site.Region % 30))) == 0)
                 return false;
             if (!site.HasRequiredFlags(with) || !site.IsWithoutFlags(without))
                 return false;
