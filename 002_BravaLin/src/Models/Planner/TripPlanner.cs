@@ -271,8 +271,10 @@ namespace BravaLin.Models.Planner
                 return false;
             }
 
-            if (trip.VisibleEntries == null) LoadEntries(trip);
-            bool entriesChanged = trip.EntriesById.Any(x => x.Changes != 0);
+            // Every edit is saved as it is made, so the stored rows are what goes up.
+            var stored = new Trip { Id = trip.Id, UserId = trip.UserId };
+            OpenDatabase(() => Database.Planner.LoadEntries(stored));
+            bool entriesChanged = stored.EntriesById.Any(x => x.Changes != 0);
             if (trip.STime > 0 && trip.Changes == 0 && !entriesChanged) return false;
 
             bool isPublic = (trip.Flags & TripFlags.Public) != 0;
@@ -299,7 +301,7 @@ namespace BravaLin.Models.Planner
             {
                 var segments = new List<TripSegmentRequestEntity>();
                 int progress = 0;
-                foreach (var e in trip.SortEntries())
+                foreach (var e in stored.SortEntries())
                 {
                     if (e.Type == TripEntryType.Progress) progress = segments.Count;
                     else if (e.Type != TripEntryType.Title) segments.Add(ToSegment(e, segments.Count));
@@ -310,7 +312,7 @@ namespace BravaLin.Models.Planner
 
             OpenDatabase(() =>
             {
-                foreach (TripEntry e in trip.EntriesById) e.Changes = 0;
+                foreach (var e in trip.EntriesById.ToList().Concat(trip.VisibleEntries ?? new List<TripEntry>())) e.Changes = 0;
                 Database.Planner.ClearEntryChanges(trip.Id, trip.UserId);
                 trip.Changes = 0;
                 trip.STime = Time.NowUTC;
