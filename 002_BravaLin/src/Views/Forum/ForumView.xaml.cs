@@ -256,7 +256,7 @@ namespace BravaLin.Views.Forum
                                     id = s.Id,
                                     parentId = s.ParentId,
                                     priority = s.Priority,
-                                    locked = s.Locked,
+                                    locked = s.Locked ? 1 : 0,
                                     user = users.Find(s.UserId),
                                     admin = admins.Contains(s.UserId),
                                     cDate = s.CDate,
