@@ -394,7 +394,7 @@ namespace BravaLin.Services
             var accountId = User.Me.Id;
             var email = txtEmail.Text?.Trim() ?? "";
             // ToSafeText is applied to the name here, unlike in CreateAccount.
-            var name = (txtUsername.Text?.Trim() ?? "").ToSafeText();
+            var name = (txtUsername.Text?.Trim() ?? "").ToSafeText(false);
             var newPassword = txtPassword.Text?.Trim() ?? "";
             var phone = txtPhone.Text?.Trim() ?? "";
             var state = txtState.Text?.Trim() ?? "";
@@ -807,7 +807,7 @@ namespace BravaLin.Services
                     AppResources.PopupBox_Message_IncorrectPasswordAttempt1,
                     null, AppResources.PopupBox_Message_IncorrectPasswordAttempt1_Note,
                     null, AppResources.Button_Reset, null, AppResources.Button_Retry, true,
-                    callback: (box, which, text) =>
+                    _callback: (box, which, text) =>
                     {
                         OnInvalidPassword(which, txtEmail, txtPassword);
                     });
@@ -819,7 +819,7 @@ namespace BravaLin.Services
                     AppResources.PopupBox_Message_IncorrectPasswordAttempt2,
                     null, null,
                     null, AppResources.Button_Reset, null, AppResources.Button_Retry, true,
-                    callback: (box, which, text) =>
+                    _callback: (box, which, text) =>
                     {
                         OnInvalidPassword(which, txtEmail, txtPassword);
                     });
@@ -1024,7 +1024,7 @@ namespace BravaLin.Services
             {
                 PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_IncorrectPassword,
                     AppResources.PopupBox_Message_IncorrectPassword2, null, null, AppResources.Button_Reset,
-                    AppResources.Button_Ok, null, null, false, callback: (b, w, t) =>
+                    AppResources.Button_Ok, null, null, false, _callback: (b, w, t) =>
                 {
                     if (w == -1)
                         SendResetLink(User.MyEmail, AppResources.PopupBox_Title_SendResetPasswordLink);

@@ -5,6 +5,7 @@ using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Models.Core;
 using System.Linq;
+using BravaLin.Common.Enums;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.SiteEditor;

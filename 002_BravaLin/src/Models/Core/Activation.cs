@@ -281,7 +281,7 @@ namespace BravaLin.Models.Core
             Settings.Set("timeLimit", -1);
             Settings.Commit();
 
-            PopupBox.Message(MainPageView.Current, AppResources.PopupBox_Title_PurchaseComplete, AppResources.PopupBox_Message_PurchaseComplete, Button_OK: AppResources.Button_Ok, Callback: (b, w, t) =>
+            PopupBox.Message(MainPageView.Current, AppResources.PopupBox_Title_PurchaseComplete, AppResources.PopupBox_Message_PurchaseComplete, _ok: AppResources.Button_Ok, _callback: (b, w, t) =>
             {
                 AndroidTrial.Current?.OnBackPressed();
                 MainMenuView.Current?.ActivateApp();
@@ -318,8 +318,8 @@ namespace BravaLin.Models.Core
                                 PopupBox.Message(MainPageView.Current,
                                                  AppResources.PopupBox_Title_UnconnectedPurchase,
                                                  AppResources.PopupBox_Message_UnconnectedPurchaseNotification,
-                                                 Button_OK: AppResources.Button_Link,
-                                                 Callback: (b, w, t) =>
+                                                 _ok: AppResources.Button_Link,
+                                                 _callback: (b, w, t) =>
                                                  {
                                                      GetEmailsString(true, (x) =>
                                                      {

@@ -76,7 +76,7 @@ namespace BravaLin.Models.Wiki
                         {
                             success = true;
 
-                            var listStr = BravaLin.Models.Core.StringEx.GetXMLString(res, "list");
+                            var listStr = StringEx.GetXMLString(res, "list");
                             var currentList = startList;
                             Database.Favourites.Open(true, () =>
                             {
@@ -189,7 +189,7 @@ namespace BravaLin.Models.Wiki
 
 
                             // The favdate from the reply is stored and sent with the next update.
-                            var favdateStr = BravaLin.Models.Core.StringEx.GetXMLString(res, "favdate");
+                            var favdateStr = StringEx.GetXMLString(res, "favdate");
                             if (favdateStr != null)
                             {
                                 favdate = favdateStr.ToInt();

@@ -335,7 +335,7 @@ namespace BravaLin.Models.Wiki
 					if (site != null)
 					{
 						if (rating.Score < 0)
-							rating.Upload(site);
+							rating.Upload(site, (add, sub) => { });
 					}
 					else
 					{

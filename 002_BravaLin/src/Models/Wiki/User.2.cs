@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using BravaLin.Common.Constants;
+using BravaLin.Common.Enums;
 using BravaLin.Common.Models;
 using BravaLin.Entities.Response;
 using BravaLin.Localization;
@@ -28,6 +29,14 @@ namespace BravaLin.Models.Wiki
     /// </summary>
     public static class User
     {
+        /// <summary>
+        /// Admin site ids that stand for more than one site.
+        /// </summary>
+        public static class Sites
+        {
+            public const int Australia = Admin.SiteIdAllSites;
+        }
+
         public const int Flag_AutoFollowCreate = 2;
         public const int Flag_AutoFollowComment = 4;
         public const int Flag_ForumNotify = 8;
@@ -121,7 +130,7 @@ namespace BravaLin.Models.Wiki
 		
         // Adds an account id and account password 
         // to the post (if the user has an account)
-        public static void PostAccountId(List<PostData> post)
+        public static void PostAccountId(this List<PostData> post)
         {
             if (Me.Id > 0)
             {
@@ -261,7 +270,7 @@ namespace BravaLin.Models.Wiki
                     Database.Favourites.ClearAllSitesState();
                     Database.Dislikes.ClearAllSitesState();
 
-                    Device.BeginInvokeOnMainThread(() => FavouritesAndDislikesUpdater.RebuildSiteList());
+                    Device.BeginInvokeOnMainThread(() => FavouritesAndDislikesUpdater.RebuildSiteList(null, null));
                 }
 
                 // The current trip belongs to the old Me.Id. The planner reloads off the main

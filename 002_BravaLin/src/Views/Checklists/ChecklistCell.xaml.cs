@@ -9,7 +9,6 @@ using BravaLin.Models.Databases;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
-using BravaLin.Models.Customs;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using BravaLin.Common.Extensions;

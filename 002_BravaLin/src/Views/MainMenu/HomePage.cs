@@ -58,6 +58,7 @@ namespace BravaLin.Views.MainMenu
                     Item("Community Guidelines", (s, e) => AddToMenu(new CommunityGuidelinesView())),
                     Item("Disclaimer", (s, e) => AddToMenu(new DisclaimerView())),
                     Item(AppResources.MainMenu_OtherAppsMenu_Title, (s, e) => AddToMenu(new OtherAppsMenu())),
+                    new MainMenuFooter(),
                 }
             };
             ScrMenu = new ScrollView { Content = StkMenu };

@@ -5,7 +5,6 @@ using BravaLin.Models.Core;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;
 using BravaLin.Views.Core;
-using BravaLin.Views.Popouts;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -8,7 +8,6 @@ using BravaLin.Localization;
 using BravaLin.Views.Core;
 using BravaLin.Models.Wiki;
 using BravaLin.Models.Core;
-using BravaLin.Models.Managers;
 using BravaLin.ViewModels;
 
 namespace BravaLin.Views.MainMenu

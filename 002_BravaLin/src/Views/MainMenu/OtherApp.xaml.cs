@@ -2,9 +2,7 @@ using System;
 using SkiaSharp;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using BravaLin.WebServices.Api.Responses;
 using BravaLin.Models.Core;
-using BravaLin.Models.Core.Graphics;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 

@@ -12,7 +12,6 @@ using BravaLin.Localization;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Core;
 using BravaLin.Models.Sites;
-using BravaLin.Models.Users;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;
 using BravaLin.Views.Core;

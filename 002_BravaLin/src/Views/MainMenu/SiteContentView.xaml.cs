@@ -1,5 +1,4 @@
 using BravaLin.Localization;
-using BravaLin.Models.Offline;
 using BravaLin.Models.Wiki;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

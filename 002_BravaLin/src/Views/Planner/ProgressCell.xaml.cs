@@ -1,6 +1,5 @@
 using BravaLin.Localization;
 using BravaLin.Models.Wiki;
-using BravaLin.ViewModels.Common;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -10,9 +10,7 @@ using static BravaLin.Models.Core.ViewMotion;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Planner;
 using BravaLin.Models.Wiki;
-using BravaLin.Models.Wiki.Syncing;
 using BravaLin.ViewModels;
-using BravaLin.ViewModels.Core;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 

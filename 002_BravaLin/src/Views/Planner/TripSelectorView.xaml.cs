@@ -8,7 +8,6 @@ namespace BravaLin.Views.Planner
     using Common.Extensions;
     using Common.Models;
     using Core;
-    using Entities.DataContracts;
     using Localization;
     using Models.Core;
     using Models.Databases;

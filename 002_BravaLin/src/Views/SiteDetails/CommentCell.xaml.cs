@@ -8,7 +8,6 @@ using BravaLin.Localization;
 using BravaLin.Common.Constants;
 using BravaLin.Common.Enums;
 using BravaLin.Common.Models;
-using BravaLin.DataContracts.Entities;
 using BravaLin.Models.Core;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 using BravaLin.Models.Core;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
-using BravaLin.Models.Input;
 using BravaLin.Views.Maps;
 using BravaLin.Views.MainPage;
 using BravaLin.Localization;

@@ -8,7 +8,6 @@ using BravaLin.Models.Core;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
-using BravaLin.Views.Loading;
 using BravaLin.Views.MainPage;
 using Toast = BravaLin.Views.Core.Toast;
 using BravaLin.Localization;

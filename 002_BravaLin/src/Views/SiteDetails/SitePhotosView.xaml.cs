@@ -6,7 +6,6 @@ using BravaLin.Localization;
 using BravaLin.Models.AccountBans;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
-using BravaLin.Models.News;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;

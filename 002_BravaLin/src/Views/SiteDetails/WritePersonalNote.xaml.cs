@@ -8,7 +8,6 @@ using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
-using BravaLin.Models.Wiki.Sync;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using Xamarin.Forms;

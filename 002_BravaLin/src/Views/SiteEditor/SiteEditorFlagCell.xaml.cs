@@ -2,11 +2,8 @@ using System;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using BravaLin.Common.Core;
 using BravaLin.Models.Wiki;
-using BravaLin.Resources;
 using BravaLin.Models.Core;
-using BravaLin.Common.Managers;
 using BravaLin.Entities;
 using BravaLin.ViewModels;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using BravaLin.Common.Enums;
 using BravaLin.Localization;
-using BravaLin.Models.Cards;
 using BravaLin.Models.Core;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;

@@ -1,12 +1,9 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using BravaLin.Models.Dependancies;
-using BravaLin.Models.Flags;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Services;
 using BravaLin.Views.Core;
-using BravaLin.ViewModels.Sites;
 
 namespace BravaLin.Views.SiteHistory
 {

@@ -1,8 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using BravaLin.Models.Dependancies;
 using BravaLin.Models.Wiki;
-using BravaLin.ViewModels.Sites;
 using BravaLin.Views.Core;
 
 namespace BravaLin.Views.SiteHistory

@@ -1,18 +1,10 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using BravaLin.Extensions;
 using BravaLin.Localization;
-using BravaLin.Models.Dependancies;
-using BravaLin.Models.Guide;
-using BravaLin.Models.Languages;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Services;
-using BravaLin.Services.Sync;
-using BravaLin.ViewModels.Events;
-using BravaLin.ViewModels.Guide;
-using BravaLin.ViewModels.Sites;
 using BravaLin.Views.Core;
 
 namespace BravaLin.Views.SiteHistory
