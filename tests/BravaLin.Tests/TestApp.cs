@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Collections.Generic;
+using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using SQLite;
 using Xamarin.Forms;
@@ -25,6 +27,8 @@ namespace BravaLin.Tests
             Environment.SetEnvironmentVariable("BRAVALIN_DATA_DIR", DataDir);
             Device.PlatformServices = new Platform();
             DependencyService.RegisterSingleton<DatabaseFile.IDatabaseFile>(new Databases());
+            DependencyService.RegisterSingleton<FileLoader.IFileLoader>(new Files());
+            DependencyService.RegisterSingleton<Bitmaps.IBitmaps>(new NoImages());
         }
 
         public static void Start()
@@ -34,6 +38,43 @@ namespace BravaLin.Tests
         private class Databases : DatabaseFile.IDatabaseFile
         {
             public SQLiteConnection GetConnection(string filename) => new SQLiteConnection(Path.Combine(DataDir, filename));
+        }
+
+        // The app's files in the data folder (databases by name); nothing else is needed here.
+        private class Files : FileLoader.IFileLoader
+        {
+            public string GetDatabasePath(string filename) => Path.Combine(DataDir, filename);
+            public bool Exists(string filePath) => File.Exists(filePath);
+            public byte[] ReadResourceBytes(string filename) => throw new NotSupportedException();
+            public string ReadResourceString(string filename) => throw new NotSupportedException();
+            public string GetFilePath(string filename, bool cache) => throw new NotSupportedException();
+            public void CreatePathForFile(string filename, bool cache) => throw new NotSupportedException();
+            public void CreatePathForDatabase(string filename) => throw new NotSupportedException();
+            public void WriteBytesToFile(string filename, bool cache, byte[] bytes, int offset, int length) => throw new NotSupportedException();
+            public void WriteBytesToFilePath(string filePath, byte[] bytes, int offset, int length) => throw new NotSupportedException();
+            public byte[] ReadFileBytes(string filename, bool cache) => throw new NotSupportedException();
+            public bool Delete(string filePath) => throw new NotSupportedException();
+            public bool Delete(string filename, bool cache) => throw new NotSupportedException();
+            public bool DeleteFolder(string folderName, bool cache) => throw new NotSupportedException();
+            public void Rename(string src, string dst, bool cache) => throw new NotSupportedException();
+            public void Rename(string srcPath, string dstPath) => throw new NotSupportedException();
+            public List<string> ListFiles(string folderPath, string ext, bool cache) => throw new NotSupportedException();
+            public List<string> ListFolders(string folderPath, bool cache) => throw new NotSupportedException();
+            public object GetFileHandle(string filePath) => throw new NotSupportedException();
+            public int MoveHandleToEnd(object handle, string filePath) => throw new NotSupportedException();
+            public void WriteToHandle(object handle, byte[] bytes, int offset, int count, bool flush) => throw new NotSupportedException();
+            public void CloseFileHandle(object handle) => throw new NotSupportedException();
+        }
+
+        // No bundled images: every image is null.
+        private class NoImages : Bitmaps.IBitmaps
+        {
+            public byte[] ReadResourceBytes(string filename) => null;
+            public object FromResource(string filename) => null;
+            public void FromScaledResource(string filename, Action<object> callback) => callback(null);
+            public void BytesFromScaledResource(string filename, Action<byte[]> callback) => callback(null);
+            public object FromBytes(byte[] bytes) => null;
+            public Size GetSize(object _bmp) => Size.Zero;
         }
 
         private class Platform : IPlatformServices
