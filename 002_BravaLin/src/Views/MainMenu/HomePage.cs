@@ -65,7 +65,7 @@ namespace BravaLin.Views.MainMenu
             ScrMenu.Scrolled += ScrollView_Scrolled;
             Content = ScrMenu;
 
-            UpdateMenu();
+            UpdateWaiting();
         }
 
         private static MainMenuItem Item(string title, EventHandler clicked)
@@ -88,9 +88,12 @@ namespace BravaLin.Views.MainMenu
 
         #region Menu state
 
+        /// <summary>
+        /// The trial entry is brought up to date when the menu slides in.
+        /// </summary>
         public void OnAppear()
         {
-            UpdateMenu();
+            UpdateWaiting();
         }
 
         public void OnDisappear()

@@ -99,7 +99,6 @@ namespace BravaLin.Views.MainPage
             }
 
             WikiUpdater.Update();
-            AskForReview.TriggerAskForReview();
         }
 
         /// <summary>
