@@ -58,13 +58,14 @@ namespace BravaLin.Views.MainMenu
                     Item("Community Guidelines", (s, e) => AddToMenu(new CommunityGuidelinesView())),
                     Item("Disclaimer", (s, e) => AddToMenu(new DisclaimerView())),
                     Item(AppResources.MainMenu_OtherAppsMenu_Title, (s, e) => AddToMenu(new OtherAppsMenu())),
+                    new MainMenuFooter(),
                 }
             };
             ScrMenu = new ScrollView { Content = StkMenu };
             ScrMenu.Scrolled += ScrollView_Scrolled;
             Content = ScrMenu;
 
-            UpdateMenu();
+            UpdateWaiting();
         }
 
         private static MainMenuItem Item(string title, EventHandler clicked)
@@ -87,9 +88,12 @@ namespace BravaLin.Views.MainMenu
 
         #region Menu state
 
+        /// <summary>
+        /// The trial entry is brought up to date when the menu slides in.
+        /// </summary>
         public void OnAppear()
         {
-            UpdateMenu();
+            UpdateWaiting();
         }
 
         public void OnDisappear()
