@@ -37,6 +37,15 @@ namespace Org.Jalmerel.Android {
 			}
 		}
 
+		static IntPtr id_map;
+		[Register ("map", "()Lorg/jalmerel/map/Map;", "")]
+		public unsafe global::Org.Jalmerel.Map.Map Map ()
+		{
+			if (id_map == IntPtr.Zero)
+				id_map = JNIEnv.GetMethodID (class_ref, "map", "()Lorg/jalmerel/map/Map;");
+			return global::Java.Lang.Object.GetObject<global::Org.Jalmerel.Map.Map> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_map), JniHandleOwnership.TransferLocalRef);
+		}
+
 		static IntPtr id_onDestroy;
 		[Register ("onDestroy", "()V", "")]
 		public unsafe void OnDestroy ()

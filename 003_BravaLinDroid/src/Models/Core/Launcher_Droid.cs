@@ -6,7 +6,7 @@ using Android.Net;
 using BravaLin.Common.Extensions;
 using BravaLin.Models.Core;
 using static BravaLin.Models.Core.Launcher;
-using BravaLin.Models.Core.Navigation;
+using static BravaLin.Models.Core.Navigation;
 using BravaLin.Models.Maps;
 
 [assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Core.Launcher_Droid))]

@@ -4,7 +4,7 @@ using Android.OS;
 using Java.IO;
 using System;
 using System.Collections.Generic;
-using BravaLin.Models.Maps.MapFiles;
+using static BravaLin.Models.Maps.MapFiles;
 
 [assembly: Xamarin.Forms.Dependency(typeof(BravaLin.Droid.Models.Maps.MapFiles_Droid))]
 

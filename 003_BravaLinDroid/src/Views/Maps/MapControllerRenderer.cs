@@ -37,13 +37,14 @@ using Location = BravaLin.Models.Maps.Location;
 
 using BravaLin.Common.Constants;
 using Android.Widget;
+using RelativeLayout = Android.Widget.RelativeLayout;
 using BravaLin.Common.Enums;
 using BravaLin.Models.Sites;
 using static BravaLin.Views.Maps.MapController;
 using Android.Util;
 using SQLite;
 using BravaLin.Repositories;
-using BravaLin.Models.Maps.MapFiles;
+using static BravaLin.Models.Maps.MapFiles;
 using BravaLin.Droid.Models.Core;
 
 [assembly: Xamarin.Forms.ExportRenderer(typeof(BravaLin.Views.Maps.MapController), typeof(BravaLin.Droid.Views.Maps.MapControllerRenderer))]

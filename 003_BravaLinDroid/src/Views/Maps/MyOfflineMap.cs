@@ -7,6 +7,7 @@ using Android.Runtime;
 using Java.Util;
 using Org.Jalmerel.Android;
 using Org.Jalmerel.Android.Canvas;
+using Org.Jalmerel.Backend;
 using Org.Jalmerel.Backend.Canvas;
 using Org.Jalmerel.Core;
 using Org.Jalmerel.Event;
@@ -14,6 +15,7 @@ using Org.Jalmerel.Layers;
 using Org.Jalmerel.Layers.Marker;
 using Org.Jalmerel.Layers.Tile.Vector;
 using Org.Jalmerel.Layers.Tile.Vector.Labeling;
+using Org.Jalmerel.Layers.Vector;
 using Org.Jalmerel.Map;
 using Org.Jalmerel.Theme;
 using Org.Jalmerel.Tiling.Source.Mapfile;
@@ -87,6 +89,60 @@ namespace BravaLin.Droid.Views.Maps
         private long nextLocationTime;
 
         #region Methods
+
+        /// <summary>
+        /// Builds the map view and its layers, bottom up: the map's own input layer (0), the world
+        /// map (1), an area map and its labels (2 and 3, from SetMapFile), routes (inserted at 4),
+        /// then movement, the user's position, clusters, pins and special pins; the callout layer
+        /// goes on top while a callout shows. The controller gets this view and its state.
+        /// </summary>
+        public void Create(MapController controller, MapControllerRenderer renderer)
+        {
+            this.controller = controller;
+            iMapView = renderer;
+
+            mapView = new MapView(MainActivity.Current);
+            map = mapView.Map();
+
+            var worldMapPath = MapController.GetWorldMapPath(false);
+            if (tileSource1 == null && worldMapPath != null)
+            {
+                tileSource1 = new MapFileTileSource();
+                tileSource1.SetPreferredLanguage("en");
+                tileSource1.SetMapFile(worldMapPath);
+            }
+
+            if (basemapTheme == null)
+                basemapTheme = ThemeLoader.Load(VtmThemes.Default);
+
+            tileLayer1 = new OsmTileLayer(map);
+            tileLayer1.SetAutoCloseSource(false);
+            if (tileSource1 != null)
+                tileLayer1.SetTileSource(tileSource1);
+            tileLayer1.SetRenderTheme(basemapTheme);
+            map.Layers().Add(1, tileLayer1);
+            pathLayer = 4;
+
+            map.Layers().Add(new MovementLayer(map, this));
+
+            locationLayer = new LocationLayer(map);
+            locationLayer.Enabled = false;
+            map.Layers().Add(locationLayer);
+
+            calloutLayer = new CalloutLayer(mapView, map, this);
+            clusterLayer = new MarkerLayer(map, calloutLayer, this);
+            pinLayer = new MarkerLayer(map, calloutLayer, this);
+            specialLayer = new SpecialLayer(map, calloutLayer, this, this);
+            map.Layers().Add(clusterLayer);
+            map.Layers().Add(pinLayer);
+            map.Layers().Add(specialLayer);
+
+            locationManager = (LocationManager)MainActivity.Current.GetSystemService(Android.Content.Context.LocationService);
+
+            renderer.SetMyNativeView(mapView);
+            controller.SetIMapView(iMapView);
+            WikiMapController.InitMap(controller);
+        }
 
         /// <summary>
         /// Removes the label layer before the tile layer it draws labels for, then closes the
@@ -582,7 +638,7 @@ namespace BravaLin.Droid.Views.Maps
             if (route.NativePaths.TryGetValue(mapView, out var pathObj))
             {
                 var path = (PathLayer)pathObj;
-                map.RemoveLayer(path);
+                map.Layers().Remove(path);
                 route.NativePaths.Remove(mapView);
                 // Once no view is still drawing the route, the cached points are dropped, unless
                 // RetainRoute is set.
