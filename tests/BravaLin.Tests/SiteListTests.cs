@@ -8,6 +8,7 @@ namespace BravaLin.Tests
 {
     // Job 1 and 3: the site list is built from the sites database and shows only the types the
     // filter lets through.
+    [Collection("App databases")]
     public class SiteListTests
     {
         public SiteListTests()

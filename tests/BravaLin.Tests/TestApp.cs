@@ -29,10 +29,23 @@ namespace BravaLin.Tests
             DependencyService.RegisterSingleton<DatabaseFile.IDatabaseFile>(new Databases());
             DependencyService.RegisterSingleton<FileLoader.IFileLoader>(new Files());
             DependencyService.RegisterSingleton<Bitmaps.IBitmaps>(new NoImages());
+            DependencyService.RegisterSingleton<Display.IDisplay>(new Screen());
         }
 
         public static void Start()
         {
+        }
+
+        /// <summary>
+        /// The raw resources the Android head ships (003_BravaLinDroid/Resources/raw).
+        /// </summary>
+        public static readonly string RawFolder = FindRawFolder(AppContext.BaseDirectory);
+
+        private static string FindRawFolder(string dir)
+        {
+            while (!File.Exists(Path.Combine(dir, "BravaLin.sln")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "003_BravaLinDroid", "Resources", "raw");
         }
 
         private class Databases : DatabaseFile.IDatabaseFile
@@ -46,7 +59,7 @@ namespace BravaLin.Tests
             public string GetDatabasePath(string filename) => Path.Combine(DataDir, filename);
             public bool Exists(string filePath) => File.Exists(filePath);
             public byte[] ReadResourceBytes(string filename) => throw new NotSupportedException();
-            public string ReadResourceString(string filename) => throw new NotSupportedException();
+            public string ReadResourceString(string filename) => File.ReadAllText(Path.Combine(RawFolder, Path.GetFileName(filename)));
             public string GetFilePath(string filename, bool cache) => throw new NotSupportedException();
             public void CreatePathForFile(string filename, bool cache) => throw new NotSupportedException();
             public void CreatePathForDatabase(string filename) => throw new NotSupportedException();
@@ -75,6 +88,19 @@ namespace BravaLin.Tests
             public void BytesFromScaledResource(string filename, Action<byte[]> callback) => callback(null);
             public object FromBytes(byte[] bytes) => null;
             public Size GetSize(object _bmp) => Size.Zero;
+        }
+
+        // A phone screen of 360 x 640 points at scale 2, without animations (views show their end state).
+        private class Screen : Display.IDisplay
+        {
+            public bool KeepScreenOn { get; set; }
+            public bool IsPhone => true;
+            public double GetScale() => 2;
+            public double GetFontScale() => 1;
+            public Size GetSize() => new Size(360, 640);
+            public Thickness GetSafeZone() => new Thickness(0);
+            public bool UseAnimations() => false;
+            public void LockRotation<T>(T sender, BravaLin.Common.Enums.DisplayRotation allow) where T : class { }
         }
 
         private class Platform : IPlatformServices
