@@ -132,7 +132,7 @@ namespace BravaLin.Models.Core
                                     if (file.Link != null && file.Link.Id == WorldLink && file.Link.Urls.Count > 0)
                                     {
                                         var state = file.GetState(true);
-                                        if (state == MapState.Unavailable || state == MapState.Missing)
+                                        if (state == MapState.NotDownloaded || state == MapState.Missing)
                                             AutoDownloadList.Add(file);
                                     }
                                 }
@@ -154,7 +154,7 @@ namespace BravaLin.Models.Core
                                             if (regId != null)
                                             {
                                                 var state = file.GetState(true);
-                                                if (state == MapState.Unavailable || state == MapState.Missing)
+                                                if (state == MapState.NotDownloaded || state == MapState.Missing)
                                                     AutoDownloadList.Add(file);
                                                 // Stops after the first offline region, so a file is
                                                 // queued at most once here.

@@ -79,7 +79,7 @@ namespace BravaLin.Views.MainPage
 
         /// <summary>
         /// The last step of the loader: site pins (their images are loaded now), the list as the
-        /// user left it, the startup link, and the server update.
+        /// user left it, the startup link, the app-update check and the server update.
         /// </summary>
         private void OnLoaded()
         {
@@ -98,6 +98,8 @@ namespace BravaLin.Views.MainPage
                     OpenSiteDetails(site);
             }
 
+            StoreUpdater.CheckForUpdate();
+            StoreUpdater.Update();
             WikiUpdater.Update();
         }
 
