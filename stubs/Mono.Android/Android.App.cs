@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Android.App namespace: Activity (a Context with a window, a layout inflater and the
-// lifecycle calls a host makes), Application.Context and the activity result codes.
+// lifecycle calls a host makes through Instrumentation), Application.Context and the activity result codes. Every
+// permission is granted on this device: RequestPermissions answers granted through the main loop.
 using System;
 using Android.Content;
 using Android.OS;
@@ -34,6 +35,13 @@ namespace Android.App
             Console.WriteLine ("[android] start activity for result " + requestCode + ": " + intent);
         }
 
+        // The user grants what the app asks for; the answer comes back on the main loop.
+        public void RequestPermissions (string[] permissions, int requestCode)
+        {
+            var granted = Array.ConvertAll (permissions, p => Android.Content.PM.Permission.Granted);
+            new Handler (Looper.MainLooper).Post (() => OnRequestPermissionsResult (requestCode, permissions, granted));
+        }
+
         protected virtual void OnCreate (Bundle savedInstanceState) { }
         protected virtual void OnStart () { }
         protected virtual void OnResume () { }
@@ -42,6 +50,24 @@ namespace Android.App
         protected virtual void OnDestroy () { }
         protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
         public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+
+        internal void PerformCreate (Bundle savedInstanceState) => OnCreate (savedInstanceState);
+        internal void PerformStart () => OnStart ();
+        internal void PerformResume () => OnResume ();
+        internal void PerformPause () => OnPause ();
+        internal void PerformStop () => OnStop ();
+        internal void PerformDestroy () => OnDestroy ();
+    }
+
+    // The calls the system makes on an activity as it goes through its lifecycle.
+    public class Instrumentation : Java.Lang.Object
+    {
+        public void CallActivityOnCreate (Activity activity, Bundle icicle) => activity.PerformCreate (icicle);
+        public void CallActivityOnStart (Activity activity) => activity.PerformStart ();
+        public void CallActivityOnResume (Activity activity) => activity.PerformResume ();
+        public void CallActivityOnPause (Activity activity) => activity.PerformPause ();
+        public void CallActivityOnStop (Activity activity) => activity.PerformStop ();
+        public void CallActivityOnDestroy (Activity activity) => activity.PerformDestroy ();
     }
 
     public class Application : Context

@@ -90,6 +90,9 @@ namespace Android.Content
             }
         }
 
+        // Every permission is granted on this device.
+        public Android.Content.PM.Permission CheckSelfPermission (string permission) => Android.Content.PM.Permission.Granted;
+
         // There is no other app on this device to hand the intent to: it is printed.
         public virtual void StartActivity (Intent intent)
         {
