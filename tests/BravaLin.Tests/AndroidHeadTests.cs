@@ -3,6 +3,7 @@ using BravaLin.Droid.Models.Core;
 using BravaLin.Droid.Views.Core;
 using BravaLin.Models.Core;
 using BravaLin.Views.Core;
+using BravaLin.Views.MainPage;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -22,15 +23,12 @@ namespace BravaLin.Tests
         [Fact]
         public void FormsStartResolvesDroidServicesAndRendersControls()
         {
-            var activity = new FormsAppCompatActivity();
-            var context = SynchronizationContext.Current;
-            Forms.Init(activity, null);
-            SynchronizationContext.SetSynchronizationContext(context);
+            TestApp.Start();
 
             Assert.IsType<DeviceId_Droid>(DependencyService.Get<DeviceId.IDeviceId>());
 
             var box = new RoundedBoxView { CornerRadius = 4 };
-            activity.LoadApplication(new Application { MainPage = new ContentPage { Content = box } });
+            TestApp.OnMain(() => { ((Grid)MainPageView.Current.Content).Children.Add(box); return box; });
 
             var renderer = Assert.IsType<RoundedBoxViewRenderer>(Platform.GetRenderer(box));
             Assert.Equal(4 * Display.Scale, ((Android.Graphics.Drawables.GradientDrawable)renderer.Background).CornerRadius, 3);

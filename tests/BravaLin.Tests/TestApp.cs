@@ -1,39 +1,124 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using BravaLin.Models.Core;
-using BravaLin.Models.Databases;
-using SQLite;
+using System.Linq;
+using Android.App;
+using System.Text.Json;
+using Microsoft.AspNetCore.Builder;
+using BravaLin.Common.Enums;
+using BravaLin.Common.Models;
+using BravaLin.Droid;
+using BravaLin.Models.Wiki;
+using BravaLin.Views.MainPage;
+using BravaLin.Views.Welcome;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 
 namespace BravaLin.Tests
 {
     /// <summary>
-    /// What the phone gives the app's core classes, set up once: a data folder of its own
-    /// (BRAVALIN_DATA_DIR), Forms' platform services (main thread = the caller) and the platform's
-    /// SQLite files (IDatabaseFile) in that folder.
+    /// The program started the way the phone starts it, once: a data folder of its own
+    /// (BRAVALIN_DATA_DIR), then on a main thread of its own the real MainActivity through the
+    /// stand-in's lifecycle calls (OnCreate, OnStart, OnResume) and the main loop, run until the
+    /// process ends. Start() returns once LoaderPopup's steps have run (a first-run welcome is
+    /// finished as its last page does). The address of the bundled server.json is never called:
+    /// whenever the app holds it (LoaderPopup has read it), the app is pointed at ServerUrl, the
+    /// server replacement started in-process on a free loopback port.
     /// </summary>
     public static class TestApp
     {
         public static readonly string DataDir = Path.Combine(Path.GetTempPath(), "bravalin-tests-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// The in-process server replacement the app is pointed at instead of server.json's address.
+        /// </summary>
+        public static string ServerUrl { get; private set; }
+
+        private static WebApplication server;
+
+        public static MainActivity Activity { get; private set; }
+
+        private static readonly object locker = new object();
+
         static TestApp()
         {
             Directory.CreateDirectory(DataDir);
             Environment.SetEnvironmentVariable("BRAVALIN_DATA_DIR", DataDir);
-            Device.PlatformServices = new Platform();
-            DependencyService.RegisterSingleton<DatabaseFile.IDatabaseFile>(new Databases());
-            DependencyService.RegisterSingleton<FileLoader.IFileLoader>(new Files());
-            DependencyService.RegisterSingleton<Bitmaps.IBitmaps>(new NoImages());
-            DependencyService.RegisterSingleton<Display.IDisplay>(new Screen());
         }
 
         public static void Start()
         {
+            lock (locker)
+            {
+                if (Activity != null)
+                    return;
+                server = BravaLin.Server.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", Path.Combine(DataDir, "server") });
+                server.StartAsync().Wait();
+                ServerUrl = server.Urls.First() + "/";
+                var bundled = JsonSerializer.Deserialize<List<ServerSettings>>(File.ReadAllText(Path.Combine(RawFolder, "server.json")))[0].ApiUrl;
+                var created = new ManualResetEventSlim();
+                var thread = new Thread(() =>
+                {
+                    var system = new Instrumentation();
+                    Activity = new MainActivity();
+                    system.CallActivityOnCreate(Activity, null);
+                    system.CallActivityOnStart(Activity);
+                    system.CallActivityOnResume(Activity);
+                    created.Set();
+                    while (true)
+                    {
+                        if (Common.Models.WikiServer.ApiUrl == bundled || WikiSettings.UrlHeader == bundled)
+                            PointAt(ServerUrl);
+                        if (Forms.MainLoop.RunPending() == 0)
+                            Thread.Sleep(1);
+                    }
+                }) { IsBackground = true, Name = "main" };
+                thread.Start();
+                created.Wait();
+                Assert(SpinWait.SpinUntil(() => OnMain(() => Loaded()), 60000), "LoaderPopup's steps did not run");
+            }
+        }
+
+        /// <summary>
+        /// Runs the function on the main thread and gives its result.
+        /// </summary>
+        public static T OnMain<T>(Func<T> function)
+        {
+            var task = new TaskCompletionSource<T>();
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                try { task.SetResult(function()); }
+                catch (Exception ex) { task.SetException(ex); }
+            });
+            return task.Task.Result;
+        }
+
+        private static WelcomeView welcome;
+
+        // The loader overlay is off the page; a first-run welcome is finished on the way.
+        private static bool Loaded()
+        {
+            var grid = (Grid)MainPageView.Current.Content;
+            var view = grid.Children.OfType<WelcomeView>().FirstOrDefault();
+            if (view != null && view != welcome)
+                (welcome = view).FinishAndClose();
+            return !grid.Children.OfType<LoaderPopup>().Any();
+        }
+
+        /// <summary>
+        /// Points the app's server addresses (as LoaderPopup step 1 sets them) at url.
+        /// </summary>
+        public static void PointAt(string url)
+        {
+            Common.Models.WikiServer.LoadDefaults(AppEnvironment.Live, new List<ServerSettings> { new ServerSettings { Env = "PROD", ApiUrl = url, PlannerApiUrl = url, PlannerUrl = url + "planner/", WebsiteUrl = url, ImagesUrl = url + "images/" } });
+            WikiSettings.LoadDefaults();
+        }
+
+        private static void Assert(bool condition, string message)
+        {
+            if (!condition)
+                throw new TimeoutException(message);
         }
 
         /// <summary>
@@ -46,81 +131,6 @@ namespace BravaLin.Tests
             while (!File.Exists(Path.Combine(dir, "BravaLin.sln")))
                 dir = Path.GetDirectoryName(dir);
             return Path.Combine(dir, "003_BravaLinDroid", "Resources", "raw");
-        }
-
-        private class Databases : DatabaseFile.IDatabaseFile
-        {
-            public SQLiteConnection GetConnection(string filename) => new SQLiteConnection(Path.Combine(DataDir, filename));
-        }
-
-        // The app's files in the data folder (databases by name); nothing else is needed here.
-        private class Files : FileLoader.IFileLoader
-        {
-            public string GetDatabasePath(string filename) => Path.Combine(DataDir, filename);
-            public bool Exists(string filePath) => File.Exists(filePath);
-            public byte[] ReadResourceBytes(string filename) => throw new NotSupportedException();
-            public string ReadResourceString(string filename) => File.ReadAllText(Path.Combine(RawFolder, Path.GetFileName(filename)));
-            public string GetFilePath(string filename, bool cache) => throw new NotSupportedException();
-            public void CreatePathForFile(string filename, bool cache) => throw new NotSupportedException();
-            public void CreatePathForDatabase(string filename) => throw new NotSupportedException();
-            public void WriteBytesToFile(string filename, bool cache, byte[] bytes, int offset, int length) => throw new NotSupportedException();
-            public void WriteBytesToFilePath(string filePath, byte[] bytes, int offset, int length) => throw new NotSupportedException();
-            public byte[] ReadFileBytes(string filename, bool cache) => throw new NotSupportedException();
-            public bool Delete(string filePath) => throw new NotSupportedException();
-            public bool Delete(string filename, bool cache) => throw new NotSupportedException();
-            public bool DeleteFolder(string folderName, bool cache) => throw new NotSupportedException();
-            public void Rename(string src, string dst, bool cache) => throw new NotSupportedException();
-            public void Rename(string srcPath, string dstPath) => throw new NotSupportedException();
-            public List<string> ListFiles(string folderPath, string ext, bool cache) => throw new NotSupportedException();
-            public List<string> ListFolders(string folderPath, bool cache) => throw new NotSupportedException();
-            public object GetFileHandle(string filePath) => throw new NotSupportedException();
-            public int MoveHandleToEnd(object handle, string filePath) => throw new NotSupportedException();
-            public void WriteToHandle(object handle, byte[] bytes, int offset, int count, bool flush) => throw new NotSupportedException();
-            public void CloseFileHandle(object handle) => throw new NotSupportedException();
-        }
-
-        // No bundled images: every image is null.
-        private class NoImages : Bitmaps.IBitmaps
-        {
-            public byte[] ReadResourceBytes(string filename) => null;
-            public object FromResource(string filename) => null;
-            public void FromScaledResource(string filename, Action<object> callback) => callback(null);
-            public void BytesFromScaledResource(string filename, Action<byte[]> callback) => callback(null);
-            public object FromBytes(byte[] bytes) => null;
-            public Size GetSize(object _bmp) => Size.Zero;
-        }
-
-        // A phone screen of 360 x 640 points at scale 2, without animations (views show their end state).
-        private class Screen : Display.IDisplay
-        {
-            public bool KeepScreenOn { get; set; }
-            public bool IsPhone => true;
-            public double GetScale() => 2;
-            public double GetFontScale() => 1;
-            public Size GetSize() => new Size(360, 640);
-            public Thickness GetSafeZone() => new Thickness(0);
-            public bool UseAnimations() => false;
-            public void LockRotation<T>(T sender, BravaLin.Common.Enums.DisplayRotation allow) where T : class { }
-        }
-
-        private class Platform : IPlatformServices
-        {
-            public bool IsInvokeRequired => false;
-            public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
-            public string RuntimePlatform => Device.Android;
-            public void BeginInvokeOnMainThread(Action action) => action();
-            public Ticker CreateTicker() => null;
-            public Assembly[] GetAssemblies() => new[] { typeof(TestApp).Assembly };
-            public string GetHash(string input) => input;
-            public string GetMD5Hash(string input) => input;
-            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
-            public Color GetNamedColor(string name) => Color.Default;
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(null);
-            public IIsolatedStorageFile GetUserStoreForApplication() => null;
-            public void OpenUriAction(Uri uri) { }
-            public void StartTimer(TimeSpan interval, Func<bool> callback) { }
-            public void QuitApplication() { }
-            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
         }
     }
 }

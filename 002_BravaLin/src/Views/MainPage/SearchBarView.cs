@@ -40,7 +40,7 @@ namespace BravaLin.Views.MainPage
             if (GetType() == typeof(SearchBarView))
                 Current = this;
 
-            BtnList = new ButtonView2 { ImageSource = "ui/sites/btn_sitelist.png", Text = "List", WidthRequest = 44, HorizontalOptions = LayoutOptions.Start, BackgroundColor = Color.Transparent };
+            BtnList = new ButtonView2 { ImageSource = "ui/sites/btn_sitelist.png", Text = "List", WidthRequest = 44, HeightRequest = 44, HorizontalOptions = LayoutOptions.Start, BackgroundColor = Color.Transparent };
             BtnList.Clicked += (s, e) => MainPageView.Current.ShowSiteList(!SiteListView.IsOpen);
 
             TxtSearch = new Entry { Placeholder = "Search", Margin = new Thickness(50, 0, 100, 0), VerticalOptions = LayoutOptions.Center, TextColor = WikiColor.Black };
@@ -48,12 +48,12 @@ namespace BravaLin.Views.MainPage
             TxtSearch.Focused += (s, e) => UpdateResults();
             TxtSearch.Completed += (s, e) => SelectFirstResult();
 
-            BtnFilters = new ButtonView2 { ImageSource = "ui/searchbar/icon_filter.png", Text = "Filters", WidthRequest = 50, HorizontalOptions = LayoutOptions.End, Margin = new Thickness(0, 0, 46, 0), BackgroundColor = Color.Transparent };
+            BtnFilters = new ButtonView2 { ImageSource = "ui/searchbar/icon_filter.png", Text = "Filters", WidthRequest = 50, HeightRequest = 44, HorizontalOptions = LayoutOptions.End, Margin = new Thickness(0, 0, 46, 0), BackgroundColor = Color.Transparent };
             BtnFilters.Clicked += BtnFilters_Clicked;
             LblFiltersCount = new Label { HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.Start, Margin = new Thickness(0, 4, 50, 0), FontSize = WikiFont.Smallest, TextColor = WikiColor.Red, InputTransparent = true };
             ActFilters = new ActivityRing { HorizontalOptions = LayoutOptions.End, VerticalOptions = LayoutOptions.Center, Margin = new Thickness(0, 0, 60, 0), WidthRequest = 20, HeightRequest = 20, IsActive = false, IsVisible = false };
 
-            BtnMenu = new ButtonView2 { ImageSource = "ui/general/menu.png", Text = "Menu", WidthRequest = 44, HorizontalOptions = LayoutOptions.End, BackgroundColor = Color.Transparent };
+            BtnMenu = new ButtonView2 { ImageSource = "ui/general/menu.png", Text = "Menu", WidthRequest = 44, HeightRequest = 44, HorizontalOptions = LayoutOptions.End, BackgroundColor = Color.Transparent };
             BtnMenu.Clicked += (s, e) => MainPageView.Current.OpenMainMenu();
 
             GrdBar = new Grid { HeightRequest = 44, Margin = new Thickness(10, 10, 10, 0), BackgroundColor = Color.White, VerticalOptions = LayoutOptions.Start };
