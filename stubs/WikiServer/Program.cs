@@ -74,6 +74,18 @@ namespace BravaLin.Server
             Directory.CreateDirectory(ImagesFolder);
             Directory.CreateDirectory(MapsFolder);
             Directory.CreateDirectory(DocsFolder);
+            // The documents and places shipped with the server, where the data folder lacks them.
+            var shipped = Path.Combine(AppContext.BaseDirectory, "docs");
+            foreach (var file in (Directory.Exists(shipped) ? Directory.GetFiles(shipped, "*", SearchOption.AllDirectories) : Array.Empty<string>())
+                .Append(Path.Combine(AppContext.BaseDirectory, "places.csv")).Where(File.Exists))
+            {
+                var target = Path.Combine(dataFolder, Path.GetRelativePath(AppContext.BaseDirectory, file));
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(file, target);
+                }
+            }
             Db = new Store(Path.Combine(dataFolder, "wiki.db"));
             Routes.Register(this);
         }
@@ -115,7 +127,16 @@ namespace BravaLin.Server
                 return Files.MapList(new Call(this, http, form, file), parts[parts.Length - 1]);
             }
 
-            return ServeFile(DocsFolder, path);
+            // A document, under any folder prefix as the calls are.
+            for (var i = 0; i < parts.Length; i++)
+            {
+                var doc = string.Join("/", parts.Skip(i));
+                if (File.Exists(Path.Combine(DocsFolder, doc)) || File.Exists(Path.Combine(DocsFolder, doc + ".xml")))
+                {
+                    return ServeFile(DocsFolder, doc);
+                }
+            }
+            return Results.NotFound();
         }
 
         public IResult ServeFile(string folder, string file)

@@ -12,6 +12,7 @@ namespace BravaLin.Server
         public static void Register(Wiki w)
         {
             Files.ImportWeather(w);
+            Places.Import(w);
 
             w.Map(Api.Welcome, Accounts.Welcome);
             w.Map(Api.ContactUs, Files.Contact);
@@ -57,6 +58,10 @@ namespace BravaLin.Server
             w.Map(Api.Sites.PostContentRate, Content.Rate);
             w.Map(Api.Sites.DeleteContent, Content.Delete);
             w.Map(Api.Sites.ReportContent, Content.Report);
+            w.Map(Api.Sites.GetSiteInfo, Sites.Info);
+            // The app's AddressQuery.Endpoint and RoutePath.Endpoint.
+            w.Map("addressQuery", Places.Query);
+            w.Map("route", Places.Route);
 
             w.Map(Api.SiteReactions.AccountFavourites, Personal.Favourites);
             w.Map("accountFavourites.php", Personal.Favourites);

@@ -335,5 +335,48 @@ namespace BravaLin.Server
             buffer.AppendBytes(end, 0, end.Length);
             return Results.Bytes(buffer.ToByteArray(), "application/octet-stream");
         }
+
+        // Sites.GetSiteInfo ("siteInfo.php", the details page): the site's current details (d),
+        // its ratings per score (r), and for each content type asked for in Type (1 comments,
+        // 2 prices, 4 photos) the next page of items older than its start time (0 = the newest),
+        // the writers of those items (a) and whether older ones are left (more).
+        public static IResult Info(Call c)
+        {
+            var db = c.Db;
+            var siteId = c.Int(PostDataKeys.SiteId);
+            if (Live(db, siteId) == null)
+            {
+                return Call.Fail("Site does not exist");
+            }
+
+            var items = new List<XElement>();
+            items.AddRange(db.Rows("SELECT * FROM details WHERE site = ? AND current = 1 ORDER BY type", siteId).Select(d => E("d", ("ty", d.I("type")), ("tx", d.S("text")))));
+            items.AddRange(db.Rows("SELECT score, COUNT(*) AS n FROM ratings WHERE site = ? GROUP BY score ORDER BY score", siteId).Select(r => E("r", ("sc", r.I("score")), ("ct", r.I("n")))));
+            var more = E("more");
+            var users = new HashSet<int>();
+            foreach (var (key, type, tag) in new[] { (PostDataKeys.CStart, 1, "c"), (PostDataKeys.PStart, 2, "p"), (PostDataKeys.IStart, 4, "i") })
+            {
+                if ((c.Int(PostDataKeys.Type) & type) == 0)
+                {
+                    continue;
+                }
+
+                var start = c.Int(key);
+                var rows = db.Rows("SELECT * FROM content WHERE site = ? AND type = ? AND deleted = 0 AND (? = 0 OR time < ?) ORDER BY time DESC, id DESC LIMIT ?",
+                    siteId, type, start, start, 21);
+                more.Add(new XAttribute(tag, rows.Count > 20 ? 1 : 0));
+                foreach (var r in rows.Take(20))
+                {
+                    users.Add(r.I("user"));
+                    var item = E(tag, ("id", r.I("id")), ("ti", r.I("time")), ("us", r.I("user")), ("tx", r.S("text")));
+                    item.Add(type == 1 ? new object[] { new XAttribute("up", r.I("ups")), new XAttribute("dn", r.I("downs")) }
+                        : type == 2 ? new XAttribute("pr", r.I("price")) : new XAttribute("fi", r.S("file")));
+                    items.Add(item);
+                }
+            }
+            items.AddRange(users.Select(id => db.First("SELECT id, name FROM accounts WHERE id = ?", id)).Where(a => a != null).Select(a => E("a", ("id", a.I("id")), ("na", a.S("name")))));
+            items.Add(more);
+            return Call.Ok(items.ToArray());
+        }
     }
 }

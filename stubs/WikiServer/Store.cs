@@ -79,6 +79,7 @@ CREATE TABLE IF NOT EXISTS trips (id INTEGER PRIMARY KEY AUTOINCREMENT, account 
   progress INTEGER DEFAULT 0, photo TEXT, created TEXT, modified TEXT, segments_modified TEXT, segments TEXT);
 CREATE TABLE IF NOT EXISTS weather (place INTEGER, name TEXT, lat REAL, lng REAL, day INTEGER, min REAL, max REAL,
   main TEXT, icon TEXT, PRIMARY KEY (place, day));
+CREATE TABLE IF NOT EXISTS places (name TEXT PRIMARY KEY, region TEXT, lat REAL, lng REAL);
 INSERT OR IGNORE INTO meta (key, value) VALUES ('seq', '1');
 ";
 

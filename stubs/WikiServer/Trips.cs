@@ -161,18 +161,20 @@ namespace BravaLin.Server
             return SaveSegments(c, old => old.Where(s => !ids.Contains(s.Id)).ToList());
         }
 
-        // TripPlannerApiEndpoints.TripRestore (the trip selector's restore): the trip comes back
-        // from the archive; the reply carries its flags.
+        // TripPlannerApiEndpoints.TripRestore (the trip selector's restore, an XML call): the trip
+        // comes back from the archive; the reply carries the trip's flags as the app keeps them
+        // (Public = 2, Hidden = 1 now clear). A trip the server does not hold answers the plain
+        // "fail" on which the app restores its own copy.
         public static IResult TripRestore(Call c)
         {
             var trip = Own(c);
             if (trip == null)
             {
-                return Call.Fail("Trip not found");
+                return Call.Fail("fail");
             }
 
-            c.Db.Exec("UPDATE trips SET archived = 0, flags = flags & ~1 WHERE id = ?", trip.I("id"));
-            return Call.Ok(new XElement("flags", c.Db.Long("SELECT flags FROM trips WHERE id = ?", trip.I("id"))));
+            c.Db.Exec("UPDATE trips SET archived = 0, modified = ? WHERE id = ?", DateTimeOffset.UtcNow.ToString("o"), trip.I("id"));
+            return Call.Ok(new XElement("flags", trip.I("public") != 0 ? 2 : 0));
         }
     }
 }

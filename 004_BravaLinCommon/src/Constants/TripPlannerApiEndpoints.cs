@@ -14,7 +14,7 @@ namespace BravaLin.Common.Constants
         public static readonly string UpdateTripCurrentProgress = "updateTripCurrentProgress";
         public static readonly string ArchiveTrip = "archiveTrip";
         public static readonly string RestoreTrip = "restoreTrip";
-        public static readonly string TripRestore = RestoreTrip;
+        public static readonly string TripRestore = "tripRestore";
         public static readonly string DeleteTrip = "deleteTrip";
         public static readonly string SetTripSegments = "setTripSegments";
         public static readonly string SetTripSegmentSubset = "setTripSegmentSubset";
