@@ -1,17 +1,62 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using BravaLin.Common.Enums;
+using BravaLin.Localization;
 using BravaLin.Localization.Helpers;
+using BravaLin.Models.Core;
+using BravaLin.Models.Maps;
+using BravaLin.Models.Wiki;
+using BravaLin.ViewModels;
+using BravaLin.Views.Core;
+using BravaLin.Views.MainMenu;
+using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
+using BravaLin.Views.Welcome;
+using SQLite;
+using Xamarin.Forms;
 using Xunit;
 
 namespace BravaLin.Tests
 {
-    // Jobs 21, 22, 24-26 and 28-30: offline maps and content, help and contact, guidelines and
-    // disclaimer, the welcome pages, language, the update prompt, and the trial that stays in force.
+    // Jobs 21, 22, 24-26 and 28-30 on the started program: offline maps and content, help and
+    // contact, guidelines and disclaimer, the welcome pages, language, the update prompt, and the
+    // trial that stays in force. The app talks to TestApp's server replacement.
     [Collection("Server address")]
     public class JobWelcomeTests
     {
+        private static readonly string ServerData = Path.Combine(TestApp.DataDir, "server");
+
         public JobWelcomeTests()
         {
             TestApp.Start();
+        }
+
+        // Job 21: a map file the server offers is listed in Offline Maps once the welcome step has
+        // fetched the map list; Download (confirmed off wifi) writes it into the offline map folder.
+        [Fact]
+        public void MapDownloadedFromOfflineMapsIsInTheMapFolder()
+        {
+            var bytes = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
+            File.WriteAllBytes(Path.Combine(ServerData, "maps", "north.map"), bytes);
+            File.SetLastWriteTimeUtc(Path.Combine(ServerData, "maps", "north.map"), DateTime.UtcNow.AddMinutes(1));
+            Until(() => !WikiUpdater.IsUpdating);
+            var welcomed = new ManualResetEventSlim();
+            TestApp.OnMain(() => { WelcomeUpdater.Update(ok => welcomed.Set()); return 0; });
+            Assert.True(welcomed.Wait(20000));
+
+            var maps = OpenFromMenu<OfflineMapsView>(AppResources.MainMenu_Maps_OfflineMapsView_Title);
+            var cell = Until(() => Tree(maps).OfType<OfflineMapFileCell>().FirstOrDefault(c => ((MapFileViewModel)c.BindingContext).Name == "north"));
+            TestApp.OnMain(() => { cell.FindByName<Button>("BtnDownload").SendClicked(); return 0; });
+            if (!Connectivity.IsOnWifi())
+                Tap(Until(() => Popup(AppResources.PopupBox_Title_OfflineMaps_MapDownload)), AppResources.Button_Download);
+
+            var file = Path.Combine(MapController.GetOfflineMapPath(), "north.map");
+            Until(() => File.Exists(file) && ((MapFileViewModel)cell.BindingContext).MapFile.IsReady);
+            Assert.Equal(bytes, File.ReadAllBytes(file));
         }
 
         // Job 28: the language chosen is kept in the phone's preferences and is the one the app
@@ -29,6 +74,63 @@ namespace BravaLin.Tests
             {
                 LanguageManager.SaveSelectedLanguage(Language.EN);
             }
+        }
+
+        // The main menu's page of the given title, opened as its entry is tapped.
+        private static T OpenFromMenu<T>(string title) where T : Element
+        {
+            TestApp.OnMain(() => { MainPageView.Current.OpenMainMenu(); return 0; });
+            Tap(Until(() => HomePage.Current), title);
+            return Until(() => Tree(MainMenuView.Current).OfType<T>().LastOrDefault());
+        }
+
+        private static IEnumerable<Element> Tree(Element element)
+        {
+            return new[] { element }.Concat(element.LogicalChildren.SelectMany(Tree));
+        }
+
+        // The popup of the given title on the main page.
+        private static PopupBox Popup(string title)
+        {
+            return Tree(MainPageView.Current).OfType<PopupBox>().LastOrDefault(p => p.FindByName<Label>("LblTitle").Text == title);
+        }
+
+        // Taps the first visible label or button of the text under root, as a finger does: the
+        // button, button grid or tap recognizer nearest to it takes the tap.
+        private static void Tap(Element root, string text)
+        {
+            var view = Until(() => Tree(root).FirstOrDefault(v => (v is Label l && l.Text == text || v is Button b && b.Text == text) && Visible(v)));
+            TestApp.OnMain(() =>
+            {
+                for (var e = view; e != null; e = e.Parent)
+                {
+                    if (e is Button button) { button.SendClicked(); return 0; }
+                    if (e is ButtonGrid grid) { grid.Click(); return 0; }
+                    var tap = (e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                    if (tap != null) { tap.SendTapped((View)e); return 0; }
+                }
+                throw new InvalidOperationException("nothing takes a tap on " + text);
+            });
+        }
+
+        private static bool Visible(Element view)
+        {
+            for (; view != null; view = view.Parent)
+                if (view is VisualElement v && !v.IsVisible)
+                    return false;
+            return true;
+        }
+
+        private static T Until<T>(Func<T> probe) where T : class
+        {
+            T found = null;
+            Assert.True(SpinWait.SpinUntil(() => (found = TestApp.OnMain(probe)) != null, 20000), "not shown in time");
+            return found;
+        }
+
+        private static void Until(Func<bool> probe)
+        {
+            Assert.True(SpinWait.SpinUntil(() => TestApp.OnMain(probe), 20000), "not done in time");
         }
     }
 }
