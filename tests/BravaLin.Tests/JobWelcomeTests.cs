@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using BravaLin.Common.Enums;
 using BravaLin.Localization;
@@ -19,6 +20,7 @@ using BravaLin.Views.Welcome;
 using SQLite;
 using Xamarin.Forms;
 using Xunit;
+using Region = BravaLin.Models.Wiki.Region;
 
 namespace BravaLin.Tests
 {
@@ -57,6 +59,33 @@ namespace BravaLin.Tests
             var file = Path.Combine(MapController.GetOfflineMapPath(), "north.map");
             Until(() => File.Exists(file) && ((MapFileViewModel)cell.BindingContext).MapFile.IsReady);
             Assert.Equal(bytes, File.ReadAllBytes(file));
+        }
+
+        // Job 21, the download the welcome's "Maps" toggle asks for (downloadMaps): once the map
+        // list is in, an area of an offline region that is not on the phone yet is queued and
+        // fetched by itself, and the request is then done with.
+        [Fact]
+        public void MapOfAnOfflineRegionIsFetchedByItself()
+        {
+            var bytes = Enumerable.Range(0, 2000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(Path.Combine(ServerData, "maps", "south.map"), bytes);
+            var list = Encoding.UTF8.GetBytes($"<maps><area id=\"7\" name=\"south\" regions=\"15,16\" notes=\"\" day=\"1\" size=\"{bytes.Length}\"><link url=\"{TestApp.ServerUrl}maps/files/south.map\" weight=\"1\"/></area></maps>");
+            FileLoader.CreatePathForFile("xml/maps/nz.xml", false);
+            FileLoader.WriteBytesToFile("xml/maps/nz.xml", false, list, 0, list.Length);
+            Region.Find(16).SetOffline(true, true);
+            Models.Core.Settings.Set("downloadMaps", 1);
+            try
+            {
+                TestApp.OnMain(() => { new MapLinks().OnDownloaded(true); return 0; });
+
+                var file = Path.Combine(MapController.GetOfflineMapPath(true), "south.map");
+                Until(() => File.Exists(file) && OfflineMapsView.downloading == null && !Models.Core.Settings.HasKey("downloadMaps"));
+                Assert.Equal(bytes, File.ReadAllBytes(file));
+            }
+            finally
+            {
+                Region.Find(16).SetOffline(false, true);
+            }
         }
 
         // Job 28: the language chosen is kept in the phone's preferences and is the one the app
