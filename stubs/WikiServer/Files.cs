@@ -94,13 +94,14 @@ namespace BravaLin.Server
             return keys.Select(c.Str).FirstOrDefault(v => v.Length > 0) ?? "";
         }
 
-        // ContactUs (and "contactUs.php"): the message is kept in the mails table.
+        // ContactUs (and "contactUs.php"): the message is kept in the mails table. The app's
+        // manager reads the JSON envelope; the beta form's "contactUs.php" reads <ok>.
         public static IResult Contact(Call c)
         {
             c.Db.Insert("INSERT INTO mails (kind, account, address, name, text, device, platform, time) VALUES ('contact', ?, ?, ?, ?, ?, ?, ?)",
                 c.AccountId, First(c, PostDataKeys.Reply, "reply"), First(c, PostDataKeys.Name, "name"), First(c, PostDataKeys.Text, "text"),
                 First(c, PostDataKeys.DeviceInfo, PostDataKeys.DeviceId, "deviceId"), First(c, PostDataKeys.Platform, "platform"), Call.Now);
-            return Call.Ok();
+            return c.Http.Request.Path.Value.EndsWith(".php") ? Call.Ok() : Call.Json<object>(null);
         }
 
         // Filter usage logs and crash logs: every field sent is kept in the mails table.

@@ -11,6 +11,7 @@ using Xunit;
 namespace BravaLin.Tests
 {
     // The loader's first steps: server.json, the settings file, the databases.
+    [Collection("Server address")]
     public class CoreTests
     {
         public CoreTests()

@@ -35,6 +35,7 @@ namespace BravaLin.Tests
         public JobWelcomeTests()
         {
             TestApp.Start();
+            TestApp.PointAt(TestApp.ServerUrl);
         }
 
         // Job 21: a map file the server offers is listed in Offline Maps once the welcome step has
@@ -57,7 +58,7 @@ namespace BravaLin.Tests
                 Tap(Until(() => Popup(AppResources.PopupBox_Title_OfflineMaps_MapDownload)), AppResources.Button_Download);
 
             var file = Path.Combine(MapController.GetOfflineMapPath(), "north.map");
-            Until(() => File.Exists(file) && ((MapFileViewModel)cell.BindingContext).MapFile.IsReady);
+            Until(() => File.Exists(file) && OfflineMapsView.downloading == null && ((MapFileViewModel)cell.BindingContext).MapFile.IsReady);
             Assert.Equal(bytes, File.ReadAllBytes(file));
         }
 
@@ -67,6 +68,7 @@ namespace BravaLin.Tests
         [Fact]
         public void MapOfAnOfflineRegionIsFetchedByItself()
         {
+            Until(() => !WikiUpdater.IsUpdating);
             var bytes = Enumerable.Range(0, 2000).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(Path.Combine(ServerData, "maps", "south.map"), bytes);
             var list = Encoding.UTF8.GetBytes($"<maps><area id=\"7\" name=\"south\" regions=\"15,16\" notes=\"\" day=\"1\" size=\"{bytes.Length}\"><link url=\"{TestApp.ServerUrl}maps/files/south.map\" weight=\"1\"/></area></maps>");
@@ -76,9 +78,8 @@ namespace BravaLin.Tests
             Models.Core.Settings.Set("downloadMaps", 1);
             try
             {
+                var file = Path.Combine(TestApp.OnMain(() => MapController.GetOfflineMapPath(true)), "south.map");
                 TestApp.OnMain(() => { new MapLinks().OnDownloaded(true); return 0; });
-
-                var file = Path.Combine(MapController.GetOfflineMapPath(true), "south.map");
                 Until(() => File.Exists(file) && OfflineMapsView.downloading == null && !Models.Core.Settings.HasKey("downloadMaps"));
                 Assert.Equal(bytes, File.ReadAllBytes(file));
             }
@@ -86,6 +87,57 @@ namespace BravaLin.Tests
             {
                 Region.Find(16).SetOffline(false, true);
             }
+        }
+
+        // Job 24: Help / FAQ lists the topics of the server's help document; a topic opens its
+        // questions and a question its answer.
+        [Fact]
+        public void HelpShowsTheAnswerOfTheQuestionChosen()
+        {
+            Until(() => Models.Core.Settings.GetInt("xmlTimehelp2") > 0);
+            var help = OpenFromMenu<HelpFAQView>("Help / FAQ");
+            var topics = help.FindByName<CollectionView>("LstHelp");
+            var topic = Until(() => (topics.ItemsSource as IEnumerable)?.OfType<HelpFAQ.HelpHeader>().FirstOrDefault());
+            Assert.Equal("Finding sites", topic.HeaderTitle);
+
+            TestApp.OnMain(() => topics.SelectedItem = topic);
+            var questions = Until(() => Tree(MainMenuView.Current).OfType<HelpQuestionsView>().LastOrDefault()).FindByName<CollectionView>("LstHelp");
+            TestApp.OnMain(() => questions.SelectedItem = topic.Questions[0]);
+            var answer = Until(() => Tree(MainMenuView.Current).OfType<HelpAnswerView>().LastOrDefault());
+
+            Assert.Contains("How do I find a site near me?</h1><p>Open the map", ((HtmlWebViewSource)answer.FindByName<WebView>("WebAnswer").Source).Html);
+        }
+
+        // Job 24: Email Us sends the message to the server, which keeps it, and says so.
+        [Fact]
+        public void MessageSentFromEmailUsIsKeptByTheServer()
+        {
+            var email = OpenFromMenu<EmailUs>(AppResources.MainMenu_EmailUs_Title);
+            TestApp.OnMain(() =>
+            {
+                email.FindByName<InputBoxView>("TxtName").Text = "Ann Lee";
+                email.FindByName<InputBoxView>("TxtEmail").Text = "ann@example.com";
+                return email.FindByName<InputArea>("TxtBody").Text = "The Otago map is out of date.";
+            });
+            TestApp.OnMain(() => { email.FindByName<ButtonGrid>("BtnSend").Click(); return 0; });
+
+            Until(() => Popup(AppResources.PopupBox_Title_MessageSent));
+            using var db = new SQLiteConnection(Path.Combine(ServerData, "wiki.db"));
+            Assert.StartsWith("The Otago map is out of date.", db.ExecuteScalar<string>("SELECT text FROM mails WHERE kind = 'contact' AND name = ?", "Ann Lee"));
+        }
+
+        // Job 25: Community Guidelines and Disclaimer show the server's documents.
+        [Fact]
+        public void GuidelinesAndDisclaimerShowTheServersDocuments()
+        {
+            Until(() => Models.Core.Settings.GetInt("xmlTimeguidelines") > 0 && Models.Core.Settings.GetInt("xmlTimepolicy") > 0);
+            var guidelines = OpenFromMenu<CommunityGuidelinesView>("Community Guidelines").FindByName<WebView>("WebCommunityGuidelines");
+            Until(() => guidelines.Source is HtmlWebViewSource);
+            var disclaimer = OpenFromMenu<DisclaimerView>("Disclaimer").FindByName<WebView>("WebDisclaimer");
+            Until(() => disclaimer.Source is HtmlWebViewSource);
+
+            Assert.Contains("Write about the site from your own visit.", ((HtmlWebViewSource)guidelines.Source).Html);
+            Assert.Contains("you use the information at your own risk", ((HtmlWebViewSource)disclaimer.Source).Html);
         }
 
         // Job 28: the language chosen is kept in the phone's preferences and is the one the app
@@ -153,7 +205,8 @@ namespace BravaLin.Tests
         private static T Until<T>(Func<T> probe) where T : class
         {
             T found = null;
-            Assert.True(SpinWait.SpinUntil(() => (found = TestApp.OnMain(probe)) != null, 20000), "not shown in time");
+            SpinWait.SpinUntil(() => (found = TestApp.OnMain(probe)) != null, 20000);
+            Assert.True(found != null, "not shown in time");
             return found;
         }
 
