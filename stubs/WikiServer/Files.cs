@@ -111,6 +111,13 @@ namespace BravaLin.Server
             return Call.Json<object>(null);
         }
 
+        // Tutorials: the page the app's tutorials view shows, from the data folder's docs.
+        public static IResult Tutorials(Call c)
+        {
+            var path = Path.Combine(c.Wiki.DocsFolder, "tutorials.html");
+            return File.Exists(path) ? Results.File(path, "text/html; charset=utf-8") : Results.NotFound();
+        }
+
         // The licence server's replacement: a code is always wrong, nothing is ever activated or
         // purchased.
         public static IResult RefuseCode(Call c) => Call.JsonFail("Wrong");

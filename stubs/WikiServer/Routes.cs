@@ -15,6 +15,7 @@ namespace BravaLin.Server
             Places.Import(w);
 
             w.Map(Api.Welcome, Accounts.Welcome);
+            w.Map(Api.Tutorials, Files.Tutorials);
             w.Map(Api.ContactUs, Files.Contact);
             w.Map("contactUs.php", Files.Contact);
             w.Map(Api.Weather, Files.Weather);
