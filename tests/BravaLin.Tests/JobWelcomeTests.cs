@@ -3,9 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using BravaLin.Common.Enums;
+using BravaLin.Droid;
 using BravaLin.Localization;
 using BravaLin.Localization.Helpers;
 using BravaLin.Models.Core;
@@ -138,6 +140,88 @@ namespace BravaLin.Tests
 
             Assert.Contains("Write about the site from your own visit.", ((HtmlWebViewSource)guidelines.Source).Html);
             Assert.Contains("you use the information at your own risk", ((HtmlWebViewSource)disclaimer.Source).Html);
+        }
+
+        // Job 26: the first-run welcome as a guest: Skip, a region chosen for offline use (wifi
+        // only when asked), the server's disclaimer accepted; the finished page closes it, the
+        // region stays chosen and the welcome is not shown again.
+        [Fact]
+        public void WelcomeKeepsTheRegionChosenAndIsNotShownAgain()
+        {
+            Until(() => Models.Core.Settings.GetInt("xmlTimepolicy") > 0);
+            Models.Core.Settings.Remove("welcome");
+            var closed = new ManualResetEventSlim();
+            var welcome = TestApp.OnMain(() => { WelcomeView.LoadIfNeeded(MainPageView.Current, closed.Set); return Tree(MainPageView.Current).OfType<WelcomeView>().Last(); });
+            try
+            {
+                Tap(welcome, AppResources.Button_Skip);
+                Tap(welcome, "Otago");
+                Tap(welcome, AppResources.Button_Next);
+                if (!Connectivity.IsOnWifi())
+                    Tap(Until(() => Popup(AppResources.WelcomeView_LargeDownload_Title)), AppResources.WelcomeView_LargeDownload_Option1);
+                Until(() => Tree(welcome).OfType<Label>().FirstOrDefault(l => l.Text != null && l.Text.EndsWith("at your own risk.") && Visible(l)));
+                Tap(welcome, AppResources.Button_Accept);
+
+                Assert.True(closed.Wait(20000));
+                Assert.Equal(1, Models.Core.Settings.GetInt("welcome"));
+                Assert.True(Region.Find(15).Offline);
+            }
+            finally
+            {
+                Region.Find(15).SetOffline(false, true);
+            }
+        }
+
+        // Job 29: a newer version on the server brings up the update prompt when the app has
+        // loaded; Update Now hands the store link to the phone.
+        [Fact]
+        public void NewerVersionOnTheServerBringsUpTheUpdatePrompt()
+        {
+            using var db = new SQLiteConnection(Path.Combine(ServerData, "wiki.db"));
+            db.Execute("INSERT OR REPLACE INTO meta (key, value) VALUES ('maxVersion', ?)", WikiSettings.Version + 1);
+            try
+            {
+                TestApp.OnMain(() => { StoreUpdater.Update(); return 0; });
+                var prompt = Until(() => Popup(AppResources.PopupBox_Title_UpdateBravaLin));
+                Tap(prompt, AppResources.Button_UpdateNow);
+
+                Until(() => prompt.Parent == null);
+                Assert.Equal(WikiSettings.Version + 1, Models.Core.Settings.GetInt("maxVersion"));
+            }
+            finally
+            {
+                db.Execute("DELETE FROM meta WHERE key = 'maxVersion'");
+            }
+        }
+
+        // Job 30: the trial stays in force. On the expired-trial cover the activation code is
+        // refused by the licence server and Unlock buys nothing (billing answers unpaid): the app
+        // stays unactivated, the cover stays up.
+        [Fact]
+        public void ActivationCodeIsRefusedAndUnlockBuysNothing()
+        {
+            var cover = TestApp.OnMain(() => { var trial = new AndroidTrial(); MainPageView.Current.AddPopupView(trial); return trial; });
+            try
+            {
+                Tap(cover, AppResources.PopupBox_Title_ActivationCode);
+                var input = Until(() => Popup(AppResources.PopupBox_Title_ActivationCode));
+                TestApp.OnMain(() => input.FindByName<InputBoxView>("TxtInput").Text = "ABCD-1234");
+                Tap(input, "Ok");
+                // The phone has no Google account: the account chooser the code asks for is closed.
+                var chooserClosed = typeof(MainActivity).GetMethod("OnActivityResult", BindingFlags.NonPublic | BindingFlags.Instance);
+                Until(() => chooserClosed.Invoke(TestApp.Activity, new object[] { 20301, Android.App.Result.Canceled, null }) == null
+                    ? Tree(MainPageView.Current).OfType<PopupBox>().FirstOrDefault(p => p.FindByName<Label>("LblMessage").Text == AppResources.PopupBox_Message_ActivationCode_IncorrectCode) : null);
+                Tap(cover, AppResources.Button_Unlock);
+                Thread.Sleep(500);
+
+                Assert.False(TestApp.OnMain(() => Activation.IsActivated()));
+                Assert.NotEqual(-1, Models.Core.Settings.GetInt("timeLimit"));
+                Assert.Same(cover, TestApp.OnMain(() => AndroidTrial.Current));
+            }
+            finally
+            {
+                TestApp.OnMain(() => { MainPageView.Current.RemovePopupView(cover); AndroidTrial.Current = null; return 0; });
+            }
         }
 
         // Job 28: the language chosen is kept in the phone's preferences and is the one the app
