@@ -6,12 +6,23 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
+using BravaLin.Common.Constants;
 using BravaLin.Common.Enums;
+using BravaLin.Common.Extensions;
+using BravaLin.Common.Models;
 using BravaLin.Droid;
+using BravaLin.Entities.Request;
+using BravaLin.Entities.Request.Base;
+using BravaLin.Managers;
+using BravaLin.Managers.Base;
+using BravaLin.Managers.Mappers;
 using BravaLin.Localization;
 using BravaLin.Localization.Helpers;
 using BravaLin.Models.Core;
+using BravaLin.Models.Databases;
 using BravaLin.Models.Maps;
+using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;
 using BravaLin.Views.Core;
@@ -19,6 +30,7 @@ using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Maps;
 using BravaLin.Views.Welcome;
+using BravaLin.WebServices;
 using SQLite;
 using Xamarin.Forms;
 using Xunit;
@@ -89,6 +101,45 @@ namespace BravaLin.Tests
             {
                 Region.Find(16).SetOffline(false, true);
             }
+        }
+
+        // Job 22: a region switched on in Offline Content and synced (Sync Now runs the whole
+        // update chain) brings the comments other users wrote on its sites into the phone's
+        // content database, and the region's row counts them.
+        [Fact]
+        public async Task SyncedRegionBringsItsCommentsOntoThePhone()
+        {
+            var head = new RequestEntityBase { Version = "1", Code = "nz", Device = "other-phone" };
+            var account = (await new AccountManager(new ManagerToolkit(new Online(), new ServiceMapper()), null, null, new AccountWebServices())
+                .CreateAccountAsync(new AccountCreateRequestEntity(head) { Email = "kim@example.com", Password = "pw-1", Name = "S2lt" }, null)).Data.AccountId;
+            List<PostData> Post(params (string key, object value)[] fields) => fields.Select(f => new PostData(f.key, f.value.ToString()))
+                .Concat(new[] { new PostData(PostDataKeys.Device, "other-phone"), new PostData(PostDataKeys.Account, account), new PostData(PostDataKeys.Password, "pw-1") }).ToList();
+            var sites = new SitesWebServices();
+            var site = (await sites.PostSite(Post((PostDataKeys.Previous, 0), (PostDataKeys.Name, "TGFrZQ=="), (PostDataKeys.Region, 3), (PostDataKeys.Type, 1)))).ParseXMLResult().Message.GetXMLString("id").ToInt();
+            var comment = (await sites.PostComment(Post((PostDataKeys.OldId, 0), (PostDataKeys.SiteId, site), (PostDataKeys.Time, 5), (PostDataKeys.Text, "Q2FsbSBsYWtl")))).ParseXMLResult().Message.GetXMLString("id").ToInt();
+
+            Until(() => !WikiUpdater.IsUpdating);
+            var content = OpenFromMenu<SiteContentView>(AppResources.MainMenu_RegionListHeader_Title);
+            var waikato = Until(() => SiteContentView.regionVMs?.FirstOrDefault(r => r.Name == "Waikato"));
+            try
+            {
+                TestApp.OnMain(() => { waikato.ToggleSync(); return 0; });
+                Tap(content, AppResources.Button_SyncNow);
+
+                Until(() => waikato.SyncTime.StartsWith("Synced") && waikato.CommentCount > 0);
+                var stored = new List<SiteComment>();
+                Database.Comments.Open(false, () => stored = Database.Comments.Select<SiteComment>("Id = ?", comment));
+                Assert.Equal("Calm lake", stored.Single().Text);
+            }
+            finally
+            {
+                TestApp.OnMain(() => { waikato.ToggleSync(); return 0; });
+            }
+        }
+
+        private class Online : Xamarin.Essentials.Interfaces.IConnectivity
+        {
+            public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
         }
 
         // Job 24: Help / FAQ lists the topics of the server's help document; a topic opens its

@@ -75,11 +75,12 @@ namespace BravaLin.Models.Databases
         }
 
         /// <summary>
-        /// Comments, prices and photos open together.
+        /// Comments, prices and photos open together, with the accounts that wrote them (the
+        /// content readers and updaters store and look up their names inside).
         /// </summary>
         public static void OpenContent(bool writing, Action action)
         {
-            Comments.Open(writing, () => Prices.Open(writing, () => Photos.Open(writing, action)));
+            Comments.Open(writing, () => Prices.Open(writing, () => Photos.Open(writing, () => Accounts.Open(writing, action))));
         }
 
         /// <summary>
