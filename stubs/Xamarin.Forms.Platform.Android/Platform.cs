@@ -1,7 +1,8 @@
 // Stands in for Xamarin.Forms.Platform.Android's Platform and FormsAppCompatActivity: LoadApplication makes the
 // application current, shows its MainPage and creates the registered renderer (Registrar, filled by Forms.Init from
 // [assembly: ExportRenderer]) of each element on it, of every element added later (pages pushed modally, children
-// added, a new MainPage), so the renderers' OnElementChanged runs. The activity's OnStart/OnResume/OnPause pass on
+// added, a new MainPage), so the renderers' OnElementChanged runs. Each element shown is platform-enabled and
+// the page shown fills the screen (Device.Info.ScaledScreenSize), so Forms measures and lays them out. The activity's OnStart/OnResume/OnPause pass on
 // to the application's start, resume and sleep.
 using System.Linq;
 using Android.Content;
@@ -37,6 +38,7 @@ namespace Xamarin.Forms.Platform.Android
             {
                 if (element is VisualElement visual && GetRenderer(visual) == null)
                 {
+                    visual.IsPlatformEnabled = true;
                     CreateRendererWithContext(visual, context);
                 }
             }
@@ -65,13 +67,19 @@ namespace Xamarin.Forms.Platform.Android
             {
                 if (e.PropertyName == nameof(Application.MainPage) && application.MainPage != null)
                 {
-                    Platform.Show(application.MainPage, this);
+                    Show(application.MainPage);
                 }
             };
             if (application.MainPage != null)
             {
-                Platform.Show(application.MainPage, this);
+                Show(application.MainPage);
             }
+        }
+
+        void Show(Page page)
+        {
+            Platform.Show(page, this);
+            page.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
         }
 
         protected override void OnStart()
