@@ -180,6 +180,10 @@ namespace BravaLin.Server
 
         public static string XmlText(XElement root)
         {
+            // The app's readers act on the root's end tag, which an empty element written as
+            // <wiki ... /> does not have.
+            if (root.IsEmpty)
+                root.Value = "";
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n" + root.ToString(SaveOptions.DisableFormatting);
         }
 

@@ -33,6 +33,7 @@ namespace BravaLin.Tests
         // Serves one reply on a free loopback port and returns the call's result with the request's path and form.
         private static async Task<(T result, string path, string form)> Serve<T>(string reply, Func<Task<T>> call)
         {
+            TestApp.Start();
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/api/";

@@ -21,8 +21,8 @@ namespace BravaLin.Tests
     /// The program started the way the phone starts it, once: a data folder of its own
     /// (BRAVALIN_DATA_DIR), then on a main thread of its own the real MainActivity through the
     /// stand-in's lifecycle calls (OnCreate, OnStart, OnResume) and the main loop, run until the
-    /// process ends. Start() returns once LoaderPopup's steps have run (a first-run welcome is
-    /// finished as its last page does). The address of the bundled server.json is never called:
+    /// process ends. Start() returns once LoaderPopup's steps and the server update they start
+    /// have run (a first-run welcome is finished as its last page does). The address of the bundled server.json is never called:
     /// whenever the app holds it (LoaderPopup has read it), the app is pointed at ServerUrl, the
     /// server replacement started in-process on a free loopback port.
     /// </summary>
@@ -96,14 +96,15 @@ namespace BravaLin.Tests
 
         private static WelcomeView welcome;
 
-        // The loader overlay is off the page; a first-run welcome is finished on the way.
+        // The loader overlay is off the page and the server update it started is over; a first-run
+        // welcome is finished on the way.
         private static bool Loaded()
         {
             var grid = (Grid)MainPageView.Current.Content;
             var view = grid.Children.OfType<WelcomeView>().FirstOrDefault();
             if (view != null && view != welcome)
                 (welcome = view).FinishAndClose();
-            return !grid.Children.OfType<LoaderPopup>().Any();
+            return !grid.Children.OfType<LoaderPopup>().Any() && !WikiUpdater.IsUpdating;
         }
 
         /// <summary>

@@ -39,6 +39,7 @@ namespace BravaLin.Tests
 
         public async Task InitializeAsync()
         {
+            TestApp.Start();
             server = BravaLin.Server.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", data });
             await server.StartAsync();
             Common.Models.WikiServer.LoadDefaults(AppEnvironment.TEST, new List<ServerSettings> { new ServerSettings { Env = "TEST", ApiUrl = server.Urls.First() + "/" } });

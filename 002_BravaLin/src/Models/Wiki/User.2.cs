@@ -122,7 +122,7 @@ namespace BravaLin.Models.Wiki
             }
             else
             {
-                Me.Id = DeviceId;
+                Me.Id = -DeviceId;
                 // e.g. DeviceId 42 gives "User 9958".
                 Me.Name = DeviceId == 0 ? "You" : "User " + (10000 - DeviceId).ToString();
             }
@@ -149,7 +149,7 @@ namespace BravaLin.Models.Wiki
                 // id.
                 if (Me.Id <= 0)
                 {
-                    SetMeId(DeviceId);
+                    SetMeId(0);
                 }
 
                 Settings.Set(PostDataKeys.DeviceId, DeviceId);
