@@ -32,6 +32,7 @@ namespace BravaLin.Tests
 
             var renderer = Assert.IsType<RoundedBoxViewRenderer>(Platform.GetRenderer(box));
             Assert.Equal(4 * Display.Scale, ((Android.Graphics.Drawables.GradientDrawable)renderer.Background).CornerRadius, 3);
+            TestApp.OnMain(() => ((Grid)MainPageView.Current.Content).Children.Remove(box));
         }
     }
 }
