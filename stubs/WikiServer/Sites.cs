@@ -111,8 +111,6 @@ namespace BravaLin.Server
                     }
                 }
 
-                // Written with its end tag even when empty: the app takes the time at </sites>.
-                root.Add("");
                 return Call.Xml(root);
             });
         }
@@ -240,8 +238,6 @@ namespace BravaLin.Server
             var more = rows.Count > PageSize;
             var root = E("wiki", ("time", more ? rows[PageSize - 1].I("seq") : c.Db.Seq), ("more", more ? 1 : 0));
             root.Add(rows.Take(PageSize).Select(h => E("hero", ("site", h.I("site")), ("photo", h.I("photo")), ("file", h.S("file")))));
-            // Written with its end tag even when empty: the app takes the time at </wiki>.
-            root.Add("");
             return Call.Xml(root);
         }
 
