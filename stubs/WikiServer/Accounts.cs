@@ -34,7 +34,8 @@ namespace BravaLin.Server
 
         // Welcome: gives the device its number and the times of the documents it keeps. The number
         // goes out negative: the app takes it as the guest's own id (User.Me.Id), and an id above 0
-        // would read as a signed-in account.
+        // would read as a signed-in account. An account sent that is no longer accepted (deleted,
+        // password changed elsewhere) is told it is signed out.
         public static IResult Welcome(Call c)
         {
             var code = c.Str(PostDataKeys.Code);
@@ -51,7 +52,7 @@ namespace BravaLin.Server
                 ["GuidelinesTime"] = DocTime(c, "guidelines"),
                 ["MapsTime"] = maps,
                 ["MaxVersion"] = (int)c.Db.Long("SELECT value FROM meta WHERE key = 'maxVersion'"),
-                ["IsUserSignedOut"] = false,
+                ["IsUserSignedOut"] = c.Int(PostDataKeys.Account) > 0 && c.Account == null,
             };
             return Call.Json(data);
         }
@@ -157,13 +158,14 @@ namespace BravaLin.Server
             return Call.Json(AccountJson(c.Db, c.Db.First("SELECT * FROM accounts WHERE id = ?", id)));
         }
 
-        // Accounts.AccountForgot: the reset mail is kept in the mails table (no mail is sent).
+        // Accounts.AccountForgot: the reset mail is kept in the mails table (no mail is sent). An
+        // unknown address fails with "Forgot", the message the app tells the user by.
         public static IResult Forgot(Call c)
         {
             var account = c.Db.First("SELECT * FROM accounts WHERE email = ? AND deleted = 0", c.Str(PostDataKeys.Email));
             if (account == null)
             {
-                return Call.JsonFail("Email not found");
+                return Call.JsonFail("Forgot");
             }
 
             c.Db.Insert("INSERT INTO mails (kind, account, address, time) VALUES ('forgot', ?, ?, ?)", account.I("id"), account.S("email"), Call.Now);

@@ -64,13 +64,23 @@ namespace BravaLin.WebServices.Base
             }), false);
 
         /// <summary>
-        /// Returns the reply text, or null when the server answers with an error status. A reply of
-        /// "<fail>account</fail>" or "<fail>user</fail>" means the signed-in account is no longer
-        /// accepted.
+        /// Returns the reply text, or null when the server answers with an error status or cannot
+        /// be reached. A reply of "<fail>account</fail>" or "<fail>user</fail>" means the signed-in
+        /// account is no longer accepted.
         /// </summary>
         private static async Task<string> PostStringAsync(string url, HttpContent content, bool validateValidUserSession)
         {
-            using (var response = await StringClient.PostAsync(url, content))
+            HttpResponseMessage reply;
+            try
+            {
+                reply = await StringClient.PostAsync(url, content);
+            }
+            catch (HttpRequestException)
+            {
+                return null;
+            }
+
+            using (var response = reply)
             {
                 var text = response.IsSuccessStatusCode ? await response.Content.ReadAsStringAsync() : null;
 
