@@ -1,9 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using BravaLin.Common.Constants;
+using BravaLin.Common.Extensions;
+using BravaLin.Common.Models;
 using BravaLin.Localization;
 using BravaLin.Models.Core;
+using BravaLin.Models.Databases;
+using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainMenu;
@@ -74,6 +80,78 @@ namespace BravaLin.Tests
             return User.AccountId;
         }
 
+        // A site added on the server by the signed-in user (as the site editor posts it).
+        private static int ServerSite(string name)
+        {
+            var post = new List<PostData> { new PostData(PostDataKeys.Previous, 0), new PostData(PostDataKeys.Name, Encode.Base64Encode(name)),
+                new PostData(PostDataKeys.Type, 1), new PostData(PostDataKeys.Region, 3), new PostData(PostDataKeys.Lat, -41000000), new PostData(PostDataKeys.Lng, 174000000) };
+            post.PostAccountId();
+            return Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.PostSite, post, null, true).GetXMLString("id", 0).ToInt();
+        }
+
+        // The whole sync, due again (as 6 hours after the last), run to its end.
+        private static void Sync()
+        {
+            Assert.True(Until(() => !WikiUpdater.IsUpdating));
+            Assert.True(OnMain(() => { Settings.Remove("nextUpdateTime"); return WikiUpdater.Update(); }));
+            Assert.True(Until(() => !WikiUpdater.IsUpdating));
+        }
+
+        /// <summary>
+        /// Job 11: a site made a favourite from its cell in the site list goes to the server and
+        /// comes back from it as the account's favourite; disliked, it leaves the favourites there.
+        /// </summary>
+        [Fact]
+        public void FavouriteAndDislikeGoToTheServerAndBack()
+        {
+            CreateAccount("fay@example.com");
+            var siteId = ServerSite("Fern Camp");
+            Sync();
+            var site = OnMain(() => SiteList.GetSite(siteId));
+
+            Click(OnMain(() => new SiteListCell { BindingContext = site }), "BtnFav_Clicked");
+            Assert.True(Until(() => site.Favourite == (int)JsonBoolean.BoolDefaultReverse && !WikiUpdater.IsUpdating));
+
+            OnMain(() => { site.ToggleDislike(); return true; });
+            Assert.True(Until(() => site.Dislike == (int)JsonBoolean.BoolDefaultReverse && !WikiUpdater.IsUpdating));
+            Assert.False(site.IsFavourite);
+        }
+
+        /// <summary>
+        /// Job 18: another user's profile counts what they added.
+        /// </summary>
+        [Fact]
+        public void UserProfileCountsTheSitesTheyAdded()
+        {
+            var id = CreateAccount("uma@example.com");
+            ServerSite("Uma Camp");
+
+            var profile = OnMain(() => new UserAccountDetails());
+            OnMain(() => { profile.Load(id, "Bob", null, null, false); return true; });
+            Assert.True(Until(() => Find<Label>(profile, "LblSitesAdded").Text == "1"));
+            Assert.Equal("0", OnMain(() => Find<Label>(profile, "LblComments").Text));
+        }
+
+        /// <summary>
+        /// Job 23: the whole sync reaches its end with the licence server refusing (the app stays
+        /// on trial) and brings the new site; the rating waiting for upload goes up from the
+        /// waiting uploads screen.
+        /// </summary>
+        [Fact]
+        public void SyncReachesTheEndAndTheWaitingRatingGoesUp()
+        {
+            CreateAccount("sam@example.com");
+            var siteId = ServerSite("Sam Camp");
+            Sync();
+            Assert.True(Settings.GetInt("nextUpdateTime", 0) > Time.NowUTC + 6 * 3600 - 60);
+            Assert.False(Activation.IsActivated());
+            Assert.NotNull(OnMain(() => SiteList.GetSite(siteId)));
+
+            OnMain(() => { SiteContentUploader.Add(new SiteRating { SiteId = siteId, Score = -8, Count = 1, Time = Time.NowUTC }); return true; });
+            Click(OnMain(() => new WaitingUploadsView()), "BtnUpload_Clicked");
+            Assert.True(Until(() => SiteList.GetSite(siteId).Ratings == 1 && SiteContentUploader.Ratings.Count == 0 && !WikiUpdater.IsUpdating));
+        }
+
         /// <summary>
         /// Job 19: an account made on the account screen, signed out from its details, is signed
         /// in again from the sign-in screen; a forgotten password sends the reset mail.
@@ -119,9 +197,8 @@ namespace BravaLin.Tests
             Answer(AppResources.PopupBox_Title_DeleteAccountAndData, "BtnOk", "delete");
             Popup(AppResources.PopupBox_Title_DeleteAccountRequestSuccess);
 
-            // The next sync (due again) finds the account gone and signs the app out.
-            Assert.True(Until(() => !WikiUpdater.IsUpdating));
-            Assert.True(OnMain(() => { Settings.Remove("nextUpdateTime"); return WikiUpdater.Update(); }));
+            // The next sync finds the account gone and signs the app out.
+            Sync();
             Assert.True(Until(() => User.AccountId == 0));
         }
     }

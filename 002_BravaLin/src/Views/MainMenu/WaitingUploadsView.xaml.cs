@@ -95,6 +95,11 @@ namespace BravaLin.Views.MainMenu
             {
                 Models.Wiki.FavouritesAndDislikesUpdater.Update(action);
             }
+            else
+            {
+                // Nothing to send: the update is told it is done, or it would stay running.
+                action(true);
+            }
         }
     }
 }
