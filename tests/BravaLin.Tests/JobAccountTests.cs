@@ -70,9 +70,10 @@ namespace BravaLin.Tests
             });
         }
 
-        // A new account made on the account screen, signed in.
+        // A new account made on the account screen by a guest, signed in.
         private static int CreateAccount(string email)
         {
+            OnMain(() => { User.SignOut(); return true; });
             var details = OnMain(() => new AccountDetails());
             Type(details, ("TxtEmail", email), ("TxtName", "Bob"), ("TxtPassword", "secret-1"), ("TxtConfirm", "secret-1"));
             Click(details, "BtnCreate_Clicked");
@@ -200,6 +201,49 @@ namespace BravaLin.Tests
             // The next sync finds the account gone and signs the app out.
             Sync();
             Assert.True(Until(() => User.AccountId == 0));
+        }
+
+        /// <summary>
+        /// Job 19's refusals: a wrong password shows the sign-in error and leaves the app signed
+        /// out; a reset asked for an address no account has says so.
+        /// </summary>
+        [Fact]
+        public void WrongPasswordAndUnknownAddressAreRefused()
+        {
+            CreateAccount("rex@example.com");
+            OnMain(() => { User.SignOut(); return true; });
+            var signIn = OnMain(() => new AccountSignIn());
+            Type(signIn, ("TxtEmail", "rex@example.com"), ("TxtPassword", "secret-9"));
+            Click(signIn, "BtnSignIn_Clicked");
+            Popup(AppResources.PopupBox_Title_SignInError, AppResources.PopupBox_Message_IncorrectEmailAddressOrPassword);
+            Assert.Equal(0, User.AccountId);
+
+            Type(signIn, ("TxtEmail", "nobody@example.com"));
+            Click(signIn, "BtnForgot_Clicked");
+            Answer(AppResources.PopupBox_Title_ForgotYourPasswordQM, "BtnOk");
+            Popup(AppResources.PopupBox_Title_ForgotYourPasswordQM, AppResources.PopupBox_Message_ForgotYourPassword_NoAccountAssociated);
+        }
+
+        /// <summary>
+        /// Job 23's trial check: once the trial is over, with the licence server refusing, the
+        /// sync stops at the activation step (tried again in 15 minutes) and the app stays
+        /// unactivated.
+        /// </summary>
+        [Fact]
+        public void SyncStopsAtTheActivationStepOnceTheTrialIsOver()
+        {
+            var limit = OnMain(() => Settings.GetInt("timeLimit", 0));
+            OnMain(() => { Settings.Set("timeLimit", Time.NowUTC - 60); return true; });
+            try
+            {
+                Sync();
+                Assert.True(Settings.GetInt("nextUpdateTime", 0) <= Time.NowUTC + 900);
+                Assert.False(Activation.IsActivated());
+            }
+            finally
+            {
+                OnMain(() => { Settings.Set("timeLimit", limit); return true; });
+            }
         }
     }
 }
