@@ -32,17 +32,16 @@ namespace BravaLin.Server
             return File.Exists(file) ? (int)new DateTimeOffset(File.GetLastWriteTimeUtc(file)).ToUnixTimeSeconds() : 0;
         }
 
-        // Welcome: gives the device its number and the times of the documents it keeps. The number
-        // goes out negative: the app takes it as the guest's own id (User.Me.Id), and an id above 0
-        // would read as a signed-in account. An account sent that is no longer accepted (deleted,
-        // password changed elsewhere) is told it is signed out.
+        // Welcome: gives the device its number and the times of the documents it keeps. An account
+        // sent that is no longer accepted (deleted, password changed elsewhere) is told it is
+        // signed out.
         public static IResult Welcome(Call c)
         {
             var code = c.Str(PostDataKeys.Code);
             var maps = Directory.GetFiles(c.Wiki.MapsFolder).Select(f => (int)new DateTimeOffset(File.GetLastWriteTimeUtc(f)).ToUnixTimeSeconds()).DefaultIfEmpty(0).Max();
             var data = new Dictionary<string, object>
             {
-                ["DeviceId"] = -c.DeviceId,
+                ["DeviceId"] = c.DeviceId,
                 ["HelpTime"] = DocTime(c, "help"),
                 ["HelpTime2"] = DocTime(c, "help2"),
                 ["GpsTime"] = DocTime(c, "gps"),

@@ -111,9 +111,6 @@ namespace BravaLin.Server
                     }
                 }
 
-                // Written <sites ...></sites> even when nothing changed: the app counts a page only
-                // at the sites end tag.
-                root.Add(string.Empty);
                 return Call.Xml(root);
             });
         }
@@ -241,9 +238,6 @@ namespace BravaLin.Server
             var more = rows.Count > PageSize;
             var root = E("wiki", ("time", more ? rows[PageSize - 1].I("seq") : c.Db.Seq), ("more", more ? 1 : 0));
             root.Add(rows.Take(PageSize).Select(h => E("hero", ("site", h.I("site")), ("photo", h.I("photo")), ("file", h.S("file")))));
-            // Written <wiki ...></wiki> even with no heroes: the app counts a page only at the
-            // wiki end tag.
-            root.Add(string.Empty);
             return Call.Xml(root);
         }
 
