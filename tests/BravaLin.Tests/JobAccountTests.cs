@@ -99,8 +99,9 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 11: a site made a favourite from its cell in the site list goes to the server and
-        /// comes back from it as the account's favourite; disliked, it leaves the favourites there.
+        /// Job 11: a guest's tap on a site's favourite in the site list asks them to sign in; signed
+        /// in there, the favourite goes to the server and comes back from it as the account's;
+        /// disliked, it leaves the favourites there.
         /// </summary>
         [Fact]
         public void FavouriteAndDislikeGoToTheServerAndBack()
@@ -109,8 +110,18 @@ namespace BravaLin.Tests
             var siteId = ServerSite("Fern Camp");
             Sync();
             var site = OnMain(() => SiteList.GetSite(siteId));
+            OnMain(() => { User.SignOut(); return true; });
 
-            Click(OnMain(() => new SiteListCell { BindingContext = site }), "BtnFav_Clicked");
+            var cell = OnMain(() => new SiteListCell { BindingContext = site });
+            Click(cell, "BtnFav_Clicked");
+            AuthenticationView signIn = null;
+            Assert.True(Until(() => (signIn = ((Grid)MainPageView.Current.Content).Children.OfType<AuthenticationView>().LastOrDefault()) != null));
+            Assert.False(site.IsFavourite);
+            Type(signIn, ("TxtLoginEmail", "fay@example.com"), ("TxtLoginPassword", "secret-1"));
+            Click(signIn, "BtnSignIn_Clicked");
+            Assert.True(Until(() => User.AccountId > 0 && !WikiUpdater.IsUpdating));
+
+            Click(cell, "BtnFav_Clicked");
             Assert.True(Until(() => site.Favourite == (int)JsonBoolean.BoolDefaultReverse && !WikiUpdater.IsUpdating));
 
             OnMain(() => { site.ToggleDislike(); return true; });
