@@ -34,6 +34,19 @@ namespace Android.App
             Console.WriteLine ("[android] start activity for result " + requestCode + ": " + intent);
         }
 
+        public bool IsFinishing { get; private set; }
+
+        public virtual void Finish ()
+        {
+            IsFinishing = true;
+        }
+
+        // With nothing else to go back to, the back button ends the activity.
+        public virtual void OnBackPressed ()
+        {
+            Finish ();
+        }
+
         protected virtual void OnCreate (Bundle savedInstanceState) { }
         protected virtual void OnStart () { }
         protected virtual void OnResume () { }

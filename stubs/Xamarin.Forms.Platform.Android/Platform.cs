@@ -86,6 +86,15 @@ namespace Xamarin.Forms.Platform.Android
             application?.SendResume();
         }
 
+        // The back button goes to the application's page first; when the page does not handle it, the activity ends.
+        public override void OnBackPressed()
+        {
+            if (application?.MainPage?.SendBackButtonPressed() != true)
+            {
+                base.OnBackPressed();
+            }
+        }
+
         protected override void OnPause()
         {
             application?.SendSleep();
