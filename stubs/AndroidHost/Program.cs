@@ -154,7 +154,7 @@ namespace AndroidHost
         {
             if (Crash == null && Activity != null)
             {
-                Invoke(() => typeof(Activity).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activity, step == "OnCreate" ? new object[] { null } : null));
+                Invoke(() => typeof(Instrumentation).GetMethod("CallActivity" + step).Invoke(new Instrumentation(), step == "OnCreate" ? new object[] { Activity, null } : new object[] { Activity }));
             }
         }
 
