@@ -49,16 +49,18 @@ namespace AndroidHost
 
             var phone = new Phone();
             var screen = new Screen(output);
+            output.WriteLine("---- start ----");
             foreach (var step in new[] { "OnCreate", "OnStart", "OnResume" })
             {
                 phone.Lifecycle(step);
-                screen.Show(phone, step);
             }
+            screen.Show(phone);
             string line;
             while (!phone.Ended && (line = input.ReadLine()) != null && line.Trim() != "quit")
             {
+                output.WriteLine("---- " + line.Trim() + " ----");
                 phone.Invoke(() => screen.Touch(line.Trim(), phone.Activity));
-                screen.Show(phone, line);
+                screen.Show(phone);
             }
             foreach (var step in new[] { "OnPause", "OnStop", "OnDestroy" })
             {
@@ -91,7 +93,6 @@ namespace AndroidHost
     {
         readonly Thread thread;
         volatile bool quit;
-        long lastWork = Environment.TickCount64;
 
         public Phone()
         {
@@ -114,7 +115,6 @@ namespace AndroidHost
                 {
                     if (Looper.MainLooper.RunPending() > 0)
                     {
-                        lastWork = Environment.TickCount64;
                         continue;
                     }
                 }
@@ -159,27 +159,30 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Waits until the app has settled: nothing ran on the main thread or the thread pool for half a second
-        /// (at most 15 seconds).
+        /// Waits until the app has settled: what it shows (read on the main thread) stayed the same for a second (at
+        /// most 10 seconds; a spinner may turn for ever). Returns what it shows.
         /// </summary>
-        public void Settle()
+        public string Settle(Func<string> look)
         {
-            var end = Environment.TickCount64 + 15000;
-            var completed = ThreadPool.CompletedWorkItemCount;
+            string seen = null;
             var since = Environment.TickCount64;
+            var end = since + 10000;
             while (Crash == null && Environment.TickCount64 < end)
             {
-                Thread.Sleep(50);
-                if (ThreadPool.CompletedWorkItemCount != completed || ThreadPool.PendingWorkItemCount > 0)
+                Thread.Sleep(100);
+                string now = null;
+                Invoke(() => now = look());
+                if (now != seen)
                 {
-                    completed = ThreadPool.CompletedWorkItemCount;
+                    seen = now;
                     since = Environment.TickCount64;
                 }
-                else if (Environment.TickCount64 - Math.Max(since, Interlocked.Read(ref lastWork)) > 500)
+                else if (Environment.TickCount64 - since >= 1000)
                 {
-                    return;
+                    break;
                 }
             }
+            return seen;
         }
 
         public void Quit()

@@ -1,7 +1,7 @@
 // Stands in for the phone's display and touch screen. The display: the visible views of the app's main page
-// (Application.Current.MainPage, laid out at the device's screen size, with the popups the app adds to it) and of
-// the pages shown modally over it, printed as text, one view a line: "# title", a label's text, "[text]" for what
-// a tap reaches, "<placeholder: text>" for an entry ("*" when focused). The touches, one command a line:
+// (Application.Current.MainPage, laid out at the device's screen size, with the popups the app adds to it),
+// printed as text, one view a line: "# title", a label's text, "[text]" for what a tap reaches,
+// "<placeholder: text>" for an entry ("*" when focused). The touches, one command a line:
 //   tap TEXT           taps the first visible view whose text is TEXT (else contains it), preferring ones a tap
 //                      reaches: a Button clicks (SendClicked), a TapGestureRecognizer taps (SendTapped), a row of a
 //                      ScrollList is touched at its place on the list's gesture grid, a CollectionView item is selected
@@ -30,20 +30,12 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Prints the visible screen once the app has settled after the step.
+        /// Prints the visible screen once the app has settled.
         /// </summary>
-        public void Show(Phone phone, string step)
+        public void Show(Phone phone)
         {
-            phone.Settle();
-            phone.Invoke(() =>
-            {
-                var lines = Views().Select(Describe).Where(l => l != null).ToList();
-                output.WriteLine("---- " + step + " ----");
-                foreach (var line in lines)
-                {
-                    output.WriteLine(line);
-                }
-            });
+            phone.Invoke(Layout);
+            output.WriteLine(phone.Settle(() => string.Join(Environment.NewLine, Views().Select(Describe).Where(l => l != null))));
             output.Flush();
         }
 
@@ -89,20 +81,20 @@ namespace AndroidHost
             return text != null && (whole ? text.Trim().Equals(wanted, StringComparison.OrdinalIgnoreCase) : text.IndexOf(wanted, StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
-        // The main page laid out at the screen's size, and the modal pages over it; their visible views in order.
+        // The main page fills the screen.
+        static void Layout()
+        {
+            var screen = new Rectangle(Point.Zero, Device.Info.ScaledScreenSize);
+            if (Application.Current?.MainPage != null && Application.Current.MainPage.Bounds != screen)
+            {
+                Application.Current.MainPage.Layout(screen);
+            }
+        }
+
+        // The visible views of the main page, in order.
         static IEnumerable<Element> Views()
         {
-            var page = Application.Current?.MainPage;
-            if (page == null)
-            {
-                return Enumerable.Empty<Element>();
-            }
-            var screen = new Rectangle(Point.Zero, Device.Info.ScaledScreenSize);
-            if (page.Bounds != screen)
-            {
-                page.Layout(screen);
-            }
-            return new[] { page }.Concat(page.Navigation.ModalStack).SelectMany(Visible);
+            return Application.Current?.MainPage == null ? Enumerable.Empty<Element>() : Visible(Application.Current.MainPage);
         }
 
         static IEnumerable<Element> Visible(Element element)
