@@ -103,7 +103,17 @@ namespace AndroidHost
             {
                 return Enumerable.Empty<Element>();
             }
-            return new[] { element }.Concat(element.LogicalChildren.SelectMany(Visible));
+            var children = element.LogicalChildren.ToList();
+            return new[] { element }.Concat(children.Skip(Math.Max(children.FindLastIndex(c => Covers(c, element)), 0)).SelectMany(Visible));
+        }
+
+        // A child that fills its parent with a background (a popup, a page over the others) hides the children
+        // before it.
+        static bool Covers(Element child, Element parent)
+        {
+            return child is VisualElement view && parent is VisualElement under && view.IsVisible && view.Opacity > 0 && under.Width > 0
+                && view.X + view.TranslationX <= 0 && view.Y + view.TranslationY <= 0 && view.Width >= under.Width && view.Height >= under.Height
+                && (view.BackgroundColor.A > 0 || (view is ContentView content && Covers(content.Content, view)));
         }
 
         static string Text(Element view)

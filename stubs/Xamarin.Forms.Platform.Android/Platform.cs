@@ -37,6 +37,8 @@ namespace Xamarin.Forms.Platform.Android
             {
                 if (element is VisualElement visual && GetRenderer(visual) == null)
                 {
+                    // Shown on the platform: Forms measures and lays out only such elements.
+                    visual.IsPlatformEnabled = true;
                     CreateRendererWithContext(visual, context);
                 }
             }
