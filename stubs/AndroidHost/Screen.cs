@@ -1,5 +1,5 @@
 // Stands in for the phone's display and touch screen. The display: the visible views of the app's main page
-// (Application.Current.MainPage, laid out at the device's screen size, with the popups the app adds to it),
+// (Application.Current.MainPage, with the popups the app adds to it; what a popup covers is hidden),
 // printed as text, one view a line: "# title", a label's text, "[text]" for what a tap reaches,
 // "<placeholder: text>" for an entry ("*" when focused). The touches, one command a line:
 //   tap TEXT           taps the first visible view whose text is TEXT (else contains it), preferring ones a tap
@@ -34,7 +34,6 @@ namespace AndroidHost
         /// </summary>
         public void Show(Phone phone)
         {
-            phone.Invoke(Layout);
             output.WriteLine(phone.Settle(() => string.Join(Environment.NewLine, Views().Select(Describe).Where(l => l != null))));
             output.Flush();
         }
@@ -79,16 +78,6 @@ namespace AndroidHost
         static bool Matches(string text, string wanted, bool whole)
         {
             return text != null && (whole ? text.Trim().Equals(wanted, StringComparison.OrdinalIgnoreCase) : text.IndexOf(wanted, StringComparison.OrdinalIgnoreCase) >= 0);
-        }
-
-        // The main page fills the screen.
-        static void Layout()
-        {
-            var screen = new Rectangle(Point.Zero, Device.Info.ScaledScreenSize);
-            if (Application.Current?.MainPage != null && Application.Current.MainPage.Bounds != screen)
-            {
-                Application.Current.MainPage.Layout(screen);
-            }
         }
 
         // The visible views of the main page, in order.
