@@ -75,10 +75,6 @@ namespace AndroidHost
         static string ServerAddress()
         {
             var file = Path.Combine(Android.Content.Context.AppDirectory, "Resources", "raw", "server.json");
-            if (!File.Exists(file))
-            {
-                return "http://127.0.0.1:5080";
-            }
             using var json = JsonDocument.Parse(File.ReadAllText(file));
             var url = json.RootElement[0].EnumerateObject().First(p => p.Name.Equals("ApiUrl", StringComparison.OrdinalIgnoreCase)).Value.GetString();
             return new Uri(url).GetLeftPart(UriPartial.Authority);

@@ -83,17 +83,23 @@ namespace AndroidHost
         // The visible views of the main page, in order.
         static IEnumerable<Element> Views()
         {
-            return Application.Current?.MainPage == null ? Enumerable.Empty<Element>() : Visible(Application.Current.MainPage);
+            return Application.Current?.MainPage == null ? Enumerable.Empty<Element>() : Visible(Application.Current.MainPage, 0);
         }
 
-        static IEnumerable<Element> Visible(Element element)
+        // Hidden, transparent and moved off the screen sideways (a menu slid out) are not seen; left is where the
+        // parent starts on the screen.
+        static IEnumerable<Element> Visible(Element element, double left)
         {
-            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity <= 0))
+            if (element is VisualElement visual)
             {
-                return Enumerable.Empty<Element>();
+                left += visual.X + visual.TranslationX;
+                if (!visual.IsVisible || visual.Opacity <= 0 || (visual.Width > 0 && (left >= Device.Info.ScaledScreenSize.Width || left + visual.Width <= 0)))
+                {
+                    return Enumerable.Empty<Element>();
+                }
             }
             var children = element.LogicalChildren.ToList();
-            return new[] { element }.Concat(children.Skip(Math.Max(children.FindLastIndex(c => Covers(c, element)), 0)).SelectMany(Visible));
+            return new[] { element }.Concat(children.Skip(Math.Max(children.FindLastIndex(c => Covers(c, element)), 0)).SelectMany(c => Visible(c, left)));
         }
 
         // A child that fills its parent with a background (a popup, a page over the others) hides the children
@@ -101,8 +107,9 @@ namespace AndroidHost
         static bool Covers(Element child, Element parent)
         {
             return child is VisualElement view && parent is VisualElement under && view.IsVisible && view.Opacity > 0 && under.Width > 0
-                && view.X + view.TranslationX <= 0 && view.Y + view.TranslationY <= 0 && view.Width >= under.Width && view.Height >= under.Height
-                && (view.BackgroundColor.A > 0 || (view is ContentView content && Covers(content.Content, view)));
+                && view.X + view.TranslationX <= 0 && view.Y + view.TranslationY <= 0
+                && view.X + view.TranslationX + view.Width >= under.Width && view.Y + view.TranslationY + view.Height >= under.Height
+                && (view.BackgroundColor.A > 0 || view.LogicalChildren.Any(c => Covers(c, view)));
         }
 
         static string Text(Element view)
