@@ -62,6 +62,10 @@ namespace AndroidHost
                 phone.Invoke(() => screen.Touch(line.Trim(), phone.Activity));
                 screen.Show(phone);
             }
+            if (phone.Activity?.IsFinishing == true)
+            {
+                output.WriteLine("(the app has closed)");
+            }
             foreach (var step in new[] { "OnPause", "OnStop", "OnDestroy" })
             {
                 phone.Lifecycle(step);
