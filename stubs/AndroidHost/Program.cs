@@ -159,8 +159,8 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Waits until the app has settled: what it shows (read on the main thread) stayed the same for a second (at
-        /// most 10 seconds; a spinner may turn for ever). Returns what it shows.
+        /// Waits until the app has settled: what it shows (read on the main thread) stayed the same, with no work on
+        /// the thread pool, for a second (at most 10 seconds; a spinner may turn for ever). Returns what it shows.
         /// </summary>
         public string Settle(Func<string> look)
         {
@@ -172,7 +172,9 @@ namespace AndroidHost
                 Thread.Sleep(100);
                 string now = null;
                 Invoke(() => now = look());
-                if (now != seen)
+                ThreadPool.GetAvailableThreads(out var idle, out _);
+                ThreadPool.GetMaxThreads(out var all, out _);
+                if (now != seen || idle < all)
                 {
                     seen = now;
                     since = Environment.TickCount64;
