@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.App namespace: Activity (a Context with a window, a layout inflater and the
-// lifecycle calls a host makes through Instrumentation), Application.Context and the activity result codes. Every
-// permission is granted on this device: RequestPermissions answers granted through the main loop.
+// lifecycle calls a host makes through Instrumentation; the back button finishes it), Application.Context and the
+// activity result codes. Every permission is granted on this device: RequestPermissions answers granted through the
+// main loop.
 using System;
 using Android.Content;
 using Android.OS;

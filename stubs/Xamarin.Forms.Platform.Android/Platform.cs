@@ -3,7 +3,7 @@
 // [assembly: ExportRenderer]) of each element on it, of every element added later (pages pushed modally, children
 // added, a new MainPage), so the renderers' OnElementChanged runs. Each element shown is platform-enabled and
 // the page shown fills the screen (Device.Info.ScaledScreenSize), so Forms measures and lays them out. The activity's OnStart/OnResume/OnPause pass on
-// to the application's start, resume and sleep.
+// to the application's start, resume and sleep; the back button goes to its page first.
 using System.Linq;
 using Android.Content;
 using Xamarin.Forms.Internals;
