@@ -3,7 +3,7 @@
 // [assembly: ExportRenderer]) of each element on it, of every element added later (pages pushed modally, children
 // added, a new MainPage), so the renderers' OnElementChanged runs. Each element shown is platform-enabled and
 // the page shown fills the screen (Device.Info.ScaledScreenSize), so Forms measures and lays them out. The activity's OnStart/OnResume/OnPause pass on
-// to the application's start, resume and sleep.
+// to the application's start, resume and sleep; the back button goes to its page first.
 using System.Linq;
 using Android.Content;
 using Xamarin.Forms.Internals;
@@ -92,6 +92,15 @@ namespace Xamarin.Forms.Platform.Android
         {
             base.OnResume();
             application?.SendResume();
+        }
+
+        // The back button goes to the application's page first; when the page does not handle it, the activity ends.
+        public override void OnBackPressed()
+        {
+            if (application?.MainPage?.SendBackButtonPressed() != true)
+            {
+                base.OnBackPressed();
+            }
         }
 
         protected override void OnPause()
