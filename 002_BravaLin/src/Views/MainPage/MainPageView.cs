@@ -173,9 +173,10 @@ namespace BravaLin.Views.MainPage
         #region Popups
 
         /// <summary>
-        /// Shows a view over the page; animated fades it in.
+        /// Shows a view over the page; animated (the default: ChecklistView, transparent in its XAML, relies on it)
+        /// fades it in.
         /// </summary>
-        public void AddPopupView(View view, bool animated = false)
+        public void AddPopupView(View view, bool animated = true)
         {
             if (animated)
             {
