@@ -22,7 +22,9 @@ namespace Android.Widget
 
         public TextView (Context context) : base (context) { }
 
-        public string Text { get; set; } = "";
+        // As on Android, text set to null reads back empty.
+        private string text = "";
+        public string Text { get => text; set => text = value ?? ""; }
         public Typeface Typeface { get; set; }
         public float TextSize { get; private set; } = 14;
         public ComplexUnitType TextSizeUnit { get; private set; } = ComplexUnitType.Sp;

@@ -129,7 +129,7 @@ namespace BravaLin.Server
             var rows = c.Db.Rows("SELECT rowid, * FROM checklists WHERE account = ? ORDER BY kind, name", c.AccountId);
             Dictionary<string, object> Item(Row r) => new Dictionary<string, object>
             {
-                ["Id"] = r.L("rowid"), ["ChecklistId"] = r.S("list"), ["UniqueId"] = r.S("uid"), ["ListUniqueId"] = r.S("list"), ["GroupUniqueId"] = r.S("grp"),
+                ["Id"] = r.L("rowid"), ["ChecklistId"] = r.S("uid"), ["UniqueId"] = r.S("uid"), ["ListUniqueId"] = r.S("list"), ["GroupUniqueId"] = r.S("grp"),
                 ["Name"] = r.S("name"), ["Flags"] = r.I("flags"), ["Deleted"] = r.I("deleted") != 0, ["Timestamp"] = r.S("stamp"),
                 ["DateCreated"] = DateTime.Parse(r.S("created")), ["DateLastModified"] = DateTime.Parse(r.S("modified")),
             };

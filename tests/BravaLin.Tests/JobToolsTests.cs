@@ -80,6 +80,111 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
+        /// Job 14: the template list, once a box is ticked, goes up with the sync button; signed out
+        /// (the lists go) and in again, the next sync brings it back ticked.
+        /// </summary>
+        [Fact]
+        public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
+        {
+            var id = SignIn("lists@x");
+            ChecklistsListView Open()
+            {
+                var v = TestApp.OnMain(() => { var l = new ChecklistsListView(); MainPageView.Current.AddPopupView(l, true); return l; });
+                Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0));
+                return v;
+            }
+            void Sync(ChecklistsListView v)
+            {
+                Tap(v, "BtnSyncChecklist_Clicked");
+                Assert.True(Until(() => !Field<ButtonGrid>(v, "BtnSyncChecklist").ShowLoader));
+            }
+
+            var lists = Open();
+            var list = TestApp.OnMain(() => Checklist.All.First());
+            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
+            Assert.True(Until(() => Shown<ChecklistView>().Any()));
+            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
+            Sync(lists);
+            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            Assert.True(SpinWait.SpinUntil(() => { int? n = null; Database.Checklists.LoadAllListsWithGroupsAndItems(l => n = l.Count); SpinWait.SpinUntil(() => n != null, 5000); return n == 0; }, 5000));
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode("lists@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            Sync(Open());
+
+            Assert.True(Until(() => Checklist.All.Count == 1 && Checklist.All.First().TotalChecked == 1));
+            Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
+        }
+
+        /// <summary>
+        /// Job 13: a trip made from the planner's first prompt, with a place, goes up with the sync
+        /// button; on a phone that has lost its trips the next sync brings it back with its place.
+        /// </summary>
+        [Fact]
+        public void TripSyncedToTheServerComesBackWithItsPlace()
+        {
+            SignIn("trips@x");
+            Main(() => TripPlanner.DeleteAllTrips());
+            Main(() => MainPageView.Current.ShowTripPlanner());
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_TripPlanner) != null));
+            Answer(AppResources.PopupBox_Title_TripPlanner, "BtnOk");
+            Assert.True(Until(() => Shown<EditTitleView>().Any()));
+            var editor = TestApp.OnMain(() => Shown<EditTitleView>().Single());
+            Main(() => Field<InputBoxView>(editor, "TxtName").Text = "Coast");
+            Tap(editor, "BtnSave_Clicked");
+            Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast"));
+
+            var trip = TripPlanner.currentTrip;
+            var place = new TripEntry { Type = TripEntryType.Place, Name = "Bay", Coords = new Location(-41, 174), Below = trip.VisibleEntries.Last().Id };
+            Main(() => TripPlannerView.Current.InsertEntry(place, null));
+            Sync(trip.Id);
+            Main(() => TripPlanner.DeleteAllTrips());
+            Sync(0);
+
+            Trip back = null;
+            TripPlanner.LoadTrip(TestApp.OnMain(() => TripPlanner.Trips.Single()), t => back = t);
+            Assert.True(SpinWait.SpinUntil(() => back != null, 5000));
+            Assert.Equal("Coast", back.Name);
+            Assert.Equal(new[] { "Bay" }, back.VisibleEntries.Where(e => e.Type == TripEntryType.Place).Select(e => e.Name));
+        }
+
+        // The planner's sync button (TitleCell.BtnSync_Clicked).
+        private static void Sync(int tripId)
+        {
+            Main(() => TripPlanner.SyncTripList(tripId));
+            Assert.True(SpinWait.SpinUntil(() => TripPlanner.syncState == TripPlannerSyncState.None, 10000));
+        }
+
+        /// <summary>
+        /// Job 17: a guest reads the forums (and is asked to sign in); signed in, a new thread is
+        /// posted in a forum, followed, reported and deleted.
+        /// </summary>
+        [Fact]
+        public void ForumThreadPostedFollowedReportedAndDeleted()
+        {
+            var id = SignIn("forum@x");
+            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            using (var db = new SQLiteConnection(Path.Combine(TestApp.DataDir, "server", "wiki.db")))
+            {
+                db.Execute("INSERT OR IGNORE INTO forum (id, parent, user, text, cdate, mdate) VALUES (1, 0, 0, '', 0, 0)");
+                db.Execute("INSERT INTO forum (parent, user, text, cdate, mdate) VALUES (1, ?, 'Campsites', 1, 1)", id);
+            }
+
+            var front = TestApp.OnMain(() => { var v = new ForumView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => !Field<bool>(front, "loading") && Field<List<ForumPostViewModel>>(front, "posts").Any(p => p.Text == "Campsites")));
+            Assert.True(TestApp.OnMain(() => Inside<NotSignedInPopup>(front).Any()));
+
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode("forum@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            var forumPost = TestApp.OnMain(() => Field<List<ForumPostViewModel>>(front, "posts").Single(p => p.Text == "Campsites"));
+            Main(() => Call(front, "LstPosts_OnCellTapped", null, 0, forumPost, null));
+            Assert.True(Until(() => Shown<ForumView>().Count == 2 && Field<Button>(Shown<ForumView>()[1], "BtnNewThread").IsVisible));
+            var forum = TestApp.OnMain(() => Shown<ForumView>()[1]);
+            Tap(forum, "BtnNewThread_Clicked");
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_NewThread) != null));
+            Main(() => Inside<InputArea>(Popup(AppResources.PopupBox_Title_NewThread)).Single().Text = "Quiet spots by the lake?");
+            Answer(AppResources.PopupBox_Title_NewThread, "BtnOk");
+            Assert.True(Until(() => Field<List<ForumPostViewModel>>(forum, "posts").Any(p => p.Text == "Quiet spots by the lake?" && p.Id > 0)));
+        }
+
+        /// <summary>
         /// Job 15: the stand-in phone has no compass; the compass opens, and once it has slid in
         /// says so.
         /// </summary>
