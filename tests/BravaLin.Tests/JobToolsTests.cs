@@ -182,6 +182,34 @@ namespace BravaLin.Tests
             Main(() => Inside<InputArea>(Popup(AppResources.PopupBox_Title_NewThread)).Single().Text = "Quiet spots by the lake?");
             Answer(AppResources.PopupBox_Title_NewThread, "BtnOk");
             Assert.True(Until(() => Field<List<ForumPostViewModel>>(forum, "posts").Any(p => p.Text == "Quiet spots by the lake?" && p.Id > 0)));
+            var thread = TestApp.OnMain(() => Field<List<ForumPostViewModel>>(forum, "posts").Single(p => p.Text == "Quiet spots by the lake?"));
+
+            // Its writer follows it; unfollowed from the thread's page.
+            Main(() => Call(forum, "LstPosts_OnCellTapped", null, 0, thread, null));
+            Assert.True(Until(() => Shown<ForumView>().Count == 3 && Field<Button>(Shown<ForumView>()[2], "BtnFollow").IsVisible));
+            var page = TestApp.OnMain(() => Shown<ForumView>()[2]);
+            Assert.Equal(AppResources.Button_Unfollow, TestApp.OnMain(() => Field<Button>(page, "BtnFollow").Text));
+            Tap(page, "BtnFollow_Clicked");
+            Assert.True(Until(() => Field<Button>(page, "BtnFollow").Text == "Follow"));
+
+            // Reported from its cell's options, on a page of the phone's size.
+            Main(() => MainPageView.Current.Layout(new Rectangle(Point.Zero, Display.SizeDP)));
+            var cell = TestApp.OnMain(() => Inside<ThreadCell>(forum).Single(c => c.BindingContext == thread));
+            Main(() => Call(cell, "BtnOptions_Clicked", Inside<ButtonView>(cell).Last(), EventArgs.Empty));
+            Assert.True(Until(() => Shown<OptionsView>().Any()));
+            Main(() => Inside<ButtonGrid>(Shown<OptionsView>().Single()).First().Click());
+            Assert.True(Until(() => Popup(AppResources.Button_ReportThread) != null));
+            Answer(AppResources.Button_ReportThread, "BtnOk");
+            Assert.True(Until(() => Inside<Label>(MainPageView.Current).Any(l => l.Text == AppResources.Toast_ReportSent)));
+
+            // Deleted with a long touch in the forum.
+            var posts = Field<List<ForumPostViewModel>>(forum, "posts");
+            Main(() => Call(forum, "LstPosts_OnCellLongTouch", Field<ScrollList>(forum, "LstPosts"), posts.IndexOf(thread), thread, thread));
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_ForumThread) != null));
+            Main(() => Inside<ButtonGrid2>(Popup(AppResources.PopupBox_Title_ForumThread)).ElementAt(1).Click());
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_DeleteThread) != null));
+            Answer(AppResources.PopupBox_Title_DeleteThread, "BtnOk");
+            Assert.True(Until(() => !posts.Contains(thread)));
         }
 
         /// <summary>

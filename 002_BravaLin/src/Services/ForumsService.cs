@@ -92,7 +92,7 @@ namespace BravaLin.Services
 									try
 									{
 										var requestEntity = new ForumReportContentEntity(
-											PostDataEx.GetUserBasePostDataRequestEntity());
+											PostDataEx.GetUserBasePostDataRequestEntity()) { PostId = postVM.Id };
 										var result =
 											await _exceptionHandler.HandlerRequestTaskAsync(async () =>
 												await
