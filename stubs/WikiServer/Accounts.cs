@@ -39,8 +39,7 @@ namespace BravaLin.Server
             var maps = Directory.GetFiles(c.Wiki.MapsFolder).Select(f => (int)new DateTimeOffset(File.GetLastWriteTimeUtc(f)).ToUnixTimeSeconds()).DefaultIfEmpty(0).Max();
             var data = new Dictionary<string, object>
             {
-                // Negative: the app tells a guest (who goes by the device's number) from an account by its sign.
-                ["DeviceId"] = -c.DeviceId,
+                ["DeviceId"] = c.DeviceId,
                 ["HelpTime"] = DocTime(c, "help"),
                 ["HelpTime2"] = DocTime(c, "help2"),
                 ["GpsTime"] = DocTime(c, "gps"),
