@@ -192,8 +192,7 @@ namespace BravaLin.Tests
             Tap(page, "BtnFollow_Clicked");
             Assert.True(Until(() => Field<Button>(page, "BtnFollow").Text == "Follow"));
 
-            // Reported from its cell's options, on a page of the phone's size.
-            Main(() => MainPageView.Current.Layout(new Rectangle(Point.Zero, Display.SizeDP)));
+            // Reported from its cell's options.
             var cell = TestApp.OnMain(() => Inside<ThreadCell>(forum).Single(c => c.BindingContext == thread));
             Main(() => Call(cell, "BtnOptions_Clicked", Inside<ButtonView>(cell).Last(), EventArgs.Empty));
             Assert.True(Until(() => Shown<OptionsView>().Any()));
