@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using BravaLin.Common.Enums;
+using BravaLin.Common.Models;
 using BravaLin.Entities.Request;
 using BravaLin.Entities.Request.Base;
 using BravaLin.Localization;
@@ -144,6 +145,21 @@ namespace BravaLin.Tests
             Assert.True(SpinWait.SpinUntil(() => back != null, 5000));
             Assert.Equal("Coast", back.Name);
             Assert.Equal(new[] { "Bay" }, back.VisibleEntries.Where(e => e.Type == TripEntryType.Place).Select(e => e.Name));
+
+            // Archived from its cell in the trip selector, then restored from the archive tab.
+            Main(() => TripPlannerView.Current.BtnChangeTrip_Clicked(null, null));
+            Assert.True(Until(() => Inside<TripCell>(TripSelectorView.Current).Any()));
+            Tap(TestApp.OnMain(() => Inside<TripCell>(TripSelectorView.Current).Single()), "BtnDelete_Clicked");
+            Answer(AppResources.Lbl_Archive + " " + AppResources.Lbl_Trip, "BtnOk");
+            Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listHidden").Count == 1));
+            Assert.True(SpinWait.SpinUntil(() => TripPlanner.syncState == TripPlannerSyncState.None, 10000));
+            Main(() => Call(TripSelectorView.Current, "LstArchive_OnCellTapped", null, 0, null, null));
+            Answer(AppResources.PopupBox_Title_UndeleteTrip, "BtnOk");
+            Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1));
+            Sync(0);
+            Main(() => TripPlanner.DeleteAllTrips());
+            Sync(0);
+            Assert.Equal(("Coast", false), TestApp.OnMain(() => (TripPlanner.Trips.Single().Name, TripPlanner.Trips.Single().IsHidden)));
         }
 
         // The planner's sync button (TitleCell.BtnSync_Clicked).

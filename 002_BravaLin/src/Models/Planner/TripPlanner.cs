@@ -220,10 +220,13 @@ namespace BravaLin.Models.Planner
             var request = PostDataEx.GetUserBasePostDataRequestEntity();
             var uploaded = new HashSet<int>();
 
+            // A trip the server has already (one restored from the archive keeps its id) is not made again.
+            var listed = (await manager.GetTripListAsync(new TripGetListRequestEntity(request) { Detailed = 0 }))?.Select(x => x.Id).ToList() ?? new List<string>();
+
             syncState = TripPlannerSyncState.Uploading;
             foreach (var trip in Trips.ToList().Where(x => x.UserId == userId))
             {
-                if (await Upload(manager, request, trip)) uploaded.Add(trip.Id);
+                if (await Upload(manager, request, trip, listed.Contains(trip.Id.ToString()))) uploaded.Add(trip.Id);
             }
 
             syncState = TripPlannerSyncState.Downloading;
@@ -261,7 +264,7 @@ namespace BravaLin.Models.Planner
         /// <summary>
         /// Sends one trip's changes. Returns true when the server got the trip.
         /// </summary>
-        private static async Task<bool> Upload(ITripPlannerManager manager, UserRequestEntityBase request, Trip trip)
+        private static async Task<bool> Upload(ITripPlannerManager manager, UserRequestEntityBase request, Trip trip, bool listed)
         {
             if (trip.IsDeleted)
             {
@@ -279,7 +282,7 @@ namespace BravaLin.Models.Planner
 
             bool isPublic = (trip.Flags & TripFlags.Public) != 0;
             byte[] photo = (trip.Changes & Trip.ChangedImage) != 0 && trip.ImageFile != null ? FileLoader.ReadFileBytes(trip.ImageFile, false) : null;
-            if (trip.STime == 0)
+            if (trip.STime == 0 && !listed)
             {
                 var created = await manager.CreateTripAsync(new TripCreateRequestEntity(request) { Title = trip.Name, FuelDistancePerLiter = trip.KmPerLitre, FuelPricePerLiter = trip.PricePerLitre, IsPublic = isPublic ? 1 : 0 }, photo);
                 if (created == null || !int.TryParse(created.Id, out int newId)) return false;
