@@ -162,6 +162,32 @@ namespace BravaLin.Tests
             Assert.Equal(("Coast", false), TestApp.OnMain(() => (TripPlanner.Trips.Single().Name, TripPlanner.Trips.Single().IsHidden)));
         }
 
+        /// <summary>
+        /// The planner's sync takes a trip changed on the server since the phone last synced,
+        /// unless the phone has changes of its own not sent yet: those go up instead.
+        /// </summary>
+        [Fact]
+        public void TripSyncTakesTheServersNewerCopyUnlessThePhoneHasUnsentChanges()
+        {
+            SignIn("rule@x");
+            Main(() => TripPlanner.DeleteAllTrips());
+            var trips = new List<Trip>();
+            Main(() => TripPlanner.OpenDatabase(() => { foreach (var name in new[] { "A", "B" }) { trips.Add(TripPlanner.NewTrip(name)); TripPlanner.Trips.Add(trips.Last()); Database.Planner.SaveTrip(trips.Last()); } }));
+            Sync(0);
+
+            Thread.Sleep(1100);
+            var manager = App.Container.Resolve<ITripPlannerManager>();
+            foreach (var t in trips)
+                manager.UpdateTripAsync(new TripUpdateRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { TripId = t.Id.ToString(), Title = t.Name + " elsewhere" }, null).Wait();
+            Main(() => TripPlanner.OpenDatabase(() => { trips[1].ChangeName("B here"); Database.Planner.SaveTrip(trips[1]); }));
+            Sync(0);
+
+            Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
+            Main(() => TripPlanner.DeleteAllTrips());
+            Sync(0);
+            Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
+        }
+
         // The planner's sync button (TitleCell.BtnSync_Clicked).
         private static void Sync(int tripId)
         {
