@@ -7,7 +7,6 @@ using System.Threading;
 using BravaLin.Common.Enums;
 using BravaLin.Common.Models;
 using BravaLin.Entities.Request;
-using BravaLin.Entities.Request.Base;
 using BravaLin.Localization;
 using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Checklists;
@@ -36,15 +35,25 @@ namespace BravaLin.Tests
     [Collection("Server address")]
     public class JobToolsTests : IDisposable
     {
+        private readonly List<View> before;
+
         public JobToolsTests()
         {
             TestApp.Start();
             TestApp.PointAt(TestApp.ServerUrl);
+            before = TestApp.OnMain(() => Shown<View>());
         }
 
+        // The views opened are taken off the page again and the account signed out.
         public void Dispose()
         {
-            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            Main(() =>
+            {
+                Shown<View>().Except(before).ToList().ForEach(v => MainPageView.Current.RemovePopupView(v));
+                TripPlannerView.Current = null;
+                TripSelectorView.Current = null;
+                User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0);
+            });
         }
 
         private static void Main(Action action) => TestApp.OnMain(() => { action(); return 0; });
