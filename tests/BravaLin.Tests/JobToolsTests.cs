@@ -97,31 +97,60 @@ namespace BravaLin.Tests
         public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
         {
             var id = SignIn("lists@x");
-            ChecklistsListView Open()
-            {
-                var v = TestApp.OnMain(() => { var l = new ChecklistsListView(); MainPageView.Current.AddPopupView(l, true); return l; });
-                Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0));
-                return v;
-            }
-            void Sync(ChecklistsListView v)
-            {
-                Tap(v, "BtnSyncChecklist_Clicked");
-                Assert.True(Until(() => !Field<ButtonGrid>(v, "BtnSyncChecklist").ShowLoader));
-            }
-
-            var lists = Open();
+            var lists = OpenLists();
             var list = TestApp.OnMain(() => Checklist.All.First());
             Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
             Assert.True(Until(() => Shown<ChecklistView>().Any()));
             Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
-            Sync(lists);
+            SyncLists(lists);
             Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
             Assert.True(SpinWait.SpinUntil(() => { int? n = null; Database.Checklists.LoadAllListsWithGroupsAndItems(l => n = l.Count); SpinWait.SpinUntil(() => n != null, 5000); return n == 0; }, 5000));
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("lists@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
-            Sync(Open());
+            SyncLists(OpenLists());
 
             Assert.True(Until(() => Checklist.All.Count == 1 && Checklist.All.First().TotalChecked == 1));
             Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
+        }
+
+        // The checklists screen as the menu opens it, once its lists are there.
+        private static ChecklistsListView OpenLists()
+        {
+            var view = TestApp.OnMain(() => { var v = new ChecklistsListView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0));
+            return view;
+        }
+
+        private static void SyncLists(ChecklistsListView view)
+        {
+            Tap(view, "BtnSyncChecklist_Clicked");
+            Assert.True(Until(() => !Field<ButtonGrid>(view, "BtnSyncChecklist").ShowLoader));
+        }
+
+        /// <summary>
+        /// The checklist sync takes from the server a list renamed there later than on the phone,
+        /// and a group deleted there.
+        /// </summary>
+        [Fact]
+        public void ChecklistSyncTakesALaterNameAndADeletionFromTheServer()
+        {
+            SignIn("merge@x");
+            var lists = OpenLists();
+            var list = TestApp.OnMain(() => Checklist.All.First());
+            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
+            Assert.True(Until(() => Shown<ChecklistView>().Any()));
+            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
+            SyncLists(lists);
+
+            Thread.Sleep(1100);
+            var later = DateTime.Now.AddMinutes(1);
+            var group = TestApp.OnMain(() => list.Groups.ToList().Single(g => g.Name == "Kitchen"));
+            var xml = $"<data><checklist Id=\"{list.UniqueId}\" Flags=\"0\" Name=\"Tramping\" Timestamp=\"{later}\" deleted=\"0\">"
+                + $"<checklistgroup Id=\"{group.UniqueId}\" ListId=\"{list.UniqueId}\" Flags=\"{ChecklistFlag.Deleted}\" Name=\"Kitchen\" Timestamp=\"{later}\" deleted=\"0\"/></checklist></data>";
+            Assert.True(App.Container.Resolve<IChecklistManager>().UpdateChecklist(new ChecklistUpdateRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { Data = Encode.ToBase64(xml) }).Result.IsOk);
+            SyncLists(lists);
+
+            Assert.True(Until(() => Checklist.All.Single().Name == "Tramping"));
+            Assert.Equal(new[] { "Clothing", "Other", "Shelter" }, TestApp.OnMain(() => Checklist.All.Single().Groups.Select(g => g.Name).ToList()));
         }
 
         /// <summary>
