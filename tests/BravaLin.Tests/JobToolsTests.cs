@@ -154,11 +154,12 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 13: a trip made from the planner's first prompt, with a place, goes up with the sync
-        /// button; on a phone that has lost its trips the next sync brings it back with its place.
+        /// Job 13: a trip made from the planner's first prompt, with a place, a note and a header, goes up with the sync
+        /// button; on a phone that has lost its trips the next sync brings it back with them. Archived
+        /// from the trip selector and restored from its archive, the server has it unarchived.
         /// </summary>
         [Fact]
-        public void TripSyncedToTheServerComesBackWithItsPlace()
+        public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
         {
             SignIn("trips@x");
             Main(() => TripPlanner.DeleteAllTrips());
@@ -174,6 +175,10 @@ namespace BravaLin.Tests
             var trip = TripPlanner.currentTrip;
             var place = new TripEntry { Type = TripEntryType.Place, Name = "Bay", Coords = new Location(-41, 174), Below = trip.VisibleEntries.Last().Id };
             Main(() => TripPlannerView.Current.InsertEntry(place, null));
+            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = place.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(note, null));
+            var header = new TripEntry { Type = TripEntryType.Header, Name = "Day 2", Notes = "#ff0000", Below = note.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(header, null));
             Sync(trip.Id);
             Main(() => TripPlanner.DeleteAllTrips());
             Sync(0);
@@ -182,7 +187,8 @@ namespace BravaLin.Tests
             TripPlanner.LoadTrip(TestApp.OnMain(() => TripPlanner.Trips.Single()), t => back = t);
             Assert.True(SpinWait.SpinUntil(() => back != null, 5000));
             Assert.Equal("Coast", back.Name);
-            Assert.Equal(new[] { "Bay" }, back.VisibleEntries.Where(e => e.Type == TripEntryType.Place).Select(e => e.Name));
+            Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000") },
+                back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
 
             // Archived from its cell in the trip selector, then restored from the archive tab.
             Main(() => TripPlannerView.Current.BtnChangeTrip_Clicked(null, null));
