@@ -49,9 +49,9 @@ namespace BravaLin.Tests
         {
             Main(() =>
             {
-                Shown<View>().Except(before).ToList().ForEach(v => MainPageView.Current.RemovePopupView(v));
-                TripPlannerView.Current = null;
                 TripSelectorView.Current = null;
+                TripPlannerView.Current?.FullyClose();
+                Shown<View>().Except(before).ToList().ForEach(v => MainPageView.Current.RemovePopupView(v));
                 User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0);
             });
         }
@@ -154,9 +154,10 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 13: a trip made from the planner's first prompt, with a place, a note and a header, goes up with the sync
-        /// button; on a phone that has lost its trips the next sync brings it back with them. Archived
-        /// from the trip selector and restored from its archive, the server has it unarchived.
+        /// Job 13: a trip made from the planner's first prompt, with a place, a note and a header,
+        /// goes up with the sync button; on a phone that has lost its trips the next sync brings it
+        /// back with them. Archived from the trip selector and restored from its archive, the server
+        /// has it unarchived.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
