@@ -32,8 +32,9 @@ namespace BravaLin.Tests
             Filters.SetType(1);
             Filters.Save();
 
-            Assert.Equal(3, SiteList.All.Count);
-            Assert.Equal(new[] { "Bay Camp", "Lake Camp" }, SiteList.Visible.Select(x => x.Name));
+            // Other tests' sites may stand in the same list.
+            Assert.Equal(3, SiteList.All.Count(x => x.Id >= 101 && x.Id <= 103));
+            Assert.Equal(new[] { "Bay Camp", "Lake Camp" }, SiteList.Visible.Where(x => x.Id >= 101 && x.Id <= 103).Select(x => x.Name));
         }
     }
 }

@@ -15,6 +15,9 @@ using BravaLin.Views.MainPage;
 using BravaLin.Views.Welcome;
 using Xamarin.Forms;
 
+// Every test runs on the one booted program, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BravaLin.Tests
 {
     /// <summary>
