@@ -53,7 +53,8 @@ namespace Java.IO
         public FileNotFoundException (string message) : base (message) { }
     }
 
-    // A java.io.File is a path on this machine.
+    // A java.io.File is a path on this machine; the phone's storage roots (/storage, /mnt) are folders of the
+    // app's data folder.
     public partial class File
     {
         readonly string path;
@@ -61,6 +62,9 @@ namespace Java.IO
         public File (string pathname)
         {
             path = pathname;
+            foreach (var root in new [] { "/storage", "/mnt" })
+                if (pathname == root || pathname.StartsWith (root + "/"))
+                    path = Android.Content.Context.DataDirectory + pathname;
         }
 
         public File (File parent, string child) : this (System.IO.Path.Combine (parent.Path, child)) { }
