@@ -33,6 +33,7 @@ namespace BravaLin.Models.Sites
         public static void Load()
         {
             SiteTypes.Load();
+            SiteFlags.Load();
             Filters.Load();
             var all = new OrderedList<Site>(x => x.Id);
             Database.Sites.Load(all);
