@@ -14,7 +14,8 @@ namespace BravaLin.Server
 {
     public static class Files
     {
-        // maps/<code>: one area per map file in the maps folder, with its download link.
+        // maps/<code>: one area per map file in the maps folder, with its download link and the regions it
+        // covers (NAME.regions beside NAME.map: region ids, comma separated).
         public static IResult MapList(Call c, string code)
         {
             var root = new XElement("maps");
@@ -24,6 +25,7 @@ namespace BravaLin.Server
             {
                 var info = new FileInfo(files[i]);
                 var area = Sites.E("area", ("id", i + 1), ("name", Path.GetFileNameWithoutExtension(info.Name)), ("notes", ""),
+                    ("regions", File.Exists(Path.ChangeExtension(files[i], "regions")) ? File.ReadAllText(Path.ChangeExtension(files[i], "regions")).Trim() : ""),
                     ("day", (int)(new DateTimeOffset(info.LastWriteTimeUtc).ToUnixTimeSeconds() / 86400)), ("size", info.Length));
                 area.Add(Sites.E("link", ("url", url + Uri.EscapeDataString(info.Name)), ("weight", 1)));
                 root.Add(area);

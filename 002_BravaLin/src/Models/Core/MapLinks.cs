@@ -124,7 +124,7 @@ namespace BravaLin.Models.Core
                                 MapController.MergeFileLinks(fileList, files, links);
 
                                 AutoDownloadList = new List<MapFile>();
-                                // World map files that have urls and are unavailable or missing go
+                                // World map files that have urls and are not downloaded or missing go
                                 // first.
                                 for (int i = 0; i < fileList.Count; i++)
                                 {
@@ -138,7 +138,7 @@ namespace BravaLin.Models.Core
                                 }
 
                                 // Then come areas with a positive id, urls and regions, queued
-                                // when any region is an offline region and the file is unavailable
+                                // when any region is an offline region and the file is not downloaded
                                 // or missing. The two loops cover different ids.
                                 for (int i = 0; i < fileList.Count; i++)
                                 {
