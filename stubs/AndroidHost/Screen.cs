@@ -120,6 +120,8 @@ namespace AndroidHost
                 case Label label: return label.FormattedText?.ToString() ?? label.Text;
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
+                case WebView web when web.Source is HtmlWebViewSource html: return System.Text.RegularExpressions.Regex.Replace(html.Html ?? "", "<[^>]*>", " ");
+                case WebView web when web.Source is UrlWebViewSource url: return "(web page " + url.Url + ")";
                 default: return null;
             }
         }
