@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using BravaLin.Common.Constants;
+using BravaLin.Common.Enums;
+using BravaLin.Common.Extensions;
+using BravaLin.Common.Models;
+using BravaLin.Models.Core;
+using BravaLin.Models.Databases;
+using BravaLin.Models.Sites;
+using BravaLin.Models.Wiki;
+using BravaLin.Models.Maps;
+using BravaLin.ViewModels;
+using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
+using BravaLin.WebServices;
+using Xamarin.Forms;
+using Xunit;
+
+namespace BravaLin.Tests
+{
+    // Jobs 1-4 and 27: the home screen's map and list, search, filters, site details and map
+    // options, run through the app's own views and models against the server replacement.
+    [Collection("Server address")]
+    public class JobMapTests
+    {
+        public JobMapTests()
+        {
+            TestApp.Start();
+            TestApp.PointAt(TestApp.ServerUrl);
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => File.AppendAllText("/tmp/j1fce.log", e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + e.Exception.StackTrace + "\n---\n");
+        }
+
+        // A site posted to the server, as another user would add it.
+        private async Task<int> PostSite(string name, int region, int type, double lat, double lng)
+        {
+            var accounts = new BravaLin.Managers.AccountManager(new BravaLin.Managers.Base.ManagerToolkit(new Online(), new BravaLin.Managers.Mappers.ServiceMapper()), null, null, new AccountWebServices());
+            var email = Guid.NewGuid().ToString("N");
+            var account = (await accounts.CreateAccountAsync(new BravaLin.Entities.Request.AccountCreateRequestEntity(new BravaLin.Entities.Request.Base.RequestEntityBase { Version = "1", Code = "AU", Device = "device-1" }) { Email = email, Password = "pw", Name = "Qm9i" }, null)).Data.AccountId;
+            var post = new List<PostData> { new PostData(PostDataKeys.Device, "device-1"), new PostData(PostDataKeys.Account, account), new PostData(PostDataKeys.Password, "pw"),
+                new PostData(PostDataKeys.Previous, 0), new PostData(PostDataKeys.Name, Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(name))), new PostData(PostDataKeys.Region, region),
+                new PostData(PostDataKeys.Type, type), new PostData(PostDataKeys.Lat, (int)(lat * 1e6)), new PostData(PostDataKeys.Lng, (int)(lng * 1e6)) };
+            return (await new SitesWebServices().PostSite(post)).ParseXMLResult().Message.GetXMLString("id").ToInt();
+        }
+
+        private class Online : Xamarin.Essentials.Interfaces.IConnectivity
+        {
+            public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
+        }
+
+        private static MainPageView Page => MainPageView.Current;
+
+        // Read on the main thread.
+        private static WikiMapController Map => Page.Descendants().OfType<WikiMapController>().First();
+
+        private static void WaitFor(Func<bool> condition, string what)
+        {
+            Assert.True(SpinWait.SpinUntil(() => TestApp.OnMain(condition), 20000), what);
+        }
+
+        // The server update's site list step, as WikiUpdater runs it.
+        private static void UpdateSiteList()
+        {
+            var done = new TaskCompletionSource<bool>();
+            TestApp.OnMain(() => { SiteListUpdater.Update(ok => done.SetResult(ok)); return 0; });
+            Assert.True(done.Task.Wait(20000) && done.Task.Result);
+        }
+
+        [Fact]
+        public async Task Job1_SitesOnTheServerShowOnTheListAndTheMap()
+        {
+            var id = await PostSite("Riverside Camp", 3, 1, -41.2, 174.8);
+
+            UpdateSiteList();
+
+            var site = TestApp.OnMain(() => SiteList.Visible.FirstOrDefault(s => s.Id == id));
+            Assert.Equal("Riverside Camp", site?.Name);
+            WaitFor(() => Map.GetPinWithLink(site) != null, "the site's pin is on the map");
+        }
+
+        // The search bar's results: a typed place is looked up on the server, a typed site name
+        // offers the site; tapping them moves the map there.
+        [Fact]
+        public async Task Job2_SearchBarFindsAPlaceAndASiteByName()
+        {
+            var id = await PostSite("Nelson Lakes Camp", 3, 1, -41.80, 172.84);
+            UpdateSiteList();
+
+            var entry = TestApp.OnMain(() => SearchBarView.Current.Descendants().OfType<Entry>().Single());
+            TestApp.OnMain(() => entry.Text = "Nelson");
+            WaitFor(() => SearchBarView.Current.Descendants().OfType<CitySearchCell>().Single().BindingContext is CitySearchViewModel { IsLoading: false }, "the place search answered");
+            var city = TestApp.OnMain(() => (CitySearchViewModel)SearchBarView.Current.Descendants().OfType<CitySearchCell>().Single().BindingContext);
+            Assert.StartsWith("Nelson", city.Name);
+            Tap<CitySearchCell>();
+            WaitFor(() => Map.RealCenter.DistanceTo(city.Coords) < 0.1, "the map moved to the place");
+
+            TestApp.OnMain(() => entry.Text = "lakes");
+            Assert.Equal(id, TestApp.OnMain(() => ((Site)SearchBarView.Current.Descendants().OfType<SiteCell>().Single().BindingContext).Id));
+            Tap<SiteCell>();
+            WaitFor(() => Map.RealCenter.DistanceTo(new Location(-41.80, 172.84)) < 0.1, "the map moved to the site");
+        }
+
+        private static void Tap<TCell>() where TCell : View
+        {
+            TestApp.OnMain(() =>
+            {
+                var holder = (Grid)SearchBarView.Current.Descendants().OfType<TCell>().Single().Parent;
+                ((TapGestureRecognizer)holder.GestureRecognizers[0]).SendTapped(holder);
+                return 0;
+            });
+        }
+    }
+}
