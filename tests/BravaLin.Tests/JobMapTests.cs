@@ -14,6 +14,8 @@ using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Models.Maps;
 using BravaLin.ViewModels;
+using BravaLin.Views.Core;
+using BravaLin.Views.FiltersPage;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Maps;
 using BravaLin.WebServices;
@@ -101,6 +103,44 @@ namespace BravaLin.Tests
             Assert.Equal(id, TestApp.OnMain(() => ((Site)SearchBarView.Current.Descendants().OfType<SiteCell>().Single().BindingContext).Id));
             Tap<SiteCell>();
             WaitFor(() => Map.RealCenter.DistanceTo(new Location(-41.80, 172.84)) < 0.1, "the map moved to the site");
+        }
+
+        // The filters page from the search bar: a type switched off hides its sites once applied,
+        // and the filters kept as a named set are read back from filters.dbx.
+        [Fact]
+        public async Task Job3_TypeFilterHidesItsSitesAndTheSetIsSaved()
+        {
+            var camp = await PostSite("Beach Camp", 3, 1, -41.3, 174.7);
+            var rest = await PostSite("Hill Rest Area", 3, 8, -41.4, 174.6);
+            UpdateSiteList();
+
+            TestApp.OnMain(() => { SearchBarView.Current.Descendants().OfType<ButtonView2>().Single(b => b.Text == "Filters").Click(); return 0; });
+            WaitFor(() => FiltersPageView.Current?.Descendants().OfType<TypeCell>().Count() == SiteType.List.Count, "the filters page shows the types");
+            TestApp.OnMain(() =>
+            {
+                var cell = FiltersPageView.Current.Descendants().OfType<TypeCell>().Single(c => ((SiteTypeViewModel)c.BindingContext).Type.Id == 8);
+                cell.Descendants().OfType<ToggleView>().Single().ToggleState(true);
+                FiltersPageView.Current.FindByName<ArchiveFilters>("FltArchive").FindByName<ButtonView2>("BtnSave").Click();
+                return 0;
+            });
+            WaitFor(() => Page.Descendants().OfType<SaveFilters>().Any(), "the save box opens");
+            TestApp.OnMain(() =>
+            {
+                var box = Page.Descendants().OfType<SaveFilters>().Single();
+                box.FindByName<InputBoxView>("TxtInput").Text = "No rest areas";
+                box.FindByName<ButtonView2>("BtnDone").Click();
+                return 0;
+            });
+            var saved = new TaskCompletionSource<List<string>>();
+            WaitFor(() => !Page.Descendants().OfType<SaveFilters>().Any(), "the save box closes");
+            TestApp.OnMain(() => { Database.Filters.ListSettingsAsync(saved.SetResult); return 0; });
+            Assert.Contains("No rest areas", await saved.Task.WaitAsync(TimeSpan.FromSeconds(20)));
+
+            TestApp.OnMain(() => { FiltersPageView.Current.FindByName<ButtonView2>("BtnDone").Click(); return 0; });
+            WaitFor(() => FiltersPageView.Current == null, "the filters page closes");
+            var shown = TestApp.OnMain(() => SiteList.Visible.Select(x => x.Id).ToList());
+            Assert.Contains(camp, shown);
+            Assert.DoesNotContain(rest, shown);
         }
 
         private static void Tap<TCell>() where TCell : View
