@@ -17,6 +17,7 @@ using BravaLin.ViewModels;
 using BravaLin.Views.Core;
 using BravaLin.Views.FiltersPage;
 using BravaLin.Views.MainPage;
+using BravaLin.Views.SiteDetails;
 using BravaLin.Views.Maps;
 using BravaLin.WebServices;
 using Xamarin.Forms;
@@ -141,6 +142,46 @@ namespace BravaLin.Tests
             var shown = TestApp.OnMain(() => SiteList.Visible.Select(x => x.Id).ToList());
             Assert.Contains(camp, shown);
             Assert.DoesNotContain(rest, shown);
+        }
+
+        // A site tapped in the list opens its details page, whose weather panel shows the
+        // forecast the server (its own, seeded with a forecast) has for the place.
+        [Fact]
+        public async Task Job4_SiteDetailsShowTheSiteAndItsWeather()
+        {
+            var id = await PostSite("Glacier Camp", 3, 1, -43.4, 170.2);
+            UpdateSiteList();
+
+            var data = Path.Combine(TestApp.DataDir, "weather-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            var today = DateTime.UtcNow.Date;
+            File.WriteAllLines(Path.Combine(data, "weather.csv"), new[] { $"7,Franz Josef,-43.39,170.18,{today:yyyy-MM-dd},4,14,Clear,01d", $"7,Franz Josef,-43.39,170.18,{today.AddDays(1):yyyy-MM-dd},6,11,Rain,10d" });
+            var weather = BravaLin.Server.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", data });
+            await weather.StartAsync();
+            try
+            {
+                TestApp.PointAt(weather.Urls.First() + "/");
+                TestApp.OnMain(() =>
+                {
+                    var cell = SiteListCell.siteListCells.FirstOrDefault(c => (c.BindingContext as Site)?.Id == id);
+                    if (cell != null)
+                        cell.FindByName<ButtonView2>("BtnMain").Click();
+                    else
+                        Page.OpenSiteDetails(SiteList.GetSite(id));
+                    return 0;
+                });
+                WaitFor(() => SiteDetailsView.Current?.Descendants().OfType<WeatherCell>().Count() == 2, "the weather panel shows the forecast");
+
+                Assert.Equal(id, TestApp.OnMain(() => ((Site)SiteDetailsView.Current.BindingContext).Id));
+                Assert.Contains("Glacier Camp", TestApp.OnMain(() => SiteDetailsView.Current.Descendants().OfType<Label>().Select(l => l.Text).ToList()));
+                Assert.Equal(new[] { "Clear", "Rain" }, TestApp.OnMain(() => SiteDetailsView.Current.Descendants().OfType<WeatherCell>().Select(c => ((WeatherDay)c.BindingContext).Label).ToList()));
+            }
+            finally
+            {
+                TestApp.OnMain(() => { SiteDetailsView.Current?.OnBackPressed(); return 0; });
+                TestApp.PointAt(TestApp.ServerUrl);
+                await weather.StopAsync();
+            }
         }
 
         private static void Tap<TCell>() where TCell : View

@@ -61,6 +61,9 @@ namespace BravaLin.Models.Core
                     newFile = true;
                 }
             }
+            // A new copy is read at once (the description templates are read only at start).
+            if (newFile)
+                Load();
             OnDownloaded(newFile);
         }
     }

@@ -33,6 +33,7 @@ namespace BravaLin.Views.SiteDetails
         private readonly SiteCommentsView comments;
         private readonly SitePricesView prices;
         private readonly SitePhotosView photos;
+        private readonly SiteWeatherView weather;
         private readonly Grid GrdTabs;
         private readonly ButtonView2[] tabButtons;
         private readonly Label LblTitle;
@@ -56,6 +57,7 @@ namespace BravaLin.Views.SiteDetails
             comments = new SiteCommentsView();
             prices = new SitePricesView();
             photos = new SitePhotosView();
+            weather = new SiteWeatherView();
 
             tabButtons = new[]
             {
@@ -88,7 +90,7 @@ namespace BravaLin.Views.SiteDetails
                         new SiteContactInfoView(),
                         location,
                         new SiteRatingsView(),
-                        new SiteWeatherView(),
+                        weather,
                         new SitePersonalNoteView(),
                         new SiteModifierView(),
                         tabBar,
@@ -151,6 +153,8 @@ namespace BravaLin.Views.SiteDetails
                 }
             }
             base.OnBindingContextChanged();
+            weather?.Reset();
+            weather?.GetWeather();
             if (BindingContext is Site shown && Connectivity.IsOnline())
                 DownloadMore(true, true, true);
         }
