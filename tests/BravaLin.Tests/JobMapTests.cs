@@ -184,6 +184,27 @@ namespace BravaLin.Tests
             }
         }
 
+        // The map's settings button opens the map options; the satellite layer chosen there is
+        // what the map shows and what the next start asks for.
+        [Fact]
+        public void Job27_MapOptionsSwitchTheMapToSatellite()
+        {
+            TestApp.OnMain(() => { Page.Descendants().OfType<MapButtonsView>().Single().FindByName<ButtonView2>("BtnSettings").Click(); return 0; });
+            WaitFor(() => MapOptionsView.Current?.Descendants().OfType<MapLayerView>().Count() == 3, "the map options show the layers");
+
+            TestApp.OnMain(() =>
+            {
+                var layer = MapOptionsView.Current.Descendants().OfType<MapLayerView>().Single(l => ((MapLayerViewModel)l.BindingContext).Mode == MapMode.Satellite);
+                layer.Descendants().OfType<ButtonGrid2>().First().Click();
+                return 0;
+            });
+            WaitFor(() => Map.GetCurrentMapMode() == MapMode.Satellite, "the map shows the satellite layer");
+            Assert.Equal(MapMode.Satellite, MapController.GetDesiredMapMode());
+
+            TestApp.OnMain(() => { MapOptionsView.Current.OnBackPressed(); return 0; });
+            WaitFor(() => MapOptionsView.Current == null, "the map options close");
+        }
+
         private static void Tap<TCell>() where TCell : View
         {
             TestApp.OnMain(() =>
