@@ -34,7 +34,6 @@ namespace BravaLin.Tests
         {
             TestApp.Start();
             TestApp.PointAt(TestApp.ServerUrl);
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => File.AppendAllText("/tmp/j1fce.log", e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + e.Exception.StackTrace + "\n---\n");
         }
 
         // A site posted to the server, as another user would add it.
@@ -119,6 +118,11 @@ namespace BravaLin.Tests
             WaitFor(() => FiltersPageView.Current?.Descendants().OfType<TypeCell>().Count() == SiteType.List.Count, "the filters page shows the types");
             TestApp.OnMain(() =>
             {
+                FiltersPageView.Current.FindByName<ButtonView2>("BtnCancel").Click();
+                return 0;
+            });
+            TestApp.OnMain(() =>
+            {
                 var cell = FiltersPageView.Current.Descendants().OfType<TypeCell>().Single(c => ((SiteTypeViewModel)c.BindingContext).Type.Id == 8);
                 cell.Descendants().OfType<ToggleView>().Single().ToggleState(true);
                 FiltersPageView.Current.FindByName<ArchiveFilters>("FltArchive").FindByName<ButtonView2>("BtnSave").Click();
@@ -187,7 +191,7 @@ namespace BravaLin.Tests
         // The map's settings button opens the map options; the satellite layer chosen there is
         // what the map shows and what the next start asks for.
         [Fact]
-        public void Job27_MapOptionsSwitchTheMapToSatellite()
+        public async Task Job27_MapOptionsSwitchToSatelliteAndDirectionsOpenTheNavigationApp()
         {
             TestApp.OnMain(() => { Page.Descendants().OfType<MapButtonsView>().Single().FindByName<ButtonView2>("BtnSettings").Click(); return 0; });
             WaitFor(() => MapOptionsView.Current?.Descendants().OfType<MapLayerView>().Count() == 3, "the map options show the layers");
@@ -203,6 +207,28 @@ namespace BravaLin.Tests
 
             TestApp.OnMain(() => { MapOptionsView.Current.OnBackPressed(); return 0; });
             WaitFor(() => MapOptionsView.Current == null, "the map options close");
+
+            // Get directions on a site's details: the navigation apps of the server's "gps" list
+            // are offered and the chosen one is handed the site's place.
+            var id = await PostSite("Harbour Camp", 3, 1, -41.25, 173.5);
+            UpdateSiteList();
+            TestApp.OnMain(() => { Page.OpenSiteDetails(SiteList.GetSite(id)); return 0; });
+            TestApp.OnMain(() => { SiteDetailsView.Current.Descendants().OfType<SiteLocationView>().Single().FindByName<ButtonView2>("BtnDirections").Click(); return 0; });
+            ButtonGrid2 App() => Page.Descendants().OfType<PopupBox>().SelectMany(p => p.Descendants().OfType<ButtonGrid2>()).FirstOrDefault(b => b.Descendants().OfType<Label>().Any(l => l.Text == "Maps"));
+            WaitFor(() => App() != null, "the navigation apps are offered");
+            var phone = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(phone));
+            try
+            {
+                TestApp.OnMain(() => { App().Click(); return 0; });
+                WaitFor(() => phone.ToString().Contains("geo:-41.25,173.5"), "the navigation app is opened at the site");
+            }
+            finally
+            {
+                Console.SetOut(console);
+                TestApp.OnMain(() => { SiteDetailsView.Current?.OnBackPressed(); return 0; });
+            }
         }
 
         private static void Tap<TCell>() where TCell : View
