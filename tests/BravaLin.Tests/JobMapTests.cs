@@ -106,9 +106,9 @@ namespace BravaLin.Tests
         }
 
         // The filters page from the search bar: a type switched off hides its sites once applied,
-        // and the filters kept as a named set are read back from filters.dbx.
+        // and the filters kept as a named set in filters.dbx load back the same.
         [Fact]
-        public async Task Job3_TypeFilterHidesItsSitesAndTheSetIsSaved()
+        public async Task Job3_TypeFilterHidesItsSitesAndTheSavedSetLoadsBack()
         {
             var camp = await PostSite("Beach Camp", 3, 1, -41.3, 174.7);
             var rest = await PostSite("Hill Rest Area", 3, 8, -41.4, 174.6);
@@ -146,6 +146,17 @@ namespace BravaLin.Tests
             var shown = TestApp.OnMain(() => SiteList.Visible.Select(x => x.Id).ToList());
             Assert.Contains(camp, shown);
             Assert.DoesNotContain(rest, shown);
+
+            // The set loaded again after a reset gives the same filters (every region shown).
+            TestApp.OnMain(() => { Filters.ResetAll(); Filters.Save(); SearchBarView.Current.Descendants().OfType<ButtonView2>().Single(b => b.Text == "Filters").Click(); return 0; });
+            WaitFor(() => FiltersPageView.Current != null, "the filters page opens");
+            TestApp.OnMain(() => { FiltersPageView.Current.FindByName<ArchiveFilters>("FltArchive").FindByName<ButtonView2>("BtnLoad").Click(); return 0; });
+            ButtonGrid2 Set() => Page.Descendants().OfType<PopupBox>().SelectMany(p => p.Descendants().OfType<ButtonGrid2>()).FirstOrDefault(b => b.Descendants().OfType<Label>().Any(l => l.Text == "No rest areas"));
+            WaitFor(() => Set() != null, "the saved sets are offered");
+            TestApp.OnMain(() => { Set().Click(); return 0; });
+            WaitFor(() => FiltersPageView.Current == null, "the filters page closes");
+            Assert.DoesNotContain(rest, TestApp.OnMain(() => SiteList.Visible.Select(x => x.Id).ToList()));
+            Assert.All(BravaLin.Models.Wiki.Region.List, r => Assert.True(r.IsShowing, r.Name));
         }
 
         // A site tapped in the list opens its details page, whose weather panel shows the

@@ -75,7 +75,7 @@ namespace BravaLin.Views.FiltersPage
                 // Regions 2 ints double = 60
                 int[] regions = new int[2];
                 for (int i = 0; i < Region.List.Count; i++)
-                    if (parent.GetRegion(i)) regions[i / 30] |= (int)Math.Pow(2, (i % 30));
+                    if (parent.GetRegion(i)) regions[Region.List[i].Id / 30] |= (int)Math.Pow(2, (Region.List[i].Id % 30));
                 double distance = parent.GetDistanceFilter();
                 int direction = parent.GetDirectionsFilter();
                 bool fav = parent.GetFavsFilter(), dislike = parent.GetFavsDislikeFilter();
