@@ -84,9 +84,9 @@ namespace BravaLin.Tests
         }
 
         // The search bar's results: a typed place is looked up on the server, a typed site name
-        // offers the site; tapping them moves the map there.
+        // offers the site, typed coordinates the point; tapping them moves the map there.
         [Fact]
-        public async Task Job2_SearchBarFindsAPlaceAndASiteByName()
+        public async Task Job2_SearchBarFindsAPlaceASiteByNameAndCoordinates()
         {
             var id = await PostSite("Nelson Lakes Camp", 3, 1, -41.80, 172.84);
             UpdateSiteList();
@@ -103,6 +103,10 @@ namespace BravaLin.Tests
             Assert.Equal(id, TestApp.OnMain(() => ((Site)SearchBarView.Current.Descendants().OfType<SiteCell>().Single().BindingContext).Id));
             Tap<SiteCell>();
             WaitFor(() => Map.RealCenter.DistanceTo(new Location(-41.80, 172.84)) < 0.1, "the map moved to the site");
+
+            TestApp.OnMain(() => entry.Text = "-45.03, 168.66");
+            Tap<GPSCell>();
+            WaitFor(() => Map.RealCenter.DistanceTo(new Location(-45.03, 168.66)) < 0.1, "the map moved to the coordinates");
         }
 
         // The filters page from the search bar: a type switched off hides its sites once applied,
