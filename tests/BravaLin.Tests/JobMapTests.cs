@@ -81,6 +81,13 @@ namespace BravaLin.Tests
             var site = TestApp.OnMain(() => SiteList.Visible.FirstOrDefault(s => s.Id == id));
             Assert.Equal("Riverside Camp", site?.Name);
             WaitFor(() => Map.GetPinWithLink(site) != null, "the site's pin is on the map");
+
+            // The user zooms in and taps the pin: the site's card shows at the bottom of the map.
+            TestApp.OnMain(() => { Map.MoveTo(site.Coords, 16, false); return 0; });
+            var google = TestApp.OnMain(() => (Android.Gms.Maps.GoogleMap)((MapController.IMapView)Xamarin.Forms.Platform.Android.Platform.GetRenderer(Map)).GetNativeMap());
+            WaitFor(() => google.Markers.Any(m => m.Title == "Riverside Camp"), "the pin's marker is drawn");
+            TestApp.OnMain(() => google.MarkerClickListener.OnMarkerClick(google.Markers.First(m => m.Title == "Riverside Camp")));
+            WaitFor(() => Page.Descendants().OfType<MapCalloutView>().Any(c => c.BindingContext == site), "the site's card shows");
         }
 
         // The search bar's results: a typed place is looked up on the server, a typed site name
