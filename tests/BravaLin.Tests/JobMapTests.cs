@@ -253,6 +253,49 @@ namespace BravaLin.Tests
             }
         }
 
+        // The rule the list and the map rest on (Filters.Shows): every name word must match; a hidden
+        // region, a distance or a compass sector from the sorting pin, favourites only and hidden
+        // dislikes each take sites out.
+        [Fact]
+        public void FiltersShowOnlyTheSitesThatPassEveryFilter()
+        {
+            var sites = new[]
+            {
+                new Site { Id = 1, Name = "Lake Camp", Region = 3, Type = SiteType.List.Find(1), Coords = new Location(-40.95, 174.0), Favourite = 1 },
+                new Site { Id = 2, Name = "Lake Hostel", Region = 3, Type = SiteType.List.Find(4), Coords = new Location(-41.0, 174.3) },
+                new Site { Id = 3, Name = "River Camp", Region = 4, Type = SiteType.List.Find(1), Coords = new Location(-41.05, 174.0) },
+                new Site { Id = 4, Name = "Bay Camp", Region = 3, Type = SiteType.List.Find(1), Coords = new Location(-41.0, 173.95), Dislike = 1 },
+            };
+            int[] Shown(Action set, string name = null)
+            {
+                Filters.ResetAll();
+                Filters.SortingPin = new Location(-41.0, 174.0);
+                set();
+                foreach (var site in sites)
+                    site.UpdateDistances();
+                return sites.Where(x => Filters.Shows(x, name?.Split(' '))).Select(x => x.Id).ToArray();
+            }
+
+            try
+            {
+                TestApp.OnMain(() =>
+                {
+                    Assert.Equal(new[] { 1, 2, 3 }, Shown(() => { }));
+                    Assert.Equal(new[] { 1 }, Shown(() => { }, "camp lake"));
+                    Assert.Equal(new[] { 1, 2 }, Shown(() => Filters.SetRegion(BravaLin.Models.Wiki.Region.Find(4), false)));
+                    Assert.Equal(new[] { 1, 3 }, Shown(() => Filters.SetDistance(10)));
+                    Assert.Equal(new[] { 1 }, Shown(() => Filters.SetDirection(1)));
+                    Assert.Equal(new[] { 1 }, Shown(() => Filters.SetFavourites(true)));
+                    Assert.Equal(new[] { 1, 2, 3, 4 }, Shown(() => Filters.SetDislikes(true)));
+                    return 0;
+                });
+            }
+            finally
+            {
+                TestApp.OnMain(() => { Filters.ResetAll(); Filters.SortingPin = null; Filters.Save(); return 0; });
+            }
+        }
+
         private static void Tap<TCell>() where TCell : View
         {
             TestApp.OnMain(() =>
