@@ -61,6 +61,7 @@ namespace BravaLin.Tests
             Assert.Equal("http://localhost:5001/", WikiSettings.Website);
             Assert.Equal("http://localhost:5001/images/", WikiSettings.UrlImages);
             Assert.Equal("http://localhost:5001/planner/", WikiSettings.UrlPlanner);
+            TestApp.PointAt(TestApp.ServerUrl);
         }
     }
 }

@@ -20,8 +20,6 @@ namespace BravaLin.Tests
         public void TripEntriesAddedMovedAndRemovedReadBackInOrder()
         {
             TestApp.Start();
-            Database.Load(true);
-            TripPlanner.Init(false);
 
             Trip trip = null;
             TripPlanner.OpenDatabase(() => { trip = TripPlanner.NewTrip("Coast"); Database.Planner.SaveTrip(trip); });

@@ -25,45 +25,12 @@ namespace BravaLin.Tests
     // The app's own place search, routes, site details page and documents against the server
     // replacement in-process on a free loopback port (started with its shipped docs and places).
     [Collection("Server address")]
-    public class WikiServer2Tests : IAsyncLifetime
+    public class WikiServer2Tests
     {
-        private WebApplication server;
-
-        private readonly string data = Path.Combine(Path.GetTempPath(), "wikiserver-" + Guid.NewGuid().ToString("N"));
-
-        // What the boot gives the app's server calls until MainActivity does: the Android head's
-        // downloader and device id, the app's version, a phone without cell.
-        private class Version : AppData.IAppData
-        {
-            public int VersionInt() => 3000;
-            public string VersionStr() => "3.0.0";
-        }
-
-        private class NoCell : Cellular.ICellular
-        {
-            public string GetCellId() => "";
-            public string GetCellStrength() => "";
-        }
-
-        public async Task InitializeAsync()
+        public WikiServer2Tests()
         {
             TestApp.Start();
-            DependencyService.RegisterSingleton<Downloader.IDownloader>(new BravaLin.Droid.Models.Core.Downloader_Droid());
-            DependencyService.RegisterSingleton<DeviceId.IDeviceId>(new BravaLin.Droid.Models.Core.DeviceId_Droid());
-            DependencyService.RegisterSingleton<AppData.IAppData>(new Version());
-            DependencyService.RegisterSingleton<Cellular.ICellular>(new NoCell());
-            server = BravaLin.Server.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", data });
-            await server.StartAsync();
-            var url = server.Urls.First() + "/api/";
-            Common.Models.WikiServer.LoadDefaults(AppEnvironment.TEST, new List<ServerSettings> { new ServerSettings { Env = "TEST", ApiUrl = url, PlannerUrl = url } });
-            WikiSettings.LoadDefaults();
-        }
-
-        public async Task DisposeAsync()
-        {
-            await server.StopAsync();
-            await server.DisposeAsync();
-            Directory.Delete(data, true);
+            TestApp.PointAt(TestApp.ServerUrl);
         }
 
         // A site posted as the app's uploader does (no account needed to add one).
@@ -75,33 +42,22 @@ namespace BravaLin.Tests
             return (await new SitesWebServices().PostSite(post)).ParseXMLResult().Message.GetXMLString("id").ToInt();
         }
 
-        // The app's callbacks come on its main thread: Forms starts on this thread, and its loop runs
-        // here until the callback has come (at most 30 s).
+        // The call is made on the app's main thread and its callback waited for (at most 30 s).
         private static T OnMainLoop<T>(Action<Action<T>> call)
         {
-            var context = SynchronizationContext.Current;
-            Forms.Init(new FormsAppCompatActivity(), null);
-            SynchronizationContext.SetSynchronizationContext(context);
             var done = new TaskCompletionSource<T>();
-            call(done.SetResult);
-            for (var i = 0; i < 3000 && !done.Task.Wait(10); i++)
-                Forms.MainLoop.RunPending();
-            Assert.True(done.Task.IsCompleted);
+            TestApp.OnMain(() => { call(done.SetResult); return 0; });
+            Assert.True(done.Task.Wait(30000));
             return done.Task.Result;
         }
 
+        // The place search itself goes through the search bar (JobMapTests); a point gets its nearest town and region
+        // as the site editor asks for them.
         [Fact]
-        public async Task PlaceSearchFindsTownsAndSitesAndAPointGetsItsTownAndRegion()
+        public void APointGetsItsNearestTownAndRegion()
         {
-            await PostSite("Nelson Lakes Camp", -41.80, 172.84);
+            var reverse = OnMainLoop<(string, int)>(done => AddressQuery.Get(false, new Location(-41.2606, 173.2840), (address, region) => done((address, region))));
 
-            var list = OnMainLoop<List<AddressQuery.Address>>(done => AddressQuery.Get("nelson", false, false, done));
-            var town = list.Single(a => a.name == "Nelson, Nelson");
-            var near = new Location(town.coords.Lat + 0.01, town.coords.Lng);
-            var reverse = OnMainLoop<(string, int)>(done => AddressQuery.Get(false, near, (address, region) => done((address, region))));
-
-            Assert.Equal(-41.2706, town.coords.Lat, 4);
-            Assert.Contains(list, a => a.name == "Nelson Lakes Camp" && a.zoom > town.zoom);
             Assert.Equal(("Nelson, Nelson", 11), reverse);
         }
 
@@ -121,8 +77,6 @@ namespace BravaLin.Tests
         [Fact]
         public async Task SiteDetailsPageGetsTheSitesCommentsFromTheServer()
         {
-            Settings.Load();
-            Database.Load(true);
             var id = await PostSite("River Camp", -41.3, 173.2);
             var comment = new List<PostData> { new PostData(PostDataKeys.OldId, "0"), new PostData(PostDataKeys.SiteId, id), new PostData(PostDataKeys.Time, "5"),
                 new PostData(PostDataKeys.Text, Encode.XmlEncode("Quiet spot", true).ToBase64()), new PostData(PostDataKeys.Device, "device-1") };
@@ -143,8 +97,6 @@ namespace BravaLin.Tests
         [Fact]
         public void ShippedDocumentsParseIntoWhatTheHelpGuidelinesDescriptionAndPricePagesShow()
         {
-            SiteTypes.Load();
-
             Assert.Single(Document(new HelpFAQ(), "help2").List.Single().Questions);
             Assert.Contains("Disclaimer", Document(new DisclaimerPolicy(), "policy").html);
             Assert.Contains("guidelines", Document(new CommunityGuidelines(), "guidelines").html);
