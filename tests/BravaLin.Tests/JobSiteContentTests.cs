@@ -186,6 +186,25 @@ namespace BravaLin.Tests
             Assert.True(photo.Id > 0);
             Assert.Equal(bytes, Downloader.GetToBuffer(WikiSettings.UrlImages + "photos/" + photo.File).ToByteArray());
         }
+
+        [Fact]
+        public void PersonalNoteIsSentAndReadBackFromTheServer()
+        {
+            var site = ServerSite("Noted Camp");
+            var note = new SitePersonalNote { SiteId = site.Id, UserId = User.Me.Id, Created = Time.NowUTC, Updated = Time.NowUTC, PersonalNote = "Bring <coins> & a torch" };
+            Database.PersonalNotes.Open(() =>
+            {
+                note.Id = Database.PersonalNotes.GetNewNegativeId();
+                Database.PersonalNotes.Insert(note);
+            });
+            var done = new ManualResetEventSlim();
+
+            SiteContentUploader.UpdatePersonalNote(note, ok => done.Set());
+            Assert.True(done.Wait(10000));
+
+            Assert.True(note.Id > 0);
+            Assert.Equal("Bring <coins> & a torch", Database.PersonalNotes.Load(User.AccountId, site.Id).PersonalNote);
+        }
     }
 
     // TEMPORARY until the boot lands: what MainActivity's Forms.Init would register.
@@ -214,6 +233,9 @@ namespace BravaLin.Tests
             DependencyService.RegisterSingleton<DeviceId.IDeviceId>(new BravaLin.Droid.Models.Core.DeviceId_Droid());
             DependencyService.RegisterSingleton<AppData.IAppData>(new AppData_());
             DependencyService.RegisterSingleton<Cellular.ICellular>(new Cellular_());
+            // App's own registrations (App() makes them).
+            typeof(App).GetMethod("RegisterServices", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(App)), null);
         }
     }
 }
