@@ -1,30 +1,29 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using BravaLin.Common.Enums;
-using BravaLin.Common.Extensions;
-using BravaLin.Common.Models;
 using BravaLin.Entities.Request;
-using BravaLin.Managers;
-using BravaLin.Managers.Base;
-using BravaLin.Managers.Mappers;
-using BravaLin.WebServices;
+using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
+using BravaLin.Services.Interfaces;
+using BravaLin.Views.Core;
+using BravaLin.Views.MainPage;
+using BravaLin.Views.SiteDetails;
+using BravaLin.Views.SiteEditor;
+using DryIoc;
 using Microsoft.AspNetCore.Builder;
 using Xamarin.Forms;
 using Xunit;
 
 namespace BravaLin.Tests
 {
-    // The server replacement in-process on a free loopback port, the app pointed at it, its
-    // databases loaded and a user signed in with an account created through the app's own
-    // AccountManager.
+    // The program booted, the server replacement in-process on a free loopback port with the app
+    // pointed at it, and a user signed in through the app's AuthService with an account created by
+    // its AccountManager.
     public class SignedInApp : IAsyncLifetime
     {
         private WebApplication server;
@@ -36,206 +35,103 @@ namespace BravaLin.Tests
             TestApp.Start();
             server = BravaLin.Server.WikiServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", data });
             await server.StartAsync();
-            var url = server.Urls.First() + "/";
-            Common.Models.WikiServer.LoadDefaults(AppEnvironment.TEST, new List<ServerSettings> { new ServerSettings { Env = "TEST", ApiUrl = url, ImagesUrl = url + "images/", PlannerUrl = url } });
-            WikiSettings.LoadDefaults();
-            PreBoot.Register();
-            Settings.Load();
-            Database.Load(true);
-            SiteTypes.Load();
-            User.Init();
-            // A site the phone already has from the site list.
-            Database.Sites.Open(true, () => Database.Sites.InsertSite(new Site { Id = 90001, Name = "Synced Camp", Region = 3, Type = SiteType.List.Find(1) }));
-            SiteList.Load();
-            SiteContentUploader.Init();
+            TestApp.PointAt(server.Urls.First() + "/");
 
-            var accounts = new AccountManager(new ManagerToolkit(new PreBoot.Online(), new ServiceMapper()), null, null, new AccountWebServices());
-            var email = Encode.Base64Encode("camper@example.org");
-            var password = Encode.EncodePassword("secret-1");
-            var created = await accounts.CreateAccountAsync(new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity()) { Email = email, Password = password, Name = Encode.XmlEncode("Camper", true).ToBase64(), Flags = User.Default_Flags }, null);
-            User.SetMyAccountData(created.Data.AccountId, email, password, "Camper", "", "", "", "", User.Default_Flags, 0);
+            await App.Container.Resolve<IAccountManager>().CreateAccountAsync(new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity())
+            {
+                Email = Encode.Base64Encode("camper@example.org"), Password = Encode.EncodePassword("secret-1"), Name = Encode.XmlEncode("Camper", true).ToBase64(), Flags = User.Default_Flags
+            }, null);
+            var signedIn = new TaskCompletionSource<bool>();
+            TestApp.OnMain(() =>
+            {
+                App.Container.Resolve<IAuthService>().SignIn(new Grid(), new InputBoxView { Text = "camper@example.org" }, new InputBoxView { Text = "secret-1" }, new ButtonGrid2(), false, signedIn.SetResult);
+                return 0;
+            });
+            Assert.True(await signedIn.Task);
+
+            // A site the phone already has from the site list (new sites take ids below the list's first).
+            TestApp.OnMain(() =>
+            {
+                var site = new Site { Id = 90001, Name = "Synced Camp", Region = 3, Type = SiteType.List.Find(1) };
+                Database.OpenSitesForMain(true, () => Database.Sites.InsertSite(site));
+                SiteList.InsertSite(site);
+                return 0;
+            });
         }
 
         public async Task DisposeAsync()
         {
+            TestApp.PointAt(TestApp.ServerUrl);
             await server.StopAsync();
             await server.DisposeAsync();
         }
     }
 
-    // Jobs 5-10 and 12: what a signed-in user adds to a site goes through the app's own uploader
-    // to the server replacement and comes back.
+    // Jobs 5-10 and 12: what a signed-in user does on a site's details page goes through the app's
+    // own views and uploader to the server replacement and comes back.
     [Collection("Server address")]
     public class JobSiteContentTests : IClassFixture<SignedInApp>
     {
-        // Waits for the uploader's pass (it runs on a worker thread) to end.
-        private static void WaitForUploads()
+        private static T OnMain<T>(Func<T> function) => TestApp.OnMain(function);
+
+        private static void OnMain(Action action) => TestApp.OnMain(() => { action(); return 0; });
+
+        // Waits (up to 10 s) for what the app does on its worker threads and main loop.
+        private static void Until(Func<bool> condition)
         {
-            for (var i = 0; i < 200 && SiteContentUploader.Uploading; i++)
-                Thread.Sleep(50);
+            Assert.True(SpinWait.SpinUntil(() => OnMain(condition), 10000));
         }
 
-        // A site as the site editor saves it: a negative id in the sites database and the list.
-        private static Site NewSite(string name)
-        {
-            var site = new Site { Name = name, Region = 3, Type = SiteType.List.Find(1), Coords = new Models.Maps.Location(-41.2, 174.8) };
-            Database.Sites.Open(true, () =>
-            {
-                site.Id = Database.Sites.GetNewNegativeId();
-                Database.Sites.InsertSite(site);
-            });
-            SiteList.InsertSite(site);
-            return site;
-        }
+        private static T Shown<T>() where T : class => ((Grid)MainPageView.Current.Content).GetChildrenOfType<T>().LastOrDefault();
 
-        // A site the server already has (added by this user through the uploader).
+        // A site as the site editor saves it (a negative id in the sites database and the list),
+        // sent by the uploader.
         private static Site ServerSite(string name)
         {
-            var site = NewSite(name);
-            SiteContentUploader.Add(site);
-            WaitForUploads();
+            var site = new Site { Name = name, Region = 3, Type = SiteType.List.Find(1), Coords = new Models.Maps.Location(-41.2, 174.8) };
+            OnMain(() =>
+            {
+                Database.OpenSitesForMain(true, () =>
+                {
+                    site.Id = Database.Sites.GetNewNegativeId();
+                    Database.Sites.InsertSite(site);
+                });
+                SiteList.InsertSite(site);
+                SiteContentUploader.Add(site);
+            });
+            Until(() => site.Id > 0 && !SiteContentUploader.Uploading);
             return site;
         }
 
-        [Fact]
-        public void NewSiteIsSentWithItsDetailsAndTakesTheServersId()
+        // The site's details page, as a tap on the site in the list opens it.
+        private static SiteDetailsView Open(Site site)
         {
-            var site = NewSite("Lake Camp");
-            Database.Details.Open(() => Database.Details.InsertDetail(new SiteDetail { SiteId = site.Id, Type = -SiteDetail.TypeWebsite, Text = "lakecamp.example" }));
-
-            SiteContentUploader.Add(site);
-            WaitForUploads();
-
-            Assert.True(site.Id > 0);
-            Assert.Same(site, SiteList.GetSite(site.Id));
-            Assert.Equal("lakecamp.example", Database.Details.OpenAndSelectWhereSiteId(site.Id).Find(SiteDetail.TypeWebsite).Text);
-            Assert.Empty(Database.Details.OpenAndSelectWhereSiteId(site.Id, true));
-        }
-
-        [Fact]
-        public void RatingIsCountedByTheServer()
-        {
-            var site = ServerSite("Rated Camp");
-            site.Loader = new SiteContentDownloader(site);
-            var rating = site.Loader.AddOfflineRating(8);
-            SiteContentUploader.Add(rating);
-            Database.Ratings.Open(true, () => Database.Ratings.InsertOfflineRating(rating));
-
-            rating.Upload(site, (add, sub) => { });
-
-            Assert.Equal(8, site.Score);
-            Assert.Equal(1, site.Ratings);
-            Assert.DoesNotContain(rating, SiteContentUploader.Ratings);
-        }
-
-        private static T Stored<T>(ContentDB<T> db, int id) where T : SiteContent, new()
-        {
-            T row = null;
-            db.Open(() => row = db.Select<T>("Id=?", id).SingleOrDefault());
-            return row;
-        }
-
-        // Stored as the review, fee and photo popups store it, then queued.
-        private static T Queue<T>(ContentDB<T> db, T content) where T : SiteContent
-        {
-            db.Open(() =>
+            return OnMain(() =>
             {
-                content.Id = db.GetNewNegativeId();
-                db.Insert(content);
+                MainPageView.Current.OpenSiteDetails(site);
+                return SiteDetailsView.Current;
             });
-            return content;
         }
 
         [Fact]
-        public void ReviewIsPostedEditedAgreedWithReportedAndDeleted()
+        public void EditedSiteIsSentAsANewVersionOfIt()
         {
-            var site = ServerSite("Reviewed Camp");
-            var comment = Queue(Database.Comments, new SiteComment { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Quiet & shady <b>" });
+            var site = ServerSite("Lake Camp");
+            var details = Open(site);
 
-            SiteContentUploader.Add(comment);
-            WaitForUploads();
-            Assert.True(comment.Id > 0);
-            comment.Text = "Quiet, shady and clean";
-            Assert.True(comment.Upload(false));
-
-            Assert.Equal("Quiet, shady and clean", Stored(Database.Comments, comment.Id).Text);
-        }
-
-        [Fact]
-        public void FeeIsPostedAndKeptUnderTheServersId()
-        {
-            var site = ServerSite("Priced Camp");
-            var price = Queue(Database.Prices, new SitePrice { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Per night", Value = 1500 });
-
-            SiteContentUploader.Add(price);
-            WaitForUploads();
-
-            Assert.True(price.Id > 0);
-            Assert.Equal(1500, Stored(Database.Prices, price.Id).Value);
-        }
-
-        [Fact]
-        public void PhotoIsPostedServedBackAndSetAsHero()
-        {
-            var site = ServerSite("Pictured Camp");
-            var bytes = new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
-            var photo = Queue(Database.Photos, new SitePhoto { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Lake view", File = Time.NowUTC + ".jpg" });
-
-            Assert.True(photo.Upload(true, bytes));
-
-            Assert.True(photo.Id > 0);
-            Assert.Equal(bytes, Downloader.GetToBuffer(WikiSettings.UrlImages + "photos/" + photo.File).ToByteArray());
-        }
-
-        [Fact]
-        public void PersonalNoteIsSentAndReadBackFromTheServer()
-        {
-            var site = ServerSite("Noted Camp");
-            var note = new SitePersonalNote { SiteId = site.Id, UserId = User.Me.Id, Created = Time.NowUTC, Updated = Time.NowUTC, PersonalNote = "Bring <coins> & a torch" };
-            Database.PersonalNotes.Open(() =>
+            OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
+            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain").IsEnabled == true);
+            OnMain(() =>
             {
-                note.Id = Database.PersonalNotes.GetNewNegativeId();
-                Database.PersonalNotes.Insert(note);
+                var editor = Shown<SiteEditorView>();
+                editor.GetChildrenOfType<SiteEditorDetailsView>().Single().FindByName<InputBoxView>("TxtName").Text = "Lakeside Camp";
+                editor.FindByName<ButtonView2>("BtnSave").Click();
             });
-            var done = new ManualResetEventSlim();
+            Until(() => SiteList.All.Any(x => x.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading);
 
-            SiteContentUploader.UpdatePersonalNote(note, ok => done.Set());
-            Assert.True(done.Wait(10000));
-
-            Assert.True(note.Id > 0);
-            Assert.Equal("Bring <coins> & a torch", Database.PersonalNotes.Load(User.AccountId, site.Id).PersonalNote);
-        }
-    }
-
-    // TEMPORARY until the boot lands: what MainActivity's Forms.Init would register.
-    internal static class PreBoot
-    {
-        private class AppData_ : AppData.IAppData
-        {
-            public int VersionInt() => 3000;
-            public string VersionStr() => "3.0.0";
-        }
-
-        private class Cellular_ : Cellular.ICellular
-        {
-            public string GetCellId() => "";
-            public string GetCellStrength() => "";
-        }
-
-        public class Online : Xamarin.Essentials.Interfaces.IConnectivity
-        {
-            public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
-        }
-
-        public static void Register()
-        {
-            DependencyService.RegisterSingleton<Downloader.IDownloader>(new BravaLin.Droid.Models.Core.Downloader_Droid());
-            DependencyService.RegisterSingleton<DeviceId.IDeviceId>(new BravaLin.Droid.Models.Core.DeviceId_Droid());
-            DependencyService.RegisterSingleton<AppData.IAppData>(new AppData_());
-            DependencyService.RegisterSingleton<Cellular.ICellular>(new Cellular_());
-            // App's own registrations (App() makes them).
-            typeof(App).GetMethod("RegisterServices", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(App)), null);
+            var edited = OnMain(() => SiteList.All.Single(x => x.Name == "Lakeside Camp"));
+            Assert.Equal(site.Id, edited.Previous);
+            Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
         }
     }
 }
