@@ -49,6 +49,12 @@ namespace BravaLin.Tests
             });
             Assert.True(await signedIn.Task);
 
+            // The description template the welcome call downloads, parsed as the app's next start
+            // parses it (loader step 10); site details show a description built from it.
+            var description = new DescriptionBuilder();
+            description.DownloadIfNeeded(1);
+            description.Load();
+
             // A site the phone already has from the site list (new sites take ids below the list's first).
             TestApp.OnMain(() =>
             {
@@ -113,25 +119,69 @@ namespace BravaLin.Tests
             });
         }
 
-        [Fact]
-        public void EditedSiteIsSentAsANewVersionOfIt()
+        // Every element under root, with the headers of lists (their rows are made by the list).
+        private static System.Collections.Generic.IEnumerable<Element> Tree(Element root)
         {
-            var site = ServerSite("Lake Camp");
-            var details = Open(site);
+            yield return root;
+            var children = ((IElementController)root).LogicalChildren.AsEnumerable();
+            if (root is StructuredItemsView items)
+                children = children.Concat(new[] { items.Header, items.Footer }.OfType<Element>());
+            foreach (var child in children.Distinct())
+                foreach (var element in Tree(child))
+                    yield return element;
+        }
 
-            OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
-            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain").IsEnabled == true);
+        // A tap on the button with this automation id.
+        private static void Tap(Element root, string automationId)
+        {
+            var button = Tree(root).OfType<View>().First(x => x.AutomationId == automationId);
+            if (button is ButtonView2 view)
+                view.Click();
+            else
+                ((ButtonGrid)button).Click();
+        }
+
+        private static void TapOk(PopupBox box) => box.FindByName<ButtonView2>("BtnOk").Click();
+
+        [Fact]
+        public void NewSiteIsSentWithItsDetailsAndTakesTheServersId()
+        {
+            var site = new Site { Name = "Lake Camp", Region = 3, Type = SiteType.List.Find(1), Coords = new Models.Maps.Location(-41.2, 174.8) };
             OnMain(() =>
             {
-                var editor = Shown<SiteEditorView>();
-                editor.GetChildrenOfType<SiteEditorDetailsView>().Single().FindByName<InputBoxView>("TxtName").Text = "Lakeside Camp";
-                editor.FindByName<ButtonView2>("BtnSave").Click();
+                Database.OpenSitesForMain(true, () =>
+                {
+                    site.Id = Database.Sites.GetNewNegativeId();
+                    Database.Sites.InsertSite(site);
+                    Database.Details.InsertDetail(new SiteDetail { SiteId = site.Id, Type = -SiteDetail.TypeWebsite, Text = "lakecamp.example" });
+                });
+                SiteList.InsertSite(site);
+                SiteContentUploader.Add(site);
             });
-            Until(() => SiteList.All.Any(x => x.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading);
+            Until(() => site.Id > 0 && !SiteContentUploader.Uploading);
 
-            var edited = OnMain(() => SiteList.All.Single(x => x.Name == "Lakeside Camp"));
-            Assert.Equal(site.Id, edited.Previous);
-            Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
+            Assert.Same(site, OnMain(() => SiteList.GetSite(site.Id)));
+            Assert.Equal("lakecamp.example", Database.Details.OpenAndSelectWhereSiteId(site.Id).Find(SiteDetail.TypeWebsite).Text);
+            Assert.Empty(Database.Details.OpenAndSelectWhereSiteId(site.Id, true));
+        }
+
+        [Fact]
+        public void RatingIsCountedByTheServer()
+        {
+            var site = ServerSite("Rated Camp");
+            var details = Open(site);
+
+            OnMain(() => details.GetChildrenOfType<SiteRatingsView>().Single().FindByName<ButtonGrid2>("BtnRate").Click());
+            OnMain(() =>
+            {
+                var box = Shown<PopupBox>();
+                box.GetChildrenOfType<StarRaterView>().Single().SetRating(8);
+                TapOk(box);
+            });
+            Until(() => !SiteContentUploader.Ratings.Any() && Database.Ratings.LoadWhereSiteId(site.Id).All(x => x.Score >= 0));
+
+            Assert.Equal(8, site.Score);
+            Assert.Equal(1, site.Ratings);
         }
     }
 }
