@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BravaLin.Entities.Request;
+using BravaLin.Localization;
 using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
@@ -14,6 +15,7 @@ using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.SiteDetails;
 using BravaLin.Views.SiteEditor;
+using BravaLin.Views.SiteHistory;
 using DryIoc;
 using Microsoft.AspNetCore.Builder;
 using Xamarin.Forms;
@@ -182,6 +184,51 @@ namespace BravaLin.Tests
 
             Assert.Equal(8, site.Score);
             Assert.Equal(1, site.Ratings);
+        }
+
+        [Fact]
+        public void PersonalNoteIsSentAndReadBackFromTheServer()
+        {
+            var site = ServerSite("Noted Camp");
+            var details = Open(site);
+
+            OnMain(() => details.GetChildrenOfType<SitePersonalNoteView>().Single().FindByName<ButtonView2>("BtnUpdatePersonalNote").Click());
+            OnMain(() =>
+            {
+                var write = Shown<WritePersonalNote>();
+                write.FindByName<InputArea>("TxtNote").Text = "Bring <coins> & a torch";
+                write.FindByName<ButtonView2>("BtnDone").Click();
+            });
+            Until(() => site.Loader.PersonalNote?.Id > 0);
+
+            Assert.Equal("Bring <coins> & a torch", site.Loader.PersonalNote.PersonalNote);
+        }
+
+        [Fact]
+        public void SiteIsReportedAndItsHistoryListsItsVersions()
+        {
+            var site = ServerSite("Reported Camp");
+            var modifier = Open(site).GetChildrenOfType<SiteModifierView>().Single();
+
+            OnMain(() => modifier.FindByName<ButtonView2>("BtnReport").Click());
+            OnMain(() => Tree(Shown<PopupBox>()).OfType<ButtonGrid>().First(x => x.GetChildrenOfType<Label>().Any(l => l.Text == AppResources.Button_NotThere)).Click());
+            OnMain(() =>
+            {
+                var box = Shown<PopupBox>();
+                box.FindByName<InputBoxView>("TxtInput").Text = "Only a car park now";
+                TapOk(box);
+            });
+            Until(() => Tree(MainPageView.Current).OfType<Label>().Any(x => x.Text?.StartsWith(AppResources.Toast_ReportSent) == true));
+
+            OnMain(() => modifier.FindByName<ButtonView2>("BtnHistory").Click());
+            Until(() => Shown<SiteHistoryView>()?.FindByName<ScrollList>("LstHistory").SourceDelegate != null);
+            var names = OnMain(() =>
+            {
+                var list = Shown<SiteHistoryView>().FindByName<ScrollList>("LstHistory");
+                return Enumerable.Range(0, list.SourceDelegate.GetCellCount(list)).Where(i => list.SourceDelegate.GetCellType(list, i) == (int)Common.Enums.SiteHistoryCellType.Name)
+                    .Select(i => (string)list.SourceDelegate.GetCellBinding(list, i).GetType().GetProperty("SiteName").GetValue(list.SourceDelegate.GetCellBinding(list, i))).ToList();
+            });
+            Assert.Equal(new[] { "Reported Camp" }, names);
         }
     }
 }
