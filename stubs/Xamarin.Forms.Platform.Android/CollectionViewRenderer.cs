@@ -1,7 +1,8 @@
 // Stands in for Xamarin.Forms.Platform.Android's CollectionViewRenderer (a RecyclerView) and ItemContentView:
 // for each item of ItemsSource the item template's view is made (bound to the item and added as a logical child
-// of the CollectionView, so it gets its own renderer) and held in an ItemContentView child, in item order. The
-// items are made again when ItemsSource, ItemTemplate or the source's contents change.
+// of the CollectionView, so it gets its own renderer) and held in an ItemContentView child, in item order, after
+// the header view and before the footer view (also logical children). The items are made again when ItemsSource,
+// ItemTemplate, the header, the footer or the source's contents change.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -64,7 +65,8 @@ namespace Xamarin.Forms.Platform.Android
 
         protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs changedProperty)
         {
-            if (changedProperty.PropertyName == ItemsView.ItemsSourceProperty.PropertyName || changedProperty.PropertyName == ItemsView.ItemTemplateProperty.PropertyName)
+            if (changedProperty.PropertyName == ItemsView.ItemsSourceProperty.PropertyName || changedProperty.PropertyName == ItemsView.ItemTemplateProperty.PropertyName
+                || changedProperty.PropertyName == StructuredItemsView.HeaderProperty.PropertyName || changedProperty.PropertyName == StructuredItemsView.FooterProperty.PropertyName)
             {
                 UpdateItems();
             }
@@ -94,24 +96,35 @@ namespace Xamarin.Forms.Platform.Android
             {
                 observedSource.CollectionChanged += OnSourceChanged;
             }
-            if (Element?.ItemsSource == null)
+            // A header or footer view is shown above or below the items, a logical child like them.
+            var structured = Element as StructuredItemsView;
+            if (structured?.Header is View header)
             {
-                return;
+                AddItemView(header);
             }
-            foreach (var item in Element.ItemsSource)
+            foreach (var item in Element?.ItemsSource ?? new object[0])
             {
                 var template = Element.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, Element) : Element.ItemTemplate;
                 var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
                 view.BindingContext = item;
-                var content = new ItemContentView(Context) { Content = view };
-                Element.AddLogicalChild(view);
-                var renderer = Platform.GetRenderer(view) ?? Platform.CreateRendererWithContext(view, Context);
-                if (renderer != null)
-                {
-                    content.AddView(renderer.View);
-                }
-                AddView(content);
+                AddItemView(view);
             }
+            if (structured?.Footer is View footer)
+            {
+                AddItemView(footer);
+            }
+        }
+
+        void AddItemView(View view)
+        {
+            var content = new ItemContentView(Context) { Content = view };
+            Element.AddLogicalChild(view);
+            var renderer = Platform.GetRenderer(view) ?? Platform.CreateRendererWithContext(view, Context);
+            if (renderer != null)
+            {
+                content.AddView(renderer.View);
+            }
+            AddView(content);
         }
 
         void IEffectControlProvider.RegisterEffect(Effect effect)

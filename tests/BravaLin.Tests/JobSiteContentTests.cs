@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using BravaLin.Common.Constants;
+using BravaLin.Common.Models;
 using BravaLin.Entities.Request;
 using BravaLin.Localization;
 using BravaLin.Managers.Interfaces;
@@ -11,6 +13,8 @@ using BravaLin.Models.Databases;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Services.Interfaces;
+using BravaLin.ViewModels;
+using BravaLin.WebServices;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.SiteDetails;
@@ -56,6 +60,7 @@ namespace BravaLin.Tests
             var description = new DescriptionBuilder();
             description.DownloadIfNeeded(1);
             description.Load();
+            new PricePrefabs().DownloadIfNeeded(1);
 
             // A site the phone already has from the site list (new sites take ids below the list's first).
             TestApp.OnMain(() =>
@@ -229,6 +234,82 @@ namespace BravaLin.Tests
                     .Select(i => (string)list.SourceDelegate.GetCellBinding(list, i).GetType().GetProperty("SiteName").GetValue(list.SourceDelegate.GetCellBinding(list, i))).ToList();
             });
             Assert.Equal(new[] { "Reported Camp" }, names);
+        }
+
+        private static T Stored<T>(ContentDB<T> db, int id) where T : SiteContent, new()
+        {
+            T row = null;
+            db.Open(() => row = db.Select<T>("Id=?", id).SingleOrDefault());
+            return row;
+        }
+
+        private static SiteComment Review(Site site, Func<SiteComment, bool> which) => site.Loader.CommentsByTime.FirstOrDefault(which);
+
+        // A review another user wrote, posted by the app's own web service under their account.
+        private static async Task OtherUsersReview(Site site, string text)
+        {
+            var password = Encode.EncodePassword("other-1");
+            var created = await App.Container.Resolve<IAccountManager>().CreateAccountAsync(new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity())
+            {
+                Email = Encode.Base64Encode("other@example.org"), Password = password, Name = Encode.XmlEncode("Other", true).ToBase64(), Flags = User.Default_Flags
+            }, null);
+            var post = Downloader.AddBasePostData(new System.Collections.Generic.List<PostData>
+            {
+                new PostData(PostDataKeys.Account, created.Data.AccountId), new PostData(PostDataKeys.Password, password), new PostData(PostDataKeys.OldId, 0),
+                new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Time, Time.NowUTC), new PostData(PostDataKeys.Text, Encode.ToBase64(Encode.XmlEncode(text, false))),
+            });
+            Assert.StartsWith("<ok>", await new SitesWebServices().PostComment(post));
+        }
+
+        // The edit bar of the content's row in the details page's list.
+        private static ContentEditView Row(SiteDetailsView details, Func<SiteComment, bool> which) =>
+            Tree(details).OfType<ContentEditView>().FirstOrDefault(x => (x.BindingContext as SiteContentViewModel)?.content is SiteComment comment && which(comment));
+
+        [Fact]
+        public async Task ReviewIsWrittenAndAnotherAgreedWith()
+        {
+            var site = ServerSite("Reviewed Camp");
+            await OtherUsersReview(site, "Lovely river spot");
+            var details = Open(site);
+            Until(() => Row(details, x => x.Text == "Lovely river spot") != null);
+
+            // Agree with the other user's review, on its row in the list.
+            var theirs = OnMain(() => Review(site, x => x.Text == "Lovely river spot"));
+            OnMain(() => Row(details, x => x == theirs).FindByName<ButtonGrid2>("BtnAgree").Click());
+            Until(() => Stored(Database.Comments, theirs.Id)?.Ups == 1);
+
+            // Write a review.
+            OnMain(() => Tree(details).OfType<NewCommentCell>().Single().FindByName<ButtonView2>("BtnMain").Click());
+            OnMain(() =>
+            {
+                var write = Shown<Views.SiteDetails.WriteReview>();
+                write.FindByName<InputArea>("TxtComment").Text = "Quiet and shady, clean toilets";
+                Tap(write, "SiteDetailsWriteReviewBtnDone");
+            });
+            Until(() => Review(site, x => x.UserId == User.AccountId)?.Id > 0 && !SiteContentUploader.Uploading);
+            var mine = OnMain(() => Review(site, x => x.UserId == User.AccountId));
+            Assert.Equal("Quiet and shady, clean toilets", Stored(Database.Comments, mine.Id).Text);
+        }
+
+        [Fact]
+        public void FeeIsAddedWithAPresetDescription()
+        {
+            var site = ServerSite("Priced Camp");
+            var prices = Open(site).GetChildrenOfType<SitePricesView>().Single();
+
+            OnMain(() => prices.FindByName<NewPriceCell>("newPriceCell").FindByName<ButtonView2>("BtnMain").Click());
+            OnMain(() => Shown<AddNewFee>().FindByName<ButtonView2>("BtnDesc").Click());
+            OnMain(() => Tree(Shown<PopupBox>()).OfType<ButtonGrid>().First(x => x.GetChildrenOfType<Label>().Any(l => l.Text == "Adult per night")).Click());
+            OnMain(() =>
+            {
+                var fee = Shown<AddNewFee>();
+                fee.FindByName<InputBoxView>("EntPrice").Text = "12.50";
+                fee.FindByName<ButtonView2>("BtnDone").Click();
+            });
+            Until(() => site.Loader.PricesByTime.Any(x => x.Id > 0) && !SiteContentUploader.Uploading);
+
+            var price = Stored(Database.Prices, OnMain(() => site.Loader.PricesByTime.Single().Id));
+            Assert.Equal(("Adult per night", 1250), (price.Text, price.Value));
         }
     }
 }

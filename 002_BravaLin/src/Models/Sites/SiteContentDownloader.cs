@@ -84,7 +84,7 @@ namespace BravaLin.Models.Sites
 
         private void Add<T>(OrderedList<T> list, T content) where T : SiteContent
         {
-            content.User = Account.UserList(accounts, content.UserId, true);
+            Database.Accounts.Open(() => content.User = Account.UserList(accounts, content.UserId, true));
             content.Admin = IsAdmin(content.UserId);
             for (var i = 0; i < list.Count; i++)
                 if (list[i].Id == content.Id)
@@ -264,7 +264,7 @@ namespace BravaLin.Models.Sites
                     {
                         case "a":
                             var account = new Account { Id = reader.GetAttribute("id").ToInt(), Name = reader.GetAttribute("na") };
-                            Database.Accounts.InsertOrReplace(account);
+                            Database.Accounts.Open(() => Database.Accounts.InsertOrReplace(account));
                             var known = accounts.Find(account.Id);
                             if (known != null)
                                 known.Name = account.Name;
