@@ -311,5 +311,29 @@ namespace BravaLin.Tests
             var price = Stored(Database.Prices, OnMain(() => site.Loader.PricesByTime.Single().Id));
             Assert.Equal(("Adult per night", 1250), (price.Text, price.Value));
         }
+
+        [Fact]
+        public void PhotoIsPostedAndServedBackUnderTheImagesAddress()
+        {
+            var site = ServerSite("Pictured Camp");
+            var photos = Open(site).GetChildrenOfType<SitePhotosView>().Single();
+            var bytes = new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
+            var photo = new SitePhoto { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Lake view", File = Time.NowUTC + ".jpg" };
+
+            // What the photo preview's Post does once the picture is encoded: the file under photos/,
+            // the row, the photo shown, queued and sent.
+            FileLoader.WriteBytesToFile("photos/" + photo.File, false, bytes, 0, bytes.Length);
+            Database.Photos.Open(() => { photo.Id = Database.Photos.GetNewNegativeId(); Database.Photos.Insert(photo); });
+            OnMain(() =>
+            {
+                photos.PostPhoto(photo);
+                SiteContentUploader.Add(photo);
+                Task.Run(() => photo.Upload(true, bytes));
+            });
+            Until(() => photo.Id > 0 && Stored(Database.Photos, photo.Id) != null);
+
+            var shown = OnMain(() => new SitePhotoViewModel(photo, Models.Wiki.Region.Find(site.Region)));
+            Assert.Equal(bytes, Downloader.GetToBuffer(shown.RemotePhoto).ToByteArray());
+        }
     }
 }
