@@ -217,7 +217,7 @@ namespace Android.Gms.Maps
         public void GetMapAsync (IOnMapReadyCallback callback)
         {
             map ??= new GoogleMap (this);
-            new Handler (Looper.MainLooper).Post (() => callback.OnMapReady (map));
+            callback.OnMapReady (map);
         }
     }
 }

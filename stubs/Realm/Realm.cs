@@ -1,5 +1,6 @@
 // Stands in for Realm's Realm class (the Realm package is not served here): an object store kept in the
-// file the configuration names. GetInstance reads the file; Write runs the changes and saves them (as JSON).
+// file the configuration names. GetInstance reads the file; Write runs the changes on the file's latest content
+// and saves them (as JSON); reads and writes of the files take turns.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,16 +19,30 @@ namespace Realms
         /// </summary>
         private readonly Dictionary<string, List<RealmObject>> objects = new Dictionary<string, List<RealmObject>>();
 
+        /// <summary>
+        /// One reader or writer of the files at a time, as Realm serializes its transactions.
+        /// </summary>
+        private static readonly object fileLock = new object();
+
         private Realm(RealmConfiguration config)
         {
             this.config = config;
-            if (File.Exists(config.DatabasePath))
+            Load();
+        }
+
+        private void Load()
+        {
+            lock (fileLock)
             {
-                var stored = JsonSerializer.Deserialize<Dictionary<string, List<JsonElement>>>(File.ReadAllText(config.DatabasePath));
-                foreach (var entry in stored)
+                objects.Clear();
+                if (File.Exists(config.DatabasePath))
                 {
-                    var type = Type.GetType(entry.Key, true);
-                    objects[entry.Key] = entry.Value.Select(e => (RealmObject)e.Deserialize(type)).ToList();
+                    var stored = JsonSerializer.Deserialize<Dictionary<string, List<JsonElement>>>(File.ReadAllText(config.DatabasePath));
+                    foreach (var entry in stored)
+                    {
+                        var type = Type.GetType(entry.Key, true);
+                        objects[entry.Key] = entry.Value.Select(e => (RealmObject)e.Deserialize(type)).ToList();
+                    }
                 }
             }
         }
@@ -47,12 +62,16 @@ namespace Realms
         }
 
         /// <summary>
-        /// Runs the changes and saves them; if the action throws nothing is saved.
+        /// Runs the changes on the latest content and saves them; if the action throws nothing is saved.
         /// </summary>
         public void Write(Action action)
         {
-            action();
-            Save();
+            lock (fileLock)
+            {
+                Load();
+                action();
+                Save();
+            }
         }
 
         public IQueryable<T> All<T>() where T : RealmObject
@@ -113,7 +132,10 @@ namespace Realms
         private void Save()
         {
             var stored = objects.ToDictionary(e => e.Key, e => e.Value.Select(o => JsonSerializer.SerializeToElement(o, o.GetType())).ToList());
-            File.WriteAllText(config.DatabasePath, JsonSerializer.Serialize(stored));
+            lock (fileLock)
+            {
+                File.WriteAllText(config.DatabasePath, JsonSerializer.Serialize(stored));
+            }
         }
     }
 }

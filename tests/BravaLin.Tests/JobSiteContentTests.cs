@@ -335,5 +335,29 @@ namespace BravaLin.Tests
             var shown = OnMain(() => new SitePhotoViewModel(photo, Models.Wiki.Region.Find(site.Region)));
             Assert.Equal(bytes, Downloader.GetToBuffer(shown.RemotePhoto).ToByteArray());
         }
+
+        [Fact]
+        public void EditedSiteIsSentAsANewVersionOfIt()
+        {
+            var site = ServerSite("Old Camp");
+            var details = Open(site);
+
+            OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
+            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain").IsEnabled == true);
+            OnMain(() =>
+            {
+                var editor = Shown<SiteEditorView>();
+                var fields = editor.GetChildrenOfType<SiteEditorDetailsView>().Single();
+                fields.FindByName<InputBoxView>("TxtName").Text = "Lakeside Camp";
+                fields.FindByName<InputBoxView>("TxtAddress").Text = "1 Lake Road";
+                editor.FindByName<ButtonView2>("BtnSave").Click();
+            });
+            Until(() => SiteList.All.Any(x => x.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading);
+
+            var edited = OnMain(() => SiteList.All.Single(x => x.Name == "Lakeside Camp"));
+            Assert.Equal(site.Id, edited.Previous);
+            Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
+            Assert.Equal("1 Lake Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
+        }
     }
 }

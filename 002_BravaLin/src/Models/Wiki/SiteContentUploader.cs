@@ -230,7 +230,7 @@ namespace BravaLin.Models.Wiki
 					var site = Sites[i];
 					if(site.Id < 0)
 					{
-						int oldId = site.Id;
+						int oldId = site.SafeId;
 						site.Upload(showAlerts);
 						// A non-negative Id means the upload was assigned a server id. When the
 						// removed index is at or before i, i is decremented so the next site is
