@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.App namespace: Activity (a Context with a window, a layout inflater and the
-// lifecycle calls a host makes through Instrumentation), Application.Context and the activity result codes. Every
-// permission is granted on this device: RequestPermissions answers granted through the main loop.
+// lifecycle calls a host makes through Instrumentation; the back button finishes it), Application.Context and the
+// activity result codes. Every permission is granted on this device: RequestPermissions answers granted through the
+// main loop.
 using System;
 using Android.Content;
 using Android.OS;
@@ -33,6 +34,19 @@ namespace Android.App
         public virtual void StartActivityForResult (Intent intent, int requestCode)
         {
             Console.WriteLine ("[android] start activity for result " + requestCode + ": " + intent);
+        }
+
+        public bool IsFinishing { get; private set; }
+
+        public virtual void Finish ()
+        {
+            IsFinishing = true;
+        }
+
+        // With nothing else to go back to, the back button ends the activity.
+        public virtual void OnBackPressed ()
+        {
+            Finish ();
         }
 
         // The user grants what the app asks for; the answer comes back on the main loop.

@@ -1,8 +1,9 @@
 // Stands in for Xamarin.Forms.Platform.Android's Platform and FormsAppCompatActivity: LoadApplication makes the
 // application current, shows its MainPage and creates the registered renderer (Registrar, filled by Forms.Init from
 // [assembly: ExportRenderer]) of each element on it, of every element added later (pages pushed modally, children
-// added, a new MainPage), so the renderers' OnElementChanged runs. The activity's OnStart/OnResume/OnPause pass on
-// to the application's start, resume and sleep.
+// added, a new MainPage), so the renderers' OnElementChanged runs. Each element shown is platform-enabled and
+// the page shown fills the screen (Device.Info.ScaledScreenSize), so Forms measures and lays them out. The activity's OnStart/OnResume/OnPause pass on
+// to the application's start, resume and sleep; the back button goes to its page first.
 using System.Linq;
 using Android.Content;
 using Xamarin.Forms.Internals;
@@ -37,6 +38,7 @@ namespace Xamarin.Forms.Platform.Android
             {
                 if (element is VisualElement visual && GetRenderer(visual) == null)
                 {
+                    visual.IsPlatformEnabled = true;
                     CreateRendererWithContext(visual, context);
                 }
             }
@@ -65,13 +67,19 @@ namespace Xamarin.Forms.Platform.Android
             {
                 if (e.PropertyName == nameof(Application.MainPage) && application.MainPage != null)
                 {
-                    Platform.Show(application.MainPage, this);
+                    Show(application.MainPage);
                 }
             };
             if (application.MainPage != null)
             {
-                Platform.Show(application.MainPage, this);
+                Show(application.MainPage);
             }
+        }
+
+        void Show(Page page)
+        {
+            Platform.Show(page, this);
+            page.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
         }
 
         protected override void OnStart()
@@ -84,6 +92,15 @@ namespace Xamarin.Forms.Platform.Android
         {
             base.OnResume();
             application?.SendResume();
+        }
+
+        // The back button goes to the application's page first; when the page does not handle it, the activity ends.
+        public override void OnBackPressed()
+        {
+            if (application?.MainPage?.SendBackButtonPressed() != true)
+            {
+                base.OnBackPressed();
+            }
         }
 
         protected override void OnPause()
