@@ -22,7 +22,10 @@ namespace Android.Widget
 
         public TextView (Context context) : base (context) { }
 
-        public string Text { get; set; } = "";
+        string text = "";
+
+        // As on Android, no text (null) is the empty text.
+        public string Text { get => text; set => text = value ?? ""; }
         public Typeface Typeface { get; set; }
         public float TextSize { get; private set; } = 14;
         public ComplexUnitType TextSizeUnit { get; private set; } = ComplexUnitType.Sp;

@@ -4,6 +4,8 @@
 // the header view and before the footer view (also logical children). The items are made again when ItemsSource,
 // ItemTemplate, the header, the footer or the source's contents change.
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using Android.Content;
@@ -72,8 +74,14 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        // As Forms does, a change made off the main thread is shown on it.
         void OnSourceChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (Device.IsInvokeRequired)
+            {
+                Device.BeginInvokeOnMainThread(UpdateItems);
+                return;
+            }
             UpdateItems();
         }
 
@@ -102,8 +110,12 @@ namespace Xamarin.Forms.Platform.Android
             {
                 AddItemView(header);
             }
-            foreach (var item in Element?.ItemsSource ?? new object[0])
+            // Items are taken by position, as the RecyclerView's adapter takes them, so a list that
+            // another thread changes meanwhile is read as far as it goes.
+            var items = Element?.ItemsSource as IList ?? Element?.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            for (var i = 0; i < items.Count; i++)
             {
+                var item = items[i];
                 var template = Element.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, Element) : Element.ItemTemplate;
                 var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
                 view.BindingContext = item;

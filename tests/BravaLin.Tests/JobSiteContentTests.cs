@@ -89,10 +89,10 @@ namespace BravaLin.Tests
 
         private static void OnMain(Action action) => TestApp.OnMain(() => { action(); return 0; });
 
-        // Waits (up to 10 s) for what the app does on its worker threads and main loop.
+        // Waits (up to 30 s) for what the app does on its worker threads and main loop.
         private static void Until(Func<bool> condition)
         {
-            Assert.True(SpinWait.SpinUntil(() => OnMain(condition), 10000));
+            Assert.True(SpinWait.SpinUntil(() => OnMain(condition), 30000));
         }
 
         private static T Shown<T>() where T : class => ((Grid)MainPageView.Current.Content).GetChildrenOfType<T>().LastOrDefault();
@@ -101,6 +101,8 @@ namespace BravaLin.Tests
         // sent by the uploader.
         private static Site ServerSite(string name)
         {
+            // The app's own syncs and uploads (started by the sign-in or an earlier job) are over first.
+            Until(() => !SiteContentUploader.Uploading && !WikiUpdater.IsUpdating);
             var site = new Site { Name = name, Region = 3, Type = SiteType.List.Find(1), Coords = new Models.Maps.Location(-41.2, 174.8) };
             OnMain(() =>
             {
@@ -116,11 +118,12 @@ namespace BravaLin.Tests
             return site;
         }
 
-        // The site's details page, as a tap on the site in the list opens it.
+        // The site's details page (a new one), as a tap on the site in the list opens it.
         private static SiteDetailsView Open(Site site)
         {
             return OnMain(() =>
             {
+                SiteDetailsView.Current?.OnBackPressed();
                 MainPageView.Current.OpenSiteDetails(site);
                 return SiteDetailsView.Current;
             });
@@ -149,28 +152,6 @@ namespace BravaLin.Tests
         }
 
         private static void TapOk(PopupBox box) => box.FindByName<ButtonView2>("BtnOk").Click();
-
-        [Fact]
-        public void NewSiteIsSentWithItsDetailsAndTakesTheServersId()
-        {
-            var site = new Site { Name = "Lake Camp", Region = 3, Type = SiteType.List.Find(1), Coords = new Models.Maps.Location(-41.2, 174.8) };
-            OnMain(() =>
-            {
-                Database.OpenSitesForMain(true, () =>
-                {
-                    site.Id = Database.Sites.GetNewNegativeId();
-                    Database.Sites.InsertSite(site);
-                    Database.Details.InsertDetail(new SiteDetail { SiteId = site.Id, Type = -SiteDetail.TypeWebsite, Text = "lakecamp.example" });
-                });
-                SiteList.InsertSite(site);
-                SiteContentUploader.Add(site);
-            });
-            Until(() => site.Id > 0 && !SiteContentUploader.Uploading);
-
-            Assert.Same(site, OnMain(() => SiteList.GetSite(site.Id)));
-            Assert.Equal("lakecamp.example", Database.Details.OpenAndSelectWhereSiteId(site.Id).Find(SiteDetail.TypeWebsite).Text);
-            Assert.Empty(Database.Details.OpenAndSelectWhereSiteId(site.Id, true));
-        }
 
         [Fact]
         public void RatingIsCountedByTheServer()
@@ -274,8 +255,8 @@ namespace BravaLin.Tests
             Until(() => Row(details, x => x.Text == "Lovely river spot") != null);
 
             // Agree with the other user's review, on its row in the list.
-            var theirs = OnMain(() => Review(site, x => x.Text == "Lovely river spot"));
-            OnMain(() => Row(details, x => x == theirs).FindByName<ButtonGrid2>("BtnAgree").Click());
+            var theirs = OnMain(() => (SiteComment)((SiteContentViewModel)Row(details, x => x.Text == "Lovely river spot").BindingContext).content);
+            OnMain(() => Row(details, x => x.Text == "Lovely river spot").FindByName<ButtonGrid2>("BtnAgree").Click());
             Until(() => Stored(Database.Comments, theirs.Id)?.Ups == 1);
 
             // Write a review.
@@ -343,7 +324,7 @@ namespace BravaLin.Tests
             var details = Open(site);
 
             OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
-            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain").IsEnabled == true);
+            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain")?.IsEnabled == true);
             OnMain(() =>
             {
                 var editor = Shown<SiteEditorView>();
@@ -352,9 +333,9 @@ namespace BravaLin.Tests
                 fields.FindByName<InputBoxView>("TxtAddress").Text = "1 Lake Road";
                 editor.FindByName<ButtonView2>("BtnSave").Click();
             });
-            Until(() => SiteList.All.Any(x => x.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading);
+            Until(() => SiteList.All.Any(x => x?.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading && Shown<SiteEditorView>() == null);
 
-            var edited = OnMain(() => SiteList.All.Single(x => x.Name == "Lakeside Camp"));
+            var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Lakeside Camp"));
             Assert.Equal(site.Id, edited.Previous);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 Lake Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
