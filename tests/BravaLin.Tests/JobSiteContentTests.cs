@@ -246,8 +246,22 @@ namespace BravaLin.Tests
         private static ContentEditView Row(SiteDetailsView details, Func<SiteComment, bool> which) =>
             Tree(details).OfType<ContentEditView>().FirstOrDefault(x => (x.BindingContext as SiteContentViewModel)?.content is SiteComment comment && which(comment));
 
+        // The review's Edit menu (scrolled down to it, as the user does), then the option starting so.
+        private static void Menu(SiteDetailsView details, SiteComment review, string option)
+        {
+            Until(() => Row(details, x => x == review) != null);
+            OnMain(() =>
+            {
+                var edit = Row(details, x => x == review).FindByName<ButtonView2>("BtnEdit");
+                ((IScrollViewController)edit.GetParentView<ScrollView>()).SetScrolledPosition(0, edit.GetAbsoluteCenter().Y - MainPageView.Current.Height / 2);
+                edit.Click();
+            });
+            Until(() => Shown<OptionsView>() != null);
+            OnMain(() => Tree(Shown<OptionsView>()).OfType<ButtonGrid2>().First(x => x.GetChildrenOfType<Label>().Any(l => l.Text.StartsWith(option))).Click());
+        }
+
         [Fact]
-        public async Task ReviewIsWrittenAndAnotherAgreedWith()
+        public async Task ReviewIsWrittenEditedAndDeletedAndAnotherAgreedWith()
         {
             var site = ServerSite("Reviewed Camp");
             await OtherUsersReview(site, "Lovely river spot");
@@ -270,6 +284,23 @@ namespace BravaLin.Tests
             Until(() => Review(site, x => x.UserId == User.AccountId)?.Id > 0 && !SiteContentUploader.Uploading);
             var mine = OnMain(() => Review(site, x => x.UserId == User.AccountId));
             Assert.Equal("Quiet and shady, clean toilets", Stored(Database.Comments, mine.Id).Text);
+
+            // Edit it: Edit > Edit review, new text, Done.
+            Menu(details, mine, AppResources.Button_Edit);
+            Until(() => Shown<Views.SiteDetails.WriteReview>()?.FindByName<Label>("LblTitle").Text == AppResources.SiteDetails_WriteReview_Title2);
+            OnMain(() =>
+            {
+                var write = Shown<Views.SiteDetails.WriteReview>();
+                write.FindByName<InputArea>("TxtComment").Text = "Quiet and shady, toilets closed in winter";
+                Tap(write, "SiteDetailsWriteReviewBtnDone");
+            });
+            Until(() => Stored(Database.Comments, mine.Id)?.Text == "Quiet and shady, toilets closed in winter");
+
+            // Remove it: Edit > Remove review > Delete.
+            Menu(details, mine, AppResources.Button_Remove);
+            Until(() => Shown<PopupBox>()?.FindByName<Label>("LblTitle").Text?.StartsWith(AppResources.PopupBox_Title_Remove) == true);
+            OnMain(() => TapOk(Shown<PopupBox>()));
+            Until(() => Stored(Database.Comments, mine.Id) == null);
         }
 
         [Fact]
