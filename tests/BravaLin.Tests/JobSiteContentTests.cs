@@ -226,19 +226,28 @@ namespace BravaLin.Tests
 
         private static SiteComment Review(Site site, Func<SiteComment, bool> which) => site.Loader.CommentsByTime.FirstOrDefault(which);
 
+        private static System.Collections.Generic.List<PostData> otherUser;
+
+        // The sign-in fields of another user (made once by the app's AccountManager) and the given ones.
+        private static async Task<System.Collections.Generic.List<PostData>> AsOtherUser(params PostData[] fields)
+        {
+            if (otherUser == null)
+            {
+                var password = Encode.EncodePassword("other-1");
+                var created = await App.Container.Resolve<IAccountManager>().CreateAccountAsync(new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity())
+                {
+                    Email = Encode.Base64Encode("other@example.org"), Password = password, Name = Encode.XmlEncode("Other", true).ToBase64(), Flags = User.Default_Flags
+                }, null);
+                otherUser = new System.Collections.Generic.List<PostData> { new PostData(PostDataKeys.Account, created.Data.AccountId), new PostData(PostDataKeys.Password, password) };
+            }
+            return Downloader.AddBasePostData(otherUser.Concat(fields).ToList());
+        }
+
         // A review another user wrote, posted by the app's own web service under their account.
         private static async Task OtherUsersReview(Site site, string text)
         {
-            var password = Encode.EncodePassword("other-1");
-            var created = await App.Container.Resolve<IAccountManager>().CreateAccountAsync(new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity())
-            {
-                Email = Encode.Base64Encode("other@example.org"), Password = password, Name = Encode.XmlEncode("Other", true).ToBase64(), Flags = User.Default_Flags
-            }, null);
-            var post = Downloader.AddBasePostData(new System.Collections.Generic.List<PostData>
-            {
-                new PostData(PostDataKeys.Account, created.Data.AccountId), new PostData(PostDataKeys.Password, password), new PostData(PostDataKeys.OldId, 0),
-                new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Time, Time.NowUTC), new PostData(PostDataKeys.Text, Encode.ToBase64(Encode.XmlEncode(text, false))),
-            });
+            var post = await AsOtherUser(new PostData(PostDataKeys.OldId, 0), new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Time, Time.NowUTC),
+                new PostData(PostDataKeys.Text, Encode.ToBase64(Encode.XmlEncode(text, false))));
             Assert.StartsWith("<ok>", await new SitesWebServices().PostComment(post));
         }
 
@@ -325,10 +334,14 @@ namespace BravaLin.Tests
         }
 
         [Fact]
-        public void PhotoIsPostedAndServedBackUnderTheImagesAddress()
+        public async Task PhotoIsPostedAndServedBackAndAnotherUsersIsReported()
         {
             var site = ServerSite("Pictured Camp");
-            var photos = Open(site).GetChildrenOfType<SitePhotosView>().Single();
+            var post = await AsOtherUser(new PostData(PostDataKeys.OldId, 0), new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Time, Time.NowUTC),
+                new PostData(PostDataKeys.Text, Encode.ToBase64(Encode.XmlEncode("Car park", true))));
+            Assert.StartsWith("<ok>", Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.PostPhoto, post, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, false));
+            var details = Open(site);
+            var photos = details.GetChildrenOfType<SitePhotosView>().Single();
             var bytes = new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
             var photo = new SitePhoto { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Lake view", File = Time.NowUTC + ".jpg" };
 
@@ -346,6 +359,12 @@ namespace BravaLin.Tests
 
             var shown = OnMain(() => new SitePhotoViewModel(photo, Models.Wiki.Region.Find(site.Region)));
             Assert.Equal(bytes, Downloader.GetToBuffer(shown.RemotePhoto).ToByteArray());
+
+            // The other user's photo, flagged from its thumbnail on the photos tab.
+            OnMain(() => details.OpenPhotosTab());
+            Until(() => Tree(details).OfType<ContentEditView>().Any(x => (x.BindingContext as SitePhotoViewModel)?.SitePhoto.UserId != User.AccountId));
+            OnMain(() => Tree(details).OfType<ContentEditView>().First(x => (x.BindingContext as SitePhotoViewModel)?.SitePhoto.UserId != User.AccountId).FindByName<ButtonGrid2>("BtnReport").Click());
+            Until(() => Tree(MainPageView.Current).OfType<Label>().Any(x => x.Text == AppResources.Toast_PhotoHasBeenFlagged));
         }
 
         [Fact]
