@@ -390,5 +390,55 @@ namespace BravaLin.Tests
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 Lake Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
         }
+
+        // Rule: a queued review for a site the server no longer has ("<delete/>") leaves the queue
+        // and the database; one that could not be sent (no reply) stays for the next pass.
+        [Fact]
+        public void QueuedReviewIsDroppedOnlyWhenTheServerRefusesIt()
+        {
+            var gone = new Site { Id = 90002, Name = "Gone Camp", Region = 3, Type = SiteType.List.Find(1) };
+            OnMain(() => SiteList.InsertSite(gone));
+            SiteComment Queued() => new SiteComment { SiteId = gone.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Was here last year" };
+            var refused = Queued();
+            Database.Comments.Open(() => { refused.Id = Database.Comments.GetNewNegativeId(); Database.Comments.Insert(refused); });
+
+            Until(() => !SiteContentUploader.Uploading && !WikiUpdater.IsUpdating);
+            OnMain(() => SiteContentUploader.Add(refused));
+            Until(() => !SiteContentUploader.Uploading);
+
+            Assert.Equal(0, refused.Id);
+            Assert.DoesNotContain(refused, SiteContentUploader.Comments);
+            Assert.Empty(OnMain(() => { var rows = new System.Collections.Generic.List<SiteComment>(); Database.Comments.Open(() => rows = Database.Comments.Select<SiteComment>("SiteId=?", gone.Id)); return rows; }));
+
+            var unsent = Queued();
+            unsent.Id = -99;
+            var url = WikiSettings.UrlHeader;
+            // No answer: a free loopback port nothing listens on.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            TestApp.PointAt($"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/");
+            probe.Stop();
+            try
+            {
+                OnMain(() => SiteContentUploader.Add(unsent));
+                Until(() => !SiteContentUploader.Uploading);
+            }
+            finally
+            {
+                TestApp.PointAt(url);
+            }
+            Assert.Contains(unsent, SiteContentUploader.Comments);
+            OnMain(() => SiteContentUploader.Comments.Remove(unsent));
+        }
+
+        // Rule: a fee typed as text is kept in cents, rounded half up, other characters left out.
+        [Theory]
+        [InlineData("12.5", 1250)]
+        [InlineData("$3.456", 346)]
+        [InlineData("", 0)]
+        public void FeeTextIsKeptInCents(string text, int cents)
+        {
+            Assert.Equal(cents, AddNewFee.StringToPrice(text));
+        }
     }
 }
