@@ -129,14 +129,11 @@ namespace BravaLin.Tests
             });
         }
 
-        // Every element under root, with the headers of lists (their rows are made by the list).
+        // Every element under root, the rows and headers of its lists too.
         private static System.Collections.Generic.IEnumerable<Element> Tree(Element root)
         {
             yield return root;
-            var children = ((IElementController)root).LogicalChildren.AsEnumerable();
-            if (root is StructuredItemsView items)
-                children = children.Concat(new[] { items.Header, items.Footer }.OfType<Element>());
-            foreach (var child in children.Distinct())
+            foreach (var child in ((IElementController)root).LogicalChildren)
                 foreach (var element in Tree(child))
                     yield return element;
         }
