@@ -22,9 +22,8 @@ namespace Android.Widget
 
         public TextView (Context context) : base (context) { }
 
-        string text = "";
-
-        // As on Android, no text (null) is the empty text.
+        // As on Android, text set to null reads back empty.
+        private string text = "";
         public string Text { get => text; set => text = value ?? ""; }
         public Typeface Typeface { get; set; }
         public float TextSize { get; private set; } = 14;
