@@ -376,13 +376,13 @@ namespace BravaLin.Tests
             {
                 var editor = Shown<SiteEditorView>();
                 var fields = editor.GetChildrenOfType<SiteEditorDetailsView>().Single();
-                fields.FindByName<InputBoxView>("TxtName").Text = "Lakeside Camp";
+                fields.FindByName<InputBoxView>("TxtName").Text = "Seaview Camp";
                 fields.FindByName<InputBoxView>("TxtAddress").Text = "1 Lake Road";
                 editor.FindByName<ButtonView2>("BtnSave").Click();
             });
-            Until(() => SiteList.All.Any(x => x?.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading && Shown<SiteEditorView>() == null);
+            Until(() => SiteList.All.Any(x => x?.Name == "Seaview Camp" && x.Id > 0) && !SiteContentUploader.Uploading && Shown<SiteEditorView>() == null);
 
-            var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Lakeside Camp"));
+            var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Seaview Camp"));
             Assert.Equal(site.Id, edited.Previous);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 Lake Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
