@@ -74,6 +74,10 @@ namespace BravaLin.Tests
 
         public async Task DisposeAsync()
         {
+            // The app's syncs and uploads against this server end before it does, and the user signs out.
+            SpinWait.SpinUntil(() => TestApp.OnMain(() => !WikiUpdater.IsUpdating && !SiteContentUploader.Uploading), 30000);
+            TestApp.OnMain(() => { SiteDetailsView.Current?.OnBackPressed(); User.SignOut(); return 0; });
+            SpinWait.SpinUntil(() => TestApp.OnMain(() => !WikiUpdater.IsUpdating && !SiteContentUploader.Uploading), 30000);
             TestApp.PointAt(TestApp.ServerUrl);
             await server.StopAsync();
             await server.DisposeAsync();
