@@ -14,7 +14,8 @@ namespace BravaLin.Server
 {
     public static class Files
     {
-        // maps/<code>: one area per map file in the maps folder, with its download link.
+        // maps/<code>: one area per map file in the maps folder, with its download link and the regions it
+        // covers (NAME.regions beside NAME.map: region ids, comma separated).
         public static IResult MapList(Call c, string code)
         {
             var root = new XElement("maps");
@@ -24,6 +25,7 @@ namespace BravaLin.Server
             {
                 var info = new FileInfo(files[i]);
                 var area = Sites.E("area", ("id", i + 1), ("name", Path.GetFileNameWithoutExtension(info.Name)), ("notes", ""),
+                    ("regions", File.Exists(Path.ChangeExtension(files[i], "regions")) ? File.ReadAllText(Path.ChangeExtension(files[i], "regions")).Trim() : ""),
                     ("day", (int)(new DateTimeOffset(info.LastWriteTimeUtc).ToUnixTimeSeconds() / 86400)), ("size", info.Length));
                 area.Add(Sites.E("link", ("url", url + Uri.EscapeDataString(info.Name)), ("weight", 1)));
                 root.Add(area);
@@ -94,13 +96,14 @@ namespace BravaLin.Server
             return keys.Select(c.Str).FirstOrDefault(v => v.Length > 0) ?? "";
         }
 
-        // ContactUs (and "contactUs.php"): the message is kept in the mails table.
+        // ContactUs (and "contactUs.php"): the message is kept in the mails table. The app's
+        // manager reads the JSON envelope; the beta form's "contactUs.php" reads <ok>.
         public static IResult Contact(Call c)
         {
             c.Db.Insert("INSERT INTO mails (kind, account, address, name, text, device, platform, time) VALUES ('contact', ?, ?, ?, ?, ?, ?, ?)",
                 c.AccountId, First(c, PostDataKeys.Reply, "reply"), First(c, PostDataKeys.Name, "name"), First(c, PostDataKeys.Text, "text"),
                 First(c, PostDataKeys.DeviceInfo, PostDataKeys.DeviceId, "deviceId"), First(c, PostDataKeys.Platform, "platform"), Call.Now);
-            return Call.Ok();
+            return c.Http.Request.Path.Value.EndsWith(".php") ? Call.Ok() : Call.Json<object>(null);
         }
 
         // Filter usage logs and crash logs: every field sent is kept in the mails table.

@@ -11,6 +11,7 @@ using Xunit;
 namespace BravaLin.Tests
 {
     // The loader's first steps: server.json, the settings file, the databases.
+    [Collection("Server address")]
     public class CoreTests
     {
         public CoreTests()
@@ -60,6 +61,7 @@ namespace BravaLin.Tests
             Assert.Equal("http://localhost:5001/", WikiSettings.Website);
             Assert.Equal("http://localhost:5001/images/", WikiSettings.UrlImages);
             Assert.Equal("http://localhost:5001/planner/", WikiSettings.UrlPlanner);
+            TestApp.PointAt(TestApp.ServerUrl);
         }
     }
 }

@@ -124,7 +124,7 @@ namespace BravaLin.Models.Core
                                 MapController.MergeFileLinks(fileList, files, links);
 
                                 AutoDownloadList = new List<MapFile>();
-                                // World map files that have urls and are unavailable or missing go
+                                // World map files that have urls and are not downloaded or missing go
                                 // first.
                                 for (int i = 0; i < fileList.Count; i++)
                                 {
@@ -132,13 +132,13 @@ namespace BravaLin.Models.Core
                                     if (file.Link != null && file.Link.Id == WorldLink && file.Link.Urls.Count > 0)
                                     {
                                         var state = file.GetState(true);
-                                        if (state == MapState.Unavailable || state == MapState.Missing)
+                                        if (state == MapState.NotDownloaded || state == MapState.Missing)
                                             AutoDownloadList.Add(file);
                                     }
                                 }
 
                                 // Then come areas with a positive id, urls and regions, queued
-                                // when any region is an offline region and the file is unavailable
+                                // when any region is an offline region and the file is not downloaded
                                 // or missing. The two loops cover different ids.
                                 for (int i = 0; i < fileList.Count; i++)
                                 {
@@ -154,7 +154,7 @@ namespace BravaLin.Models.Core
                                             if (regId != null)
                                             {
                                                 var state = file.GetState(true);
-                                                if (state == MapState.Unavailable || state == MapState.Missing)
+                                                if (state == MapState.NotDownloaded || state == MapState.Missing)
                                                     AutoDownloadList.Add(file);
                                                 // Stops after the first offline region, so a file is
                                                 // queued at most once here.

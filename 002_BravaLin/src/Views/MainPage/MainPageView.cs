@@ -79,7 +79,7 @@ namespace BravaLin.Views.MainPage
 
         /// <summary>
         /// The last step of the loader: site pins (their images are loaded now), the list as the
-        /// user left it, the startup link, and the server update.
+        /// user left it, the startup link, the app-update check and the server update.
         /// </summary>
         private void OnLoaded()
         {
@@ -98,6 +98,8 @@ namespace BravaLin.Views.MainPage
                     OpenSiteDetails(site);
             }
 
+            StoreUpdater.CheckForUpdate();
+            StoreUpdater.Update();
             WikiUpdater.Update();
         }
 
@@ -173,9 +175,10 @@ namespace BravaLin.Views.MainPage
         #region Popups
 
         /// <summary>
-        /// Shows a view over the page; animated fades it in.
+        /// Shows a view over the page; animated (the default: ChecklistView, transparent in its XAML, relies on it)
+        /// fades it in.
         /// </summary>
-        public void AddPopupView(View view, bool animated = false)
+        public void AddPopupView(View view, bool animated = true)
         {
             if (animated)
             {

@@ -1,0 +1,337 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using BravaLin.Common.Enums;
+using BravaLin.Common.Models;
+using BravaLin.Entities.Request;
+using BravaLin.Localization;
+using BravaLin.Managers.Interfaces;
+using BravaLin.Models.Checklists;
+using BravaLin.Models.Core;
+using BravaLin.Models.Databases;
+using BravaLin.Models.Maps;
+using BravaLin.Models.Planner;
+using BravaLin.Models.Wiki;
+using BravaLin.ViewModels;
+using BravaLin.Views.Checklists;
+using BravaLin.Views.Compass;
+using BravaLin.Views.Core;
+using BravaLin.Views.Forum;
+using BravaLin.Views.MainPage;
+using BravaLin.Views.Planner;
+using BravaLin.Views.SatFinder;
+using DryIoc;
+using SQLite;
+using Xamarin.Forms;
+using Xunit;
+
+namespace BravaLin.Tests
+{
+    // Jobs 13-17 on the booted program: trip planner, checklists, compass, satellite finder, forum.
+    // The app talks to TestApp's server replacement (pointed at again, other tests move the address).
+    [Collection("Server address")]
+    public class JobToolsTests : IDisposable
+    {
+        private readonly List<View> before;
+
+        public JobToolsTests()
+        {
+            TestApp.Start();
+            TestApp.PointAt(TestApp.ServerUrl);
+            before = TestApp.OnMain(() => Shown<View>());
+        }
+
+        // The views opened are taken off the page again and the account signed out.
+        public void Dispose()
+        {
+            Main(() =>
+            {
+                TripSelectorView.Current = null;
+                TripPlannerView.Current?.FullyClose();
+                Shown<View>().Except(before).ToList().ForEach(v => MainPageView.Current.RemovePopupView(v));
+                User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0);
+            });
+        }
+
+        private static void Main(Action action) => TestApp.OnMain(() => { action(); return 0; });
+
+        private static T Field<T>(object view, string name) => (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+
+        private static object Call(object view, string method, params object[] args) => view.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, args);
+
+        private static void Tap(object view, string handler) => Main(() => Call(view, handler, null, EventArgs.Empty));
+
+        private static bool Until(Func<bool> condition) => SpinWait.SpinUntil(() => TestApp.OnMain(condition), 10000);
+
+        /// <summary>
+        /// The views over the main page (popups included).
+        /// </summary>
+        private static List<T> Shown<T>() => ((Grid)MainPageView.Current.Content).Children.OfType<T>().ToList();
+
+        private static IEnumerable<T> Inside<T>(Element e) => ((IElementController)e).LogicalChildren.SelectMany(c => new[] { c }.OfType<T>().Concat(Inside<T>(c)));
+
+        private static void Answer(string title, string button) => Main(() => Call(Popup(title), "Button_Clicked", Field<object>(Popup(title), button), null));
+
+        private static PopupBox Popup(string title) => Shown<PopupBox>().LastOrDefault(p => Field<Label>(p, "LblTitle").Text == title);
+
+        /// <summary>
+        /// A new account on the server, signed in on the phone.
+        /// </summary>
+        private static int SignIn(string email)
+        {
+            var accounts = App.Container.Resolve<IAccountManager>();
+            var entity = new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity()) { Email = email, Password = "pw-1", Name = "Qm9i" };
+            var id = accounts.CreateAccountAsync(entity, null).Result.Data.AccountId;
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode(email), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            return id;
+        }
+
+        /// <summary>
+        /// Job 14: the template list, once a box is ticked, goes up with the sync button; signed out
+        /// (the lists go) and in again, the next sync brings it back ticked.
+        /// </summary>
+        [Fact]
+        public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
+        {
+            var id = SignIn("lists@x");
+            var lists = OpenLists();
+            var list = TestApp.OnMain(() => Checklist.All.First());
+            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
+            Assert.True(Until(() => Shown<ChecklistView>().Any()));
+            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
+            SyncLists(lists);
+            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            Assert.True(SpinWait.SpinUntil(() => { int? n = null; Database.Checklists.LoadAllListsWithGroupsAndItems(l => n = l.Count); SpinWait.SpinUntil(() => n != null, 5000); return n == 0; }, 5000));
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode("lists@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            SyncLists(OpenLists());
+
+            Assert.True(Until(() => Checklist.All.Count == 1 && Checklist.All.First().TotalChecked == 1));
+            Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
+        }
+
+        // The checklists screen as the menu opens it, once its lists are there.
+        private static ChecklistsListView OpenLists()
+        {
+            var view = TestApp.OnMain(() => { var v = new ChecklistsListView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0));
+            return view;
+        }
+
+        private static void SyncLists(ChecklistsListView view)
+        {
+            Tap(view, "BtnSyncChecklist_Clicked");
+            Assert.True(Until(() => !Field<ButtonGrid>(view, "BtnSyncChecklist").ShowLoader));
+        }
+
+        /// <summary>
+        /// The checklist sync takes from the server a list renamed there later than on the phone,
+        /// and a group deleted there.
+        /// </summary>
+        [Fact]
+        public void ChecklistSyncTakesALaterNameAndADeletionFromTheServer()
+        {
+            SignIn("merge@x");
+            var lists = OpenLists();
+            var list = TestApp.OnMain(() => Checklist.All.First());
+            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
+            Assert.True(Until(() => Shown<ChecklistView>().Any()));
+            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
+            SyncLists(lists);
+
+            Thread.Sleep(1100);
+            var later = DateTime.Now.AddMinutes(1);
+            var group = TestApp.OnMain(() => list.Groups.ToList().Single(g => g.Name == "Kitchen"));
+            var xml = $"<data><checklist Id=\"{list.UniqueId}\" Flags=\"0\" Name=\"Tramping\" Timestamp=\"{later}\" deleted=\"0\">"
+                + $"<checklistgroup Id=\"{group.UniqueId}\" ListId=\"{list.UniqueId}\" Flags=\"{ChecklistFlag.Deleted}\" Name=\"Kitchen\" Timestamp=\"{later}\" deleted=\"0\"/></checklist></data>";
+            Assert.True(App.Container.Resolve<IChecklistManager>().UpdateChecklist(new ChecklistUpdateRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { Data = Encode.ToBase64(xml) }).Result.IsOk);
+            SyncLists(lists);
+
+            Assert.True(Until(() => Checklist.All.Single().Name == "Tramping"));
+            Assert.Equal(new[] { "Clothing", "Other", "Shelter" }, TestApp.OnMain(() => Checklist.All.Single().Groups.Select(g => g.Name).ToList()));
+        }
+
+        /// <summary>
+        /// Job 13: a trip made from the planner's first prompt, with a place, a note and a header,
+        /// goes up with the sync button; on a phone that has lost its trips the next sync brings it
+        /// back with them. Archived from the trip selector and restored from its archive, the server
+        /// has it unarchived.
+        /// </summary>
+        [Fact]
+        public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
+        {
+            SignIn("trips@x");
+            Main(() => TripPlanner.DeleteAllTrips());
+            Main(() => MainPageView.Current.ShowTripPlanner());
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_TripPlanner) != null));
+            Answer(AppResources.PopupBox_Title_TripPlanner, "BtnOk");
+            Assert.True(Until(() => Shown<EditTitleView>().Any()));
+            var editor = TestApp.OnMain(() => Shown<EditTitleView>().Single());
+            Main(() => Field<InputBoxView>(editor, "TxtName").Text = "Coast");
+            Tap(editor, "BtnSave_Clicked");
+            Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast"));
+
+            var trip = TripPlanner.currentTrip;
+            var place = new TripEntry { Type = TripEntryType.Place, Name = "Bay", Coords = new Location(-41, 174), Below = trip.VisibleEntries.Last().Id };
+            Main(() => TripPlannerView.Current.InsertEntry(place, null));
+            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = place.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(note, null));
+            var header = new TripEntry { Type = TripEntryType.Header, Name = "Day 2", Notes = "#ff0000", Below = note.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(header, null));
+            Sync(trip.Id);
+            Main(() => TripPlanner.DeleteAllTrips());
+            Sync(0);
+
+            Trip back = null;
+            TripPlanner.LoadTrip(TestApp.OnMain(() => TripPlanner.Trips.Single()), t => back = t);
+            Assert.True(SpinWait.SpinUntil(() => back != null, 5000));
+            Assert.Equal("Coast", back.Name);
+            Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000") },
+                back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
+
+            // Archived from its cell in the trip selector, then restored from the archive tab.
+            Main(() => TripPlannerView.Current.BtnChangeTrip_Clicked(null, null));
+            Assert.True(Until(() => Inside<TripCell>(TripSelectorView.Current).Any()));
+            Tap(TestApp.OnMain(() => Inside<TripCell>(TripSelectorView.Current).Single()), "BtnDelete_Clicked");
+            Answer(AppResources.Lbl_Archive + " " + AppResources.Lbl_Trip, "BtnOk");
+            Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listHidden").Count == 1));
+            Assert.True(SpinWait.SpinUntil(() => TripPlanner.syncState == TripPlannerSyncState.None, 10000));
+            Main(() => Call(TripSelectorView.Current, "LstArchive_OnCellTapped", null, 0, null, null));
+            Answer(AppResources.PopupBox_Title_UndeleteTrip, "BtnOk");
+            Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1));
+            Sync(0);
+            Main(() => TripPlanner.DeleteAllTrips());
+            Sync(0);
+            Assert.Equal(("Coast", false), TestApp.OnMain(() => (TripPlanner.Trips.Single().Name, TripPlanner.Trips.Single().IsHidden)));
+        }
+
+        /// <summary>
+        /// The planner's sync takes a trip changed on the server since the phone last synced,
+        /// unless the phone has changes of its own not sent yet: those go up instead.
+        /// </summary>
+        [Fact]
+        public void TripSyncTakesTheServersNewerCopyUnlessThePhoneHasUnsentChanges()
+        {
+            SignIn("rule@x");
+            Main(() => TripPlanner.DeleteAllTrips());
+            var trips = new List<Trip>();
+            Main(() => TripPlanner.OpenDatabase(() => { foreach (var name in new[] { "A", "B" }) { trips.Add(TripPlanner.NewTrip(name)); TripPlanner.Trips.Add(trips.Last()); Database.Planner.SaveTrip(trips.Last()); } }));
+            Sync(0);
+
+            Thread.Sleep(1100);
+            var manager = App.Container.Resolve<ITripPlannerManager>();
+            foreach (var t in trips)
+                manager.UpdateTripAsync(new TripUpdateRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { TripId = t.Id.ToString(), Title = t.Name + " elsewhere" }, null).Wait();
+            Main(() => TripPlanner.OpenDatabase(() => { trips[1].ChangeName("B here"); Database.Planner.SaveTrip(trips[1]); }));
+            Sync(0);
+
+            Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
+            Main(() => TripPlanner.DeleteAllTrips());
+            Sync(0);
+            Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
+        }
+
+        // The planner's sync button (TitleCell.BtnSync_Clicked).
+        private static void Sync(int tripId)
+        {
+            Main(() => TripPlanner.SyncTripList(tripId));
+            Assert.True(SpinWait.SpinUntil(() => TripPlanner.syncState == TripPlannerSyncState.None, 10000));
+        }
+
+        /// <summary>
+        /// Job 17: a guest reads the forums (and is asked to sign in); signed in, a new thread is
+        /// posted in a forum, followed, reported and deleted.
+        /// </summary>
+        [Fact]
+        public void ForumThreadPostedFollowedReportedAndDeleted()
+        {
+            var id = SignIn("forum@x");
+            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            using (var db = new SQLiteConnection(Path.Combine(TestApp.DataDir, "server", "wiki.db")))
+            {
+                db.Execute("INSERT OR IGNORE INTO forum (id, parent, user, text, cdate, mdate) VALUES (1, 0, 0, '', 0, 0)");
+                db.Execute("INSERT INTO forum (parent, user, text, cdate, mdate) VALUES (1, ?, 'Campsites', 1, 1)", id);
+            }
+
+            var front = TestApp.OnMain(() => { var v = new ForumView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => !Field<bool>(front, "loading") && Field<List<ForumPostViewModel>>(front, "posts").Any(p => p.Text == "Campsites")));
+            Assert.True(TestApp.OnMain(() => Inside<NotSignedInPopup>(front).Any()));
+
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode("forum@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            var forumPost = TestApp.OnMain(() => Field<List<ForumPostViewModel>>(front, "posts").Single(p => p.Text == "Campsites"));
+            Main(() => Call(front, "LstPosts_OnCellTapped", null, 0, forumPost, null));
+            Assert.True(Until(() => Shown<ForumView>().Count == 2 && Field<Button>(Shown<ForumView>()[1], "BtnNewThread").IsVisible));
+            var forum = TestApp.OnMain(() => Shown<ForumView>()[1]);
+            Tap(forum, "BtnNewThread_Clicked");
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_NewThread) != null));
+            Main(() => Inside<InputArea>(Popup(AppResources.PopupBox_Title_NewThread)).Single().Text = "Quiet spots by the lake?");
+            Answer(AppResources.PopupBox_Title_NewThread, "BtnOk");
+            Assert.True(Until(() => Field<List<ForumPostViewModel>>(forum, "posts").Any(p => p.Text == "Quiet spots by the lake?" && p.Id > 0)));
+            var thread = TestApp.OnMain(() => Field<List<ForumPostViewModel>>(forum, "posts").Single(p => p.Text == "Quiet spots by the lake?"));
+
+            // Its writer follows it; unfollowed from the thread's page.
+            Main(() => Call(forum, "LstPosts_OnCellTapped", null, 0, thread, null));
+            Assert.True(Until(() => Shown<ForumView>().Count == 3 && Field<Button>(Shown<ForumView>()[2], "BtnFollow").IsVisible));
+            var page = TestApp.OnMain(() => Shown<ForumView>()[2]);
+            Assert.Equal(AppResources.Button_Unfollow, TestApp.OnMain(() => Field<Button>(page, "BtnFollow").Text));
+            Tap(page, "BtnFollow_Clicked");
+            Assert.True(Until(() => Field<Button>(page, "BtnFollow").Text == "Follow"));
+
+            // Reported from its cell's options.
+            var cell = TestApp.OnMain(() => Inside<ThreadCell>(forum).Single(c => c.BindingContext == thread));
+            Main(() => Call(cell, "BtnOptions_Clicked", Inside<ButtonView>(cell).Last(), EventArgs.Empty));
+            Assert.True(Until(() => Shown<OptionsView>().Any()));
+            Main(() => Inside<ButtonGrid>(Shown<OptionsView>().Single()).First().Click());
+            Assert.True(Until(() => Popup(AppResources.Button_ReportThread) != null));
+            Answer(AppResources.Button_ReportThread, "BtnOk");
+            Assert.True(Until(() => Inside<Label>(MainPageView.Current).Any(l => l.Text == AppResources.Toast_ReportSent)));
+
+            // Deleted with a long touch in the forum.
+            var posts = Field<List<ForumPostViewModel>>(forum, "posts");
+            Main(() => Call(forum, "LstPosts_OnCellLongTouch", Field<ScrollList>(forum, "LstPosts"), posts.IndexOf(thread), thread, thread));
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_ForumThread) != null));
+            Main(() => Inside<ButtonGrid2>(Popup(AppResources.PopupBox_Title_ForumThread)).ElementAt(1).Click());
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_DeleteThread) != null));
+            Answer(AppResources.PopupBox_Title_DeleteThread, "BtnOk");
+            Assert.True(Until(() => !posts.Contains(thread)));
+        }
+
+        /// <summary>
+        /// Job 15: the stand-in phone has no compass; the compass opens, and once it has slid in
+        /// says so.
+        /// </summary>
+        [Fact]
+        public void CompassOpensAndSaysThePhoneHasNoCompass()
+        {
+            var view = TestApp.OnMain(() => { var v = new CompassView(); MainPageView.Current.AddPopupView(v, true); return v; });
+
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_Compass) != null));
+            Assert.Equal(AppResources.PopupBox_Message_Compass_NotSupported, TestApp.OnMain(() => Field<Label>(Popup(AppResources.PopupBox_Title_Compass), "LblMessage").Text));
+            Assert.Contains(view, TestApp.OnMain(() => Shown<CompassView>()));
+        }
+
+        /// <summary>
+        /// Job 16: the satellites come from the bundled satellites.dbx; the one chosen is stored
+        /// and its dish angles shown.
+        /// </summary>
+        [Fact]
+        public void SatelliteChosenFromTheBundledListShowsItsAngles()
+        {
+            var view = TestApp.OnMain(() => { var v = new SatFinderView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => Field<SatellitesDB>(view, "db") != null));
+
+            Tap(view, "BtnSatellite_Clicked");
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_Satellites) != null));
+            var rows = TestApp.OnMain(() => Inside<ButtonGrid2>(Popup(AppResources.PopupBox_Title_Satellites)).ToList());
+            Assert.Equal(new[] { AppResources.Button_NewSatellite, "Intelsat 18", "Intelsat 19", "Kacific-1", "Optus D1", "Optus D2", "Optus D3" },
+                TestApp.OnMain(() => rows.Select(r => Inside<Label>(r).First().Text).ToList()));
+            Main(() => rows[6].Click());
+
+            Assert.Equal("Optus D3 at 156.00°", TestApp.OnMain(() => Field<Label>(view, "LblSatellite").Text));
+            Assert.Equal(156, Settings.GetDouble("satLong", 0));
+            Assert.NotEqual("", TestApp.OnMain(() => Field<Label>(view, "LblElevation").Text));
+        }
+    }
+}
