@@ -344,7 +344,7 @@ namespace BravaLin.Tests
             var details = Open(site);
             var photos = details.GetChildrenOfType<SitePhotosView>().Single();
             var bytes = new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
-            var photo = new SitePhoto { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "Lake view", File = Time.NowUTC + ".jpg" };
+            var photo = new SitePhoto { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "River view", File = Time.NowUTC + ".jpg" };
 
             // What the photo preview's Post does once the picture is encoded: the file under photos/,
             // the row, the photo shown, queued and sent.
@@ -380,16 +380,16 @@ namespace BravaLin.Tests
             {
                 var editor = Shown<SiteEditorView>();
                 var fields = editor.GetChildrenOfType<SiteEditorDetailsView>().Single();
-                fields.FindByName<InputBoxView>("TxtName").Text = "Lakeside Camp";
-                fields.FindByName<InputBoxView>("TxtAddress").Text = "1 Lake Road";
+                fields.FindByName<InputBoxView>("TxtName").Text = "Riverbend Camp";
+                fields.FindByName<InputBoxView>("TxtAddress").Text = "1 River Road";
                 editor.FindByName<ButtonView2>("BtnSave").Click();
             });
-            Until(() => SiteList.All.Any(x => x?.Name == "Lakeside Camp" && x.Id > 0) && !SiteContentUploader.Uploading && Shown<SiteEditorView>() == null);
+            Until(() => SiteList.All.Any(x => x?.Name == "Riverbend Camp" && x.Id > 0) && !SiteContentUploader.Uploading && Shown<SiteEditorView>() == null);
 
-            var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Lakeside Camp"));
+            var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Riverbend Camp"));
             Assert.Equal(site.Id, edited.Previous);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
-            Assert.Equal("1 Lake Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
+            Assert.Equal("1 River Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
         }
 
         // Rule: a queued review for a site the server no longer has ("<delete/>") leaves the queue
