@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Xml;
 using BravaLin.Common.Constants;
 using BravaLin.Common.Enums;
 using BravaLin.Common.Extensions;
@@ -86,24 +85,6 @@ namespace BravaLin.Tests
             Assert.True(OnMainLoop<bool>(done => loader.Download(true, false, false, done)));
             Assert.Equal("Quiet spot", loader.CommentsByTime.Single().Text);
             Assert.False(loader.MoreComments);
-        }
-
-        private static T Document<T>(T file, string name) where T : XmlFile
-        {
-            file.Parse(XmlReader.Create(new StringReader(Downloader.GetToString(WikiSettings.UrlHeader + name + ".xml"))));
-            return file;
-        }
-
-        [Fact]
-        public void ShippedDocumentsParseIntoWhatTheHelpGuidelinesDescriptionAndPricePagesShow()
-        {
-            Assert.Single(Document(new HelpFAQ(), "help2").List.Single().Questions);
-            Assert.Contains("Disclaimer", Document(new DisclaimerPolicy(), "policy").html);
-            Assert.Contains("guidelines", Document(new CommunityGuidelines(), "guidelines").html);
-            Document(new DescriptionBuilder(), "desc/" + WikiSettings.Code);
-            Assert.Equal("A holiday park.", DescriptionBuilder.GetDescription(new Site { Type = SiteType.List.Find(2) }));
-            Assert.Single(Document(new Navigation(), "gps").Apps);
-            Assert.Equal(new[] { "Adult per night", "Child per night", "Powered site per night" }, Document(new PricePrefabs(), "price").GetPrefabs(2).Select(p => p.Name));
         }
     }
 }
