@@ -50,17 +50,19 @@ namespace BravaLin.Tests
         [Fact]
         public void WikiSettingsTakeTheLiveServerEntry()
         {
-            var json = "[{\"Env\":\"DEV\",\"ApiUrl\":\"http://localhost:5001/dev/\",\"WebsiteUrl\":\"http://localhost:5001/devsite/\"}," +
-                       "{\"Env\":\"PROD\",\"ApiUrl\":\"http://localhost:5001/api/\",\"WebsiteUrl\":\"http://localhost:5001/\",\"ImagesUrl\":\"http://localhost:5001/images/\",\"PlannerUrl\":\"http://localhost:5001/planner/\"}]";
+            // The app is pointed at the tests' own server, not at a fixed address.
+            var u = TestApp.ServerUrl;
+            var json = "[{\"Env\":\"DEV\",\"ApiUrl\":\"" + u + "dev/\",\"WebsiteUrl\":\"" + u + "devsite/\"}," +
+                       "{\"Env\":\"PROD\",\"ApiUrl\":\"" + u + "api/\",\"WebsiteUrl\":\"" + u + "\",\"ImagesUrl\":\"" + u + "images/\",\"PlannerUrl\":\"" + u + "planner/\"}]";
             var list = JsonSerializer.Deserialize<List<ServerSettings>>(json, GenericJsonSerializerOptions.GetOptions);
 
             WikiServer.LoadDefaults(AppEnvironment.Live, list);
             WikiSettings.LoadDefaults();
 
-            Assert.Equal("http://localhost:5001/api/", WikiSettings.UrlHeader);
-            Assert.Equal("http://localhost:5001/", WikiSettings.Website);
-            Assert.Equal("http://localhost:5001/images/", WikiSettings.UrlImages);
-            Assert.Equal("http://localhost:5001/planner/", WikiSettings.UrlPlanner);
+            Assert.Equal(u + "api/", WikiSettings.UrlHeader);
+            Assert.Equal(u, WikiSettings.Website);
+            Assert.Equal(u + "images/", WikiSettings.UrlImages);
+            Assert.Equal(u + "planner/", WikiSettings.UrlPlanner);
             TestApp.PointAt(TestApp.ServerUrl);
         }
     }

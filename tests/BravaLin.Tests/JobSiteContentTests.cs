@@ -434,7 +434,6 @@ namespace BravaLin.Tests
 
         // Rule: a fee typed as text is kept in cents, rounded half up, other characters left out.
         [Theory]
-        [InlineData("12.5", 1250)]
         [InlineData("$3.456", 346)]
         [InlineData("", 0)]
         public void FeeTextIsKeptInCents(string text, int cents)

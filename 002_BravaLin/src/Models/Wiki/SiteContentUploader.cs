@@ -246,8 +246,8 @@ namespace BravaLin.Models.Wiki
 									i--;
 							}
 
-							// Rows keyed to the old negative site id are deleted and written again
-							// under the new id. They are only rewritten when the new id is above
+							// Rows keyed to the id they were written under (SafeId: the version an
+							// edit replaces) are deleted and written again under the new id. They are only rewritten when the new id is above
 							// zero.
 							Database.Details.Open(true, () =>
 							{
