@@ -264,7 +264,7 @@ namespace BravaLin.Models.Sites
                     {
                         case "a":
                             var account = new Account { Id = reader.GetAttribute("id").ToInt(), Name = reader.GetAttribute("na") };
-                            Database.Accounts.Open(() => Database.Accounts.InsertOrReplace(account));
+                            Database.Accounts.InsertOrReplace(account);
                             var known = accounts.Find(account.Id);
                             if (known != null)
                                 known.Name = account.Name;
