@@ -177,7 +177,8 @@ namespace Xamarin.Forms
             Looper.MainLooper.Quit();
         }
 
-        // Text takes about half its font size per character, wrapped at the width given; other views 40 x 40.
+        // Text takes about half its font size per character, wrapped at the width given (a width of 0 or less
+        // holds one character a line, as on Android); other views 40 x 40.
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
         {
             string text = (view as Label)?.Text ?? (view as Button)?.Text ?? (view as InputView)?.Text;
@@ -187,8 +188,8 @@ namespace Xamarin.Forms
             }
             double fontSize = (view as Label)?.FontSize ?? (view as Button)?.FontSize ?? (view as Entry)?.FontSize ?? (view as Editor)?.FontSize ?? 14;
             double width = (text ?? "").Length * fontSize * 0.5;
-            double lines = double.IsInfinity(widthConstraint) || width <= widthConstraint ? 1 : Math.Ceiling(width / widthConstraint);
-            return new SizeRequest(new Size(Math.Min(width, widthConstraint), lines * fontSize * 1.3));
+            double lines = double.IsInfinity(widthConstraint) || width <= widthConstraint ? 1 : Math.Ceiling(width / Math.Max(widthConstraint, fontSize * 0.5));
+            return new SizeRequest(new Size(Math.Max(0, Math.Min(width, widthConstraint)), lines * fontSize * 1.3));
         }
     }
 

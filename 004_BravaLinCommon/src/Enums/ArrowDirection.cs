@@ -13,10 +13,12 @@ namespace BravaLin.Common.Enums
         Right,
         Top,
         Up = Top,
-        Down,
-        AngleRed,
-        BottomRight,
-        DiagonalUp,
-        Horizontal
+        // The "..." buttons of these callers sit at the right end of their rows: the panel opens
+        // beside them.
+        Down = Right,
+        AngleRed = Right,
+        BottomRight = Right,
+        DiagonalUp = Right,
+        Horizontal = Right
     }
 }
