@@ -53,15 +53,16 @@ namespace BravaLin.Models.Planner
         private static bool syncAgain;
 
         /// <summary>
-        /// Loads the trips of the signed-in user (or of the guest). The first call at start also
-        /// syncs when the next sync is due.
+        /// Loads the trips of the signed-in user (or of the guest). A signed-in account's trips
+        /// are synced: by the first call at start when the next sync is due, on an account change
+        /// at once.
         /// </summary>
         public static void Init(bool first)
         {
             showOnMap = Settings.GetBool("showTripRouteOnMap", true);
             OpenDatabase(() => Trips = Database.Planner.LoadTrips());
 
-            if (first && User.AccountId > 0 && Time.NowUTC >= Settings.GetInt("nextTripSync")) SyncTripList(0);
+            if (User.AccountId > 0 && (!first || Time.NowUTC >= Settings.GetInt("nextTripSync"))) SyncTripList(0);
         }
 
         /// <summary>
