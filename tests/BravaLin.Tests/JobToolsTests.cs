@@ -78,6 +78,20 @@ namespace BravaLin.Tests
         private static PopupBox Popup(string title) => Shown<PopupBox>().LastOrDefault(p => Field<Label>(p, "LblTitle").Text == title);
 
         /// <summary>
+        /// Taps the view's "..." button (its last of type T): its options open beside it, whole on
+        /// the screen; then the entry is tapped.
+        /// </summary>
+        private static void Choose<T>(View view, string handler, string entry) where T : View
+        {
+            Main(() => Call(view, handler, Inside<T>(view).Last(), EventArgs.Empty));
+            Assert.True(Until(() => Shown<OptionsView>().Any() && Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Width > 0), TestApp.OnMain(() => string.Join(",", Shown<View>().Select(v => v.GetType().Name)) + " " + User.AccountId));
+            var panel = TestApp.OnMain(() => Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Bounds);
+            Assert.True(panel.Width > 200 && panel.Left >= 0 && panel.Right <= Display.SizeDP.Width, panel.ToString());
+            Main(() => Inside<ButtonGrid2>(Shown<OptionsView>().Single()).Single(b => Inside<Label>(b).First().Text == entry).Click());
+            Assert.True(Until(() => !Shown<OptionsView>().Any()));
+        }
+
+        /// <summary>
         /// A new account on the server, signed in on the phone.
         /// </summary>
         private static int SignIn(string email)
@@ -154,15 +168,16 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 13: a trip made from the planner's first prompt, with a place, a note and a header,
-        /// goes up with the sync button; on a phone that has lost its trips the next sync brings it
-        /// back with them. Archived from the trip selector and restored from its archive, the server
-        /// has it unarchived.
+        /// Job 13: a trip made from the planner's first prompt, with places, a note and a header,
+        /// edited from the "..." menus of its rows and of its map card, goes up with the sync
+        /// button; on a phone that has lost its trips signing in brings it back with them, and
+        /// reopened it shows its legs' distances. Archived from the trip selector and restored
+        /// from its archive, the server has it unarchived.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
         {
-            SignIn("trips@x");
+            var id = SignIn("trips@x");
             Main(() => TripPlanner.DeleteAllTrips());
             Main(() => MainPageView.Current.ShowTripPlanner());
             Assert.True(Until(() => Popup(AppResources.PopupBox_Title_TripPlanner) != null));
@@ -176,19 +191,43 @@ namespace BravaLin.Tests
             var trip = TripPlanner.currentTrip;
             var place = new TripEntry { Type = TripEntryType.Place, Name = "Bay", Coords = new Location(-41, 174), Below = trip.VisibleEntries.Last().Id };
             Main(() => TripPlannerView.Current.InsertEntry(place, null));
-            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = place.Id };
+            var spare = new TripEntry { Type = TripEntryType.Place, Name = "Spare", Coords = new Location(-42, 174), Below = place.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(spare, null));
+            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = spare.Id };
             Main(() => TripPlannerView.Current.InsertEntry(note, null));
             var header = new TripEntry { Type = TripEntryType.Header, Name = "Day 2", Notes = "#ff0000", Below = note.Id };
             Main(() => TripPlannerView.Current.InsertEntry(header, null));
-            Sync(trip.Id);
-            Main(() => TripPlanner.DeleteAllTrips());
-            Sync(0);
+            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = header.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(cove, null));
 
-            Trip back = null;
-            TripPlanner.LoadTrip(TestApp.OnMain(() => TripPlanner.Trips.Single()), t => back = t);
-            Assert.True(SpinWait.SpinUntil(() => back != null, 5000));
-            Assert.Equal("Coast", back.Name);
-            Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000") },
+            // With the list open, Spare is removed from its row's menu, Bay and the section opened to
+            // edit from theirs; with it closed, Cove from its map card's.
+            Main(() => TripPlannerView.Current.BtnShowList_Clicked(null, null));
+            Choose<ButtonView>(Row<PlaceCell>(spare), "BtnSettings_Clicked", AppResources.Button_RemoveFromTrip);
+            Answer(AppResources.PopupBox_Title_DeleteEntry, "BtnOk");
+            Assert.True(Until(() => !trip.VisibleEntries.Contains(spare)));
+            Choose<ButtonView>(Row<PlaceCell>(place), "BtnSettings_Clicked", AppResources.Button_EditPlace);
+            Edited<EditPlaceView>("Bay");
+            Choose<ButtonView>(Row<Views.Planner.HeaderCell>(header), "BtnSettings_Clicked", AppResources.Button_EditSection);
+            Edited<EditHeaderView>("Day 2");
+            Main(() => TripPlannerView.Current.BtnShowList_Clicked(null, null));
+            var pin = Row<PlaceCell>(cove).BindingContext;
+            Main(() => Call(TripPlannerView.Current, "OnPinSelected", null, pin));
+            Assert.True(Until(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Count() == 1));
+            Choose<ButtonView2>(TestApp.OnMain(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Single()), "BtnOptions_Clicked", AppResources.Button_EditPlace);
+            Edited<EditPlaceView>("Cove");
+            Sync(trip.Id);
+
+            // Signed in again on the phone that lost its trips, the trip selector lists it at once.
+            Main(() => TripPlanner.DeleteAllTrips());
+            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode("trips@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            Assert.True(Until(() => TripSelectorView.Current != null && Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1));
+            Main(() => Call(TripSelectorView.Current, "LstTrips_OnCellTapped", null, 0, null, null));
+            Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast" && TripPlannerView.Current.ViewModelList.Count > 0));
+            var back = TripPlanner.currentTrip;
+            Assert.Equal("0 km of 11.1 km travelled", TestApp.OnMain(() => ((TripTitleViewModel)TripPlannerView.Current.ViewModelList[0]).Travelled));
+            Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000"), (TripEntryType.Place, "Cove", "") },
                 back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
 
             // Archived from its cell in the trip selector, then restored from the archive tab.
@@ -231,6 +270,18 @@ namespace BravaLin.Tests
             Main(() => TripPlanner.DeleteAllTrips());
             Sync(0);
             Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
+        }
+
+        // The trip list's row of the entry.
+        private static T Row<T>(TripEntry entry) where T : View => TestApp.OnMain(() => Inside<T>(TripPlannerView.Current).Single(c => (c.BindingContext as TripEntryViewModel)?.Entry == entry));
+
+        // The editor the menu opened shows the entry's name; it is closed unchanged.
+        private static void Edited<T>(string name) where T : View
+        {
+            Assert.True(Until(() => Shown<T>().Any()));
+            Assert.Equal(name, TestApp.OnMain(() => Field<InputBoxView>(Shown<T>().Single(), "TxtName").Text));
+            Tap(TestApp.OnMain(() => Shown<T>().Single()), "BtnCancel_Clicked");
+            Assert.True(Until(() => !Shown<T>().Any()));
         }
 
         // The planner's sync button (TitleCell.BtnSync_Clicked).
