@@ -150,6 +150,10 @@ namespace BravaLin.Views.MainMenu
 
         public void EditAccount_Clicked(object sender, EventArgs e)
         {
+            // Asked for from over the main page (the forum's Sign In), the slid out menu (off the
+            // back stack) slides in first.
+            if (!BackStack.Contains(MainMenuView.GetMainMenu(this)))
+                MainPageView.Current.OpenMainMenu();
             if (User.AccountId == 0)
                 AddToMenu(new AccountSignIn());
             else
