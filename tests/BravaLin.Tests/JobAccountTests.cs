@@ -14,6 +14,7 @@ using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
 using Xamarin.Forms;
 using Xunit;
 
@@ -101,7 +102,7 @@ namespace BravaLin.Tests
         /// <summary>
         /// Job 11: a guest's tap on a site's favourite in the site list asks them to sign in; signed
         /// in there, the favourite goes to the server and comes back from it as the account's;
-        /// disliked, it leaves the favourites there.
+        /// disliked from its map card's menu, it leaves the favourites there.
         /// </summary>
         [Fact]
         public void FavouriteAndDislikeGoToTheServerAndBack()
@@ -124,7 +125,17 @@ namespace BravaLin.Tests
             Click(cell, "BtnFav_Clicked");
             Assert.True(Until(() => site.Favourite == (int)JsonBoolean.BoolDefaultReverse && !WikiUpdater.IsUpdating));
 
-            OnMain(() => { site.ToggleDislike(); return true; });
+            // Disliked from the "..." menu of its card on the map, which opens beside the button.
+            Assert.True(Until(() => MainPageView.Current.Descendants().OfType<WikiMapController>().First().GetPinWithLink(site) != null));
+            OnMain(() => { MainPageView.Current.SelectSitePin(site); return true; });
+            MapCalloutView card = null;
+            Assert.True(Until(() => (card = MainPageView.Current.Descendants().OfType<MapCalloutView>().SingleOrDefault(c => c.BindingContext == site)) != null && Find<VisualElement>(card, "GrdMain").IsEnabled));
+            OnMain(() => card.GetType().GetMethod("BtnOptions_Clicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { card.Descendants().OfType<ButtonView2>().Last(), EventArgs.Empty }));
+            OptionsView menu = null;
+            Assert.True(Until(() => (menu = ((Grid)MainPageView.Current.Content).Children.OfType<OptionsView>().SingleOrDefault()) != null && Find<Grid>(menu, "GrdMain").Width > 0));
+            var panel = OnMain(() => Find<Grid>(menu, "GrdMain").Bounds);
+            Assert.True(panel.Width > 200 && panel.Left >= 0 && panel.Right <= Display.SizeDP.Width, panel.ToString());
+            OnMain(() => { menu.Descendants().OfType<ButtonGrid2>().Single(b => b.Descendants().OfType<Label>().First().Text == site.LblDislike).Click(); return true; });
             Assert.True(Until(() => site.Dislike == (int)JsonBoolean.BoolDefaultReverse && !WikiUpdater.IsUpdating));
             Assert.False(site.IsFavourite);
         }

@@ -20,6 +20,7 @@ using BravaLin.Views.Checklists;
 using BravaLin.Views.Compass;
 using BravaLin.Views.Core;
 using BravaLin.Views.Forum;
+using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Planner;
 using BravaLin.Views.SatFinder;
@@ -105,7 +106,8 @@ namespace BravaLin.Tests
 
         /// <summary>
         /// Job 14: the template list, once a box is ticked, goes up with the sync button; signed out
-        /// (the lists go) and in again, the next sync brings it back ticked.
+        /// (the lists go) and in again, the next sync brings it back ticked. Its row's menu renames
+        /// and deletes it.
         /// </summary>
         [Fact]
         public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
@@ -120,17 +122,28 @@ namespace BravaLin.Tests
             Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
             Assert.True(SpinWait.SpinUntil(() => { int? n = null; Database.Checklists.LoadAllListsWithGroupsAndItems(l => n = l.Count); SpinWait.SpinUntil(() => n != null, 5000); return n == 0; }, 5000));
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("lists@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
-            SyncLists(OpenLists());
+            lists = OpenLists();
+            SyncLists(lists);
 
             Assert.True(Until(() => Checklist.All.Count == 1 && Checklist.All.First().TotalChecked == 1));
             Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
+
+            // Renamed, then deleted, from its row's "..." menu.
+            Choose<ButtonView>(TestApp.OnMain(() => Inside<ChecklistCell>(lists).Single()), "BtnMore_Clicked", AppResources.Button_RenameChecklist);
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_RenameChecklist) != null));
+            Main(() => Field<InputBoxView>(Popup(AppResources.PopupBox_Title_RenameChecklist), "TxtInput").Text = "Tramping");
+            Answer(AppResources.PopupBox_Title_RenameChecklist, "BtnOk");
+            Assert.True(Until(() => Checklist.All.Single().Name == "Tramping"));
+            Choose<ButtonView>(TestApp.OnMain(() => Inside<ChecklistCell>(lists).Single()), "BtnMore_Clicked", AppResources.Button_DeleteChecklist);
+            Answer(AppResources.PopupBox_Title_DeleteChecklistQuestion, "BtnOk");
+            Assert.True(Until(() => Checklist.All.Count == 0));
         }
 
-        // The checklists screen as the menu opens it, once its lists are there.
+        // The checklists screen as the menu opens it, once its lists are there and it has slid in.
         private static ChecklistsListView OpenLists()
         {
             var view = TestApp.OnMain(() => { var v = new ChecklistsListView(); MainPageView.Current.AddPopupView(v, true); return v; });
-            Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0));
+            Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0 && view.TranslationX == 0));
             return view;
         }
 
@@ -292,8 +305,9 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 17: a guest reads the forums (and is asked to sign in); signed in, a new thread is
-        /// posted in a forum, followed, reported and deleted.
+        /// Job 17: a guest reads the forums (and is asked to sign in: the note's Sign In shows the
+        /// sign-in page); signed in, a new thread is posted in a forum, followed, reported and
+        /// deleted.
         /// </summary>
         [Fact]
         public void ForumThreadPostedFollowedReportedAndDeleted()
@@ -310,7 +324,13 @@ namespace BravaLin.Tests
             Assert.True(Until(() => !Field<bool>(front, "loading") && Field<List<ForumPostViewModel>>(front, "posts").Any(p => p.Text == "Campsites")));
             Assert.True(TestApp.OnMain(() => Inside<NotSignedInPopup>(front).Any()));
 
+            // Its Sign In closes the forum and opens the main menu at the sign-in page.
+            Tap(TestApp.OnMain(() => Inside<NotSignedInPopup>(front).Single()), "BtnSignIn_Clicked");
+            Assert.True(Until(() => !Shown<ForumView>().Any() && MainMenuView.Current.IsVisible && Inside<AccountSignIn>(MainMenuView.Current).Any()));
+            Main(() => MainMenuView.Current.SlideOut());
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("forum@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            front = TestApp.OnMain(() => { var v = new ForumView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => !Field<bool>(front, "loading") && Field<List<ForumPostViewModel>>(front, "posts").Any(p => p.Text == "Campsites")));
             var forumPost = TestApp.OnMain(() => Field<List<ForumPostViewModel>>(front, "posts").Single(p => p.Text == "Campsites"));
             Main(() => Call(front, "LstPosts_OnCellTapped", null, 0, forumPost, null));
             Assert.True(Until(() => Shown<ForumView>().Count == 2 && Field<Button>(Shown<ForumView>()[1], "BtnNewThread").IsVisible));
