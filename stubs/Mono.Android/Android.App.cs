@@ -1,7 +1,8 @@
 // Stand-in for Mono.Android's Android.App namespace: Activity (a Context with a window, a layout inflater and the
 // lifecycle calls a host makes through Instrumentation; the back button finishes it), Application.Context and the
 // activity result codes. Every permission is granted on this device: RequestPermissions answers granted through the
-// main loop.
+// main loop. A request for a result (StartActivityForResult) waits for the host to answer it as the gallery or the
+// camera would (AnswerWithImage).
 using System;
 using Android.Content;
 using Android.OS;
@@ -30,10 +31,32 @@ namespace Android.App
 
         public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; } = Android.Content.PM.ScreenOrientation.Unspecified;
 
-        // Another app would answer the request; none is on this device, so the request is printed.
+        (Intent intent, int requestCode) waiting;
+
+        // Another app would answer the request; none is on this device, so the request is printed and waits for the
+        // host's answer (AnswerWithImage).
         public virtual void StartActivityForResult (Intent intent, int requestCode)
         {
             Console.WriteLine ("[android] start activity for result " + requestCode + ": " + intent);
+            waiting = (intent, requestCode);
+        }
+
+        // The gallery or the camera answers the waiting request with an image file the user picked or took: the
+        // camera writes it to the request's output uri, the gallery hands over a content uri that the content
+        // resolver reads the file through. False when no request waits.
+        public bool AnswerWithImage (string file)
+        {
+            var (intent, requestCode) = waiting;
+            waiting = default;
+            if (intent == null)
+                return false;
+            if (intent.Extras.TryGetValue (Android.Provider.MediaStore.ExtraOutput, out var output)) {
+                System.IO.File.Copy (file, Uri.UnescapeDataString (((Android.Net.Uri) output).Path), true);
+                OnActivityResult (requestCode, Result.Ok, null);
+            } else {
+                OnActivityResult (requestCode, Result.Ok, new Intent { Data = ContentResolver.Share (file) });
+            }
+            return true;
         }
 
         public bool IsFinishing { get; private set; }

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's Android.Content namespaces (Context, Intent, clipboard, content resolver, package
-// manager, resources and assets) as the Android head calls them. The app's folders live on this machine: the data
+// Stand-in for Mono.Android's Android.Content namespaces (Context, Intent, clipboard, content resolver reading
+// files and what the gallery hands over, package manager, resources and assets) as the Android head calls them. The app's folders live on this machine: the data
 // folder (BRAVALIN_DATA_DIR, else a BravaLin folder under local application data) holds files, cache, databases
 // and a stand-in for external storage; the app folder (the program's own folder) holds Resources/, Assets/ and
 // AndroidManifest.xml, read for the package name and version.
@@ -230,10 +230,22 @@ namespace Android.Content
     {
         internal static readonly ContentResolver Instance = new ContentResolver ();
 
+        static readonly Dictionary<string, string> shared = new Dictionary<string, string> ();
+
+        // The content uri another app (the gallery) hands over for a file of its own.
+        internal static Android.Net.Uri Share (string file)
+        {
+            var uri = Android.Net.Uri.Parse ("content://media/external/images/media/" + (shared.Count + 1));
+            shared [uri.ToString ()] = file;
+            return uri;
+        }
+
         public Stream OpenInputStream (Android.Net.Uri uri)
         {
             if (uri?.Scheme == "file")
                 return System.IO.File.OpenRead (uri.Path);
+            if (uri != null && shared.TryGetValue (uri.ToString (), out var file))
+                return System.IO.File.OpenRead (file);
             throw new Java.IO.FileNotFoundException (uri?.ToString ());
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for Xamarin.GooglePlayServices.Maps (Android.Gms.Maps and .Model), kept beside Mono.Android: a map
 // with no tiles that keeps what the code gives it (markers, polylines, camera, map type, padding, listeners,
-// settings). The camera moves at once and raises CameraChange; screen points and coordinates convert through the
-// Web Mercator projection at the camera's zoom, centred on the map view (or the screen while it has no size).
+// settings). The camera moves at once and raises CameraChange afterwards on the main loop, as the map's next frame
+// does; screen points and coordinates convert through the Web Mercator projection at the camera's zoom, centred on
+// the map view (or the screen while it has no size).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -181,7 +182,8 @@ namespace Android.Gms.Maps
         public void MoveCamera (CameraUpdate update)
         {
             CameraPosition = new CameraPosition (update.Target, update.Zoom);
-            CameraChange?.Invoke (this, new CameraChangeEventArgs (CameraPosition));
+            var position = CameraPosition;
+            new Handler (Looper.MainLooper).Post (() => CameraChange?.Invoke (this, new CameraChangeEventArgs (position)));
         }
 
         public void AnimateCamera (CameraUpdate update) => MoveCamera (update);

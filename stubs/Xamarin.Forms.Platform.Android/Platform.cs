@@ -1,9 +1,10 @@
 // Stands in for Xamarin.Forms.Platform.Android's Platform and FormsAppCompatActivity: LoadApplication makes the
 // application current, shows its MainPage and creates the registered renderer (Registrar, filled by Forms.Init from
 // [assembly: ExportRenderer]) of each element on it, of every element added later (pages pushed modally, children
-// added, a new MainPage), so the renderers' OnElementChanged runs. Each element shown is platform-enabled and
-// the page shown fills the screen (Device.Info.ScaledScreenSize), so Forms measures and lays them out. The activity's OnStart/OnResume/OnPause pass on
-// to the application's start, resume and sleep; the back button goes to its page first.
+// added, a new MainPage), so the renderers' OnElementChanged runs; an element taken off lets go of its renderer,
+// so putting it back makes a new one. Each element shown is platform-enabled and the page shown fills
+// the screen (Device.Info.ScaledScreenSize), so Forms measures and lays them out. The activity's OnStart/OnResume/
+// OnPause pass on to the application's start, resume and sleep; the back button goes to its page first.
 using System.Linq;
 using Android.Content;
 using Xamarin.Forms.Internals;
@@ -30,6 +31,15 @@ namespace Xamarin.Forms.Platform.Android
             var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context);
             renderer?.SetElement(element);
             return renderer;
+        }
+
+        // A removed element lets go of its renderer, so it gets a new one when it is added again.
+        internal static void Release(Element element)
+        {
+            if (element is VisualElement visual)
+            {
+                SetRenderer(visual, null);
+            }
         }
 
         internal static void Show(Element root, Context context)
@@ -62,6 +72,7 @@ namespace Xamarin.Forms.Platform.Android
             this.application = application;
             Application.Current = application;
             application.DescendantAdded += (sender, e) => Platform.Show(e.Element, this);
+            application.DescendantRemoved += (sender, e) => Platform.Release(e.Element);
             application.ModalPushed += (sender, e) => Platform.Show(e.Modal, this);
             application.PropertyChanged += (sender, e) =>
             {

@@ -2,10 +2,13 @@
 // renderer is an Android view group that is given its Forms element (SetElement raises OnElementChanged, then
 // follows the element's property changes and attaches its effects); ViewRenderer holds one native control.
 // The stock renderers create their native control (a Button, TextView, EditText, ImageView, WebView) and keep
-// its text in step with the element; they are registered for their Forms controls here, and an app's own
-// [assembly: ExportRenderer] for the same control takes their place. PlatformEffect gets the renderer and its control.
+// its text in step with the element (the WebView fetches its address and raises Navigated); they are registered
+// for their Forms controls here, and an app's own [assembly: ExportRenderer] for the same control takes their
+// place. PlatformEffect gets the renderer and its control.
 using System;
 using System.ComponentModel;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Views;
 using AView = Android.Views.View;
@@ -268,6 +271,8 @@ namespace Xamarin.Forms.Platform.Android
 
     public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
     {
+        static readonly HttpClient Http = new HttpClient();
+
         public WebViewRenderer(Context context) : base(context)
         {
         }
@@ -278,7 +283,47 @@ namespace Xamarin.Forms.Platform.Android
             {
                 SetNativeControl(new global::Android.Webkit.WebView(Context));
             }
+            if (e.NewElement != null)
+            {
+                Load();
+            }
             base.OnElementChanged(e);
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == WebView.SourceProperty.PropertyName)
+            {
+                Load();
+            }
+            base.OnElementPropertyChanged(sender, e);
+        }
+
+        // An address is fetched (GET) off the main thread; on the main thread its page goes into the control and
+        // Navigated is raised, with Success, or Failure when the fetch failed.
+        void Load()
+        {
+            if (Element.Source is UrlWebViewSource source)
+            {
+                var element = Element;
+                var control = Control;
+                Task.Run(() =>
+                {
+                    string page = null;
+                    try
+                    {
+                        page = Http.GetStringAsync(source.Url).Result;
+                    }
+                    catch (AggregateException)
+                    {
+                    }
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        control.LoadDataWithBaseURL(source.Url, page, "text/html", "utf-8", null);
+                        ((IWebViewController)element).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, source, source.Url, page != null ? WebNavigationResult.Success : WebNavigationResult.Failure));
+                    });
+                });
+            }
         }
     }
 
