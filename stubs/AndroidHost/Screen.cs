@@ -3,8 +3,12 @@
 // printed as text, one view a line: "# title", a label's text, "[text]" for what a tap reaches,
 // "<placeholder: text>" for an entry ("*" when focused). The touches, one command a line:
 //   tap TEXT           taps the first visible view whose text is TEXT (else contains it), preferring ones a tap
-//                      reaches: a Button clicks (SendClicked), a TapGestureRecognizer taps (SendTapped), a row of a
-//                      ScrollList is touched at its place on the list's gesture grid, a CollectionView item is selected
+//                      reaches: a finger on its middle touches the topmost view there that is not input transparent,
+//                      and that view or its nearest parent that takes a tap takes it (a Button clicks (SendClicked),
+//                      a TapGestureRecognizer taps (SendTapped), a GestureGrid is touched there, a CollectionView
+//                      item is selected); a button with an image and no text is named by its AutomationId, else by
+//                      its image file's name
+//   pick FILE          answers the app's waiting request for a photo (gallery or camera) with the image FILE
 //   type TEXT          types TEXT into the focused entry, else the first one
 //   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL
 //   back               the back button (Activity.OnBackPressed)
@@ -34,7 +38,11 @@ namespace AndroidHost
         /// </summary>
         public void Show(Phone phone)
         {
-            output.WriteLine(phone.Settle(() => string.Join(Environment.NewLine, Views().Select(Describe).Where(l => l != null))));
+            output.WriteLine(phone.Settle(() =>
+            {
+                var views = Views().ToList();
+                return string.Join(Environment.NewLine, views.Select(v => Describe(v, views)).Where(l => l != null));
+            }));
             output.Flush();
         }
 
@@ -44,8 +52,9 @@ namespace AndroidHost
             var text = command.Substring(verb.Length).Trim();
             if (verb == "tap")
             {
-                var views = Views().Where(v => Matches(Text(v), text, true)).Concat(Views().Where(v => Matches(Text(v), text, false)));
-                var tap = views.Select(Tap).FirstOrDefault(t => t != null);
+                var all = Views().ToList();
+                var views = all.Where(v => Matches(Text(v), text, true)).Concat(all.Where(v => Matches(Text(v), text, false)));
+                var tap = views.Select(v => Tap(v, all)).FirstOrDefault(t => t != null);
                 if (tap == null)
                 {
                     output.WriteLine("(nothing to tap: " + text + ")");
@@ -65,13 +74,20 @@ namespace AndroidHost
                     entry.Text = label == null ? text : text.Substring(label.Length + 3);
                 }
             }
+            else if (verb == "pick")
+            {
+                if (!activity.AnswerWithImage(text))
+                {
+                    output.WriteLine("(no request for a photo waits)");
+                }
+            }
             else if (verb == "back")
             {
                 activity.OnBackPressed();
             }
             else if (verb != "screen" && verb != "")
             {
-                output.WriteLine("(tap TEXT, type [LABEL =] TEXT, back, screen or quit)");
+                output.WriteLine("(tap TEXT, type [LABEL =] TEXT, pick FILE, back, screen or quit)");
             }
         }
 
@@ -118,15 +134,19 @@ namespace AndroidHost
             {
                 case Page page: return page.Title;
                 case Label label: return label.FormattedText?.ToString() ?? label.Text;
+                case ButtonView2 button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
+                case Button button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension((button.ImageSource as FileImageSource)?.File);
+                case ButtonView button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
+                case ButtonImage button: return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
-                case WebView web when web.Source is HtmlWebViewSource html: return System.Text.RegularExpressions.Regex.Replace(html.Html ?? "", "<[^>]*>", " ");
+                case WebView web when ((web.Source as HtmlWebViewSource)?.Html ?? (Xamarin.Forms.Platform.Android.Platform.GetRenderer(web) as Xamarin.Forms.Platform.Android.WebViewRenderer)?.Control?.Data) is string html: return System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " ");
                 case WebView web when web.Source is UrlWebViewSource url: return "(web page " + url.Url + ")";
                 default: return null;
             }
         }
 
-        static string Describe(Element view)
+        static string Describe(Element view, IList<Element> views)
         {
             var text = string.Join(" ", (Text(view) ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
             text = text.Length > 100 ? text.Substring(0, 100) + "..." : text;
@@ -139,7 +159,7 @@ namespace AndroidHost
             {
                 return null;
             }
-            return view is Page ? "# " + text : Tap(view) != null ? "[" + text + "]" : text;
+            return view is Page ? "# " + text : Tap(view, views) != null ? "[" + text + "]" : text;
         }
 
         // The entries on the screen, each with the text of the label before it.
@@ -159,43 +179,61 @@ namespace AndroidHost
             }
         }
 
-        // What a tap on the view does: the first of its own and its parents' ways to take a tap, the list's gesture
-        // grid for a view in a ScrollList (its touches go there, over the rows); null when nothing takes it.
-        static Action Tap(Element view)
+        // What a finger on the middle of the view reaches: the topmost view there that is not input transparent (a
+        // row's button laid over its text, a list's gesture grid over its rows) takes the touch, and the first of its
+        // own and its parents' ways to take a tap takes the tap; null when nothing takes it.
+        static Action Tap(Element view, IList<Element> views)
         {
             if (view is Page || view is InputView)
             {
                 return null;
             }
-            var list = Ancestors(view).OfType<ScrollList>().FirstOrDefault();
-            if (list != null)
+            var at = Bounds(view).Center;
+            var top = Bounds(view).Width <= 0 ? view : views.LastOrDefault(v => Bounds(v).Contains(at) && !Ancestors(v).OfType<VisualElement>().Any(e => e.InputTransparent)) ?? view;
+            return Ancestors(top).Select(e => Own(e, at)).FirstOrDefault(t => t != null);
+        }
+
+        // The view's own way to take a tap at a place on the screen: a Button clicks (SendClicked), a
+        // TapGestureRecognizer taps (SendTapped), a GestureGrid is touched there, a CollectionView item is selected.
+        static Action Own(Element element, Point at)
+        {
+            if (element is Button button)
             {
-                var scroll = list.Children.OfType<ScrollView>().First();
-                var grid = (GestureGrid)scroll.Content;
-                var at = Ancestors(view).TakeWhile(e => e != list).OfType<VisualElement>().Aggregate(new Point(view is VisualElement v ? v.Width / 2 : 0, view is VisualElement w ? w.Height / 2 : 0), (p, e) => new Point(p.X + e.X + e.TranslationX, p.Y + e.Y + e.TranslationY));
+                return button.SendClicked;
+            }
+            var recognizer = (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+            if (recognizer != null)
+            {
+                return () => recognizer.SendTapped((View)element);
+            }
+            if (element is GestureGrid grid && grid.OnTouchUp != null)
+            {
+                var place = Bounds(grid).Location;
                 return () =>
                 {
-                    grid.OnTouchDown?.Invoke(0, at.X, at.Y + scroll.ScrollY, Environment.TickCount64);
-                    grid.OnTouchUp?.Invoke(0, at.X, at.Y + scroll.ScrollY, Environment.TickCount64);
+                    grid.OnTouchDown?.Invoke(0, at.X - place.X, at.Y - place.Y, Environment.TickCount64);
+                    grid.OnTouchUp?.Invoke(0, at.X - place.X, at.Y - place.Y, Environment.TickCount64);
                 };
             }
-            foreach (var element in Ancestors(view))
+            if (element.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
             {
-                if (element is Button button)
-                {
-                    return button.SendClicked;
-                }
-                var recognizer = (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
-                if (recognizer != null)
-                {
-                    return () => recognizer.SendTapped((View)element);
-                }
-                if (element.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
-                {
-                    return () => items.SelectedItem = element.BindingContext;
-                }
+                return () => items.SelectedItem = element.BindingContext;
             }
             return null;
+        }
+
+        // Where the view is on the screen: its and its parents' places added up, a list's items one under the other,
+        // less what their scroll views scrolled.
+        static Rectangle Bounds(Element view)
+        {
+            var at = Point.Zero;
+            foreach (var e in Ancestors(view).OfType<VisualElement>())
+            {
+                var above = e.Parent is ItemsView list ? list.LogicalChildren.TakeWhile(c => c != e).OfType<VisualElement>().Sum(c => Math.Max(c.Height, 0)) : 0;
+                var scrolled = e != view && e is ScrollView scroll ? new Point(scroll.ScrollX, scroll.ScrollY) : Point.Zero;
+                at = new Point(at.X + e.X + e.TranslationX - scrolled.X, at.Y + e.Y + e.TranslationY + above - scrolled.Y);
+            }
+            return view is VisualElement visual ? new Rectangle(at, new Size(visual.Width, visual.Height)) : Rectangle.Zero;
         }
 
         // The element and its parents.

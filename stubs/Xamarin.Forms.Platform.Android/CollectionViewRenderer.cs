@@ -1,7 +1,8 @@
 // Stands in for Xamarin.Forms.Platform.Android's CollectionViewRenderer (a RecyclerView) and ItemContentView:
 // for each item of ItemsSource the item template's view is made (bound to the item and added as a logical child
 // of the CollectionView, so it gets its own renderer) and held in an ItemContentView child, in item order, after
-// the header view and before the footer view (also logical children). The items are made again when ItemsSource,
+// the header view and before the footer view (also logical children), each laid out as wide as the list and as high
+// as it asks to be. The items are made again when ItemsSource,
 // ItemTemplate, the header, the footer or the source's contents change.
 using System.Collections;
 using System.Collections.Generic;
@@ -51,6 +52,7 @@ namespace Xamarin.Forms.Platform.Android
             if (Element != null)
             {
                 Element.PropertyChanged += OnElementPropertyChanged;
+                Element.SizeChanged += (sender, e) => LayoutItems();
                 Platform.SetRenderer(Element, this);
             }
             OnElementChanged(new ElementChangedEventArgs<ItemsView>(oldElement, Element));
@@ -124,6 +126,17 @@ namespace Xamarin.Forms.Platform.Android
             if (structured?.Footer is View footer)
             {
                 AddItemView(footer);
+            }
+            LayoutItems();
+        }
+
+        // As the RecyclerView lays out its rows: each item view as wide as the list and as high as it asks to be.
+        void LayoutItems()
+        {
+            for (int i = 0; i < ChildCount && Element?.Width > 0; i++)
+            {
+                var view = ((ItemContentView)GetChildAt(i)).Content;
+                view.Layout(new Rectangle(0, 0, Element.Width, view.Measure(Element.Width, double.PositiveInfinity, MeasureFlags.IncludeMargins).Request.Height));
             }
         }
 
