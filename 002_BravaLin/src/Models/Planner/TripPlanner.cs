@@ -119,7 +119,6 @@ namespace BravaLin.Models.Planner
                     foreach (TripEntry e in trip.EntriesById) Database.Planner.SaveEntry(e, trip);
                 }
                 trip.VisibleEntries = trip.SortEntries();
-                trip.UpdateDistances(0, trip.VisibleEntries.Count, true);
             });
         }
 

@@ -125,6 +125,8 @@ namespace BravaLin.Views.Planner
 
             if (tripEntries != null)
             {
+                // The legs of the entries shown are worked out, as an insert does.
+                TripPlanner.currentTrip.UpdateDistances(0, tripEntries.Count, true);
                 foreach (TripEntry entry in tripEntries)
                 {
                     InsertCell(list.Count, entry);
