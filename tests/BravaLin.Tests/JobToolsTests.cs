@@ -85,7 +85,7 @@ namespace BravaLin.Tests
         private static void Choose<T>(View view, string handler, string entry) where T : View
         {
             Main(() => Call(view, handler, Inside<T>(view).Last(), EventArgs.Empty));
-            Assert.True(Until(() => Shown<OptionsView>().Any() && Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Width > 0), TestApp.OnMain(() => string.Join(",", Shown<View>().Select(v => v.GetType().Name)) + " " + User.AccountId));
+            Assert.True(Until(() => Shown<OptionsView>().Any() && Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Width > 0));
             var panel = TestApp.OnMain(() => Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Bounds);
             Assert.True(panel.Width > 200 && panel.Left >= 0 && panel.Right <= Display.SizeDP.Width, panel.ToString());
             Main(() => Inside<ButtonGrid2>(Shown<OptionsView>().Single()).Single(b => Inside<Label>(b).First().Text == entry).Click());
@@ -93,14 +93,16 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// A new account on the server, signed in on the phone.
+        /// A new account on the server, signed in on the phone, once the trip sync that signing in
+        /// starts is over.
         /// </summary>
         private static int SignIn(string email)
         {
             var accounts = App.Container.Resolve<IAccountManager>();
             var entity = new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity()) { Email = email, Password = "pw-1", Name = "Qm9i" };
             var id = accounts.CreateAccountAsync(entity, null).Result.Data.AccountId;
-            Main(() => User.SetMyAccount(id, Encode.Base64Encode(email), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            Main(() => { Settings.Remove("nextTripSync"); User.SetMyAccount(id, Encode.Base64Encode(email), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0); });
+            Assert.True(SpinWait.SpinUntil(() => Settings.GetInt("nextTripSync") > 0 && TripPlanner.syncState == TripPlannerSyncState.None, 10000));
             return id;
         }
 
@@ -190,8 +192,9 @@ namespace BravaLin.Tests
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
         {
-            var id = SignIn("trips@x");
+            // A guest's trips left on the phone would be the account's once it signs in.
             Main(() => TripPlanner.DeleteAllTrips());
+            var id = SignIn("trips@x");
             Main(() => MainPageView.Current.ShowTripPlanner());
             Assert.True(Until(() => Popup(AppResources.PopupBox_Title_TripPlanner) != null));
             Answer(AppResources.PopupBox_Title_TripPlanner, "BtnOk");
@@ -226,7 +229,7 @@ namespace BravaLin.Tests
             Main(() => TripPlannerView.Current.BtnShowList_Clicked(null, null));
             var pin = Row<PlaceCell>(cove).BindingContext;
             Main(() => Call(TripPlannerView.Current, "OnPinSelected", null, pin));
-            Assert.True(Until(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Count() == 1));
+            Assert.True(Until(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Count() == 1 && Field<VisualElement>(Inside<TripMapCalloutView>(TripPlannerView.Current).Single(), "GrdMain").IsEnabled));
             Choose<ButtonView2>(TestApp.OnMain(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Single()), "BtnOptions_Clicked", AppResources.Button_EditPlace);
             Edited<EditPlaceView>("Cove");
             Sync(trip.Id);
@@ -234,8 +237,9 @@ namespace BravaLin.Tests
             // Signed in again on the phone that lost its trips, the trip selector lists it at once.
             Main(() => TripPlanner.DeleteAllTrips());
             Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            Assert.True(Until(() => TripSelectorView.Current != null));
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("trips@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
-            Assert.True(Until(() => TripSelectorView.Current != null && Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1));
+            Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1 && TripPlanner.syncState == TripPlannerSyncState.None));
             Main(() => Call(TripSelectorView.Current, "LstTrips_OnCellTapped", null, 0, null, null));
             Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast" && TripPlannerView.Current.ViewModelList.Count > 0));
             var back = TripPlanner.currentTrip;
@@ -266,8 +270,8 @@ namespace BravaLin.Tests
         [Fact]
         public void TripSyncTakesTheServersNewerCopyUnlessThePhoneHasUnsentChanges()
         {
-            SignIn("rule@x");
             Main(() => TripPlanner.DeleteAllTrips());
+            SignIn("rule@x");
             var trips = new List<Trip>();
             Main(() => TripPlanner.OpenDatabase(() => { foreach (var name in new[] { "A", "B" }) { trips.Add(TripPlanner.NewTrip(name)); TripPlanner.Trips.Add(trips.Last()); Database.Planner.SaveTrip(trips.Last()); } }));
             Sync(0);
