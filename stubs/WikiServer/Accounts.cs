@@ -100,7 +100,7 @@ namespace BravaLin.Server
             var email = c.Str(PostDataKeys.Email);
             if (email.Length == 0 || c.Db.Long("SELECT COUNT(*) FROM accounts WHERE email = ? AND deleted = 0", email) > 0)
             {
-                return Call.JsonFail("Email already in use");
+                return Call.JsonFail("Email Exists");
             }
 
             var id = c.Db.Insert(@"INSERT INTO accounts (email, password, name, flags, photo, verified, region, config, joined, device)
@@ -117,10 +117,18 @@ namespace BravaLin.Server
             return account == null ? Call.JsonFail("Incorrect email or password") : Call.Json(AccountJson(c.Db, account));
         }
 
-        // Accounts.AccountInfo: the signed-in account.
+        // Accounts.AccountInfo: the signed-in account, its e-mail address plain in the "email" the
+        // reply's contract reads (the app encodes this reply's address as it keeps it).
         public static IResult Info(Call c)
         {
-            return c.Account == null ? Call.Fail("Account") : Call.Json(AccountJson(c.Db, c.Account));
+            if (c.Account == null)
+            {
+                return Call.Fail("Account");
+            }
+
+            var json = AccountJson(c.Db, c.Account);
+            json["email"] = BravaLin.Models.Core.Encode.Base64Decode(c.Account.S("email"));
+            return Call.Json(json);
         }
 
         // Accounts.AccountUpdate (and AccountRegister, which turns a guest into a full account):
@@ -136,7 +144,7 @@ namespace BravaLin.Server
             var email = c.Has(PostDataKeys.NewEmail) ? c.Str(PostDataKeys.NewEmail) : c.Str(PostDataKeys.Email);
             if (email.Length > 0 && c.Db.Long("SELECT COUNT(*) FROM accounts WHERE email = ? AND id <> ? AND deleted = 0", email, id) > 0)
             {
-                return Call.JsonFail("Email already in use");
+                return Call.JsonFail("Email Exists");
             }
             if (email.Length > 0 && email != c.Account.S("email"))
             {
@@ -235,12 +243,14 @@ namespace BravaLin.Server
                 new XElement("fp", Count("SELECT COUNT(*) FROM forum WHERE user = ? AND deleted = 0")));
         }
 
-        // Users.GetAdminList: admin rights changed since LastTime, under one <wiki time> root.
+        // Users.GetAdminList: admin rights changed since LastTime, under one <wiki time> root. A
+        // permanent admin (end_time 0) is sent with the latest end a time holds, as the app drops
+        // the rows that have ended at each start.
         public static IResult AdminList(Call c)
         {
             var rows = c.Db.Rows("SELECT * FROM admins WHERE seq > ?", c.Int(PostDataKeys.LastTime));
             var root = Sites.E("wiki", ("time", c.Db.Seq));
-            root.Add(rows.Select(r => Sites.E("admin", ("id", r.I("account")), ("site", r.I("site")), ("end", r.I("end_time")))));
+            root.Add(rows.Select(r => Sites.E("admin", ("id", r.I("account")), ("site", r.I("site")), ("end", r.I("end_time") == 0 ? int.MaxValue : r.I("end_time")))));
             return Call.Ok(root);
         }
 
@@ -251,15 +261,21 @@ namespace BravaLin.Server
             return Call.Json(new UserAccountAdminListResponseDataContract { AdminAccountIds = ids });
         }
 
+        /// <summary>
+        /// The account's bans. A ban on all sites, on editing all sites or on the forum is also
+        /// sent as a site ban with site 0, -1 or -2, the entries the app reads its date and reason from.
+        /// </summary>
         private static AccountBanDataContract Bans(Store db, int account)
         {
             var bans = db.Rows("SELECT * FROM bans WHERE account = ?", account);
+            var whole = new[] { AppConstants.Bans_AllSites, AppConstants.Bans_EditAllSites, AppConstants.Bans_Forums };
             bool Has(string scope) => bans.Any(b => b.S("scope") == scope && b.I("site") == 0);
             return new AccountBanDataContract
             {
                 UserId = account, BannedFromAllSites = Has(AppConstants.Bans_AllSites), BannedFromEditAllSites = Has(AppConstants.Bans_EditAllSites),
                 BannedFromForums = Has(AppConstants.Bans_Forums),
-                SiteBans = bans.Where(b => b.I("site") > 0).Select(b => new SiteBanDataContract { SiteId = b.I("site"), AdminId = b.I("admin"), Date = b.I("time"), Reason = b.S("reason") }).ToList(),
+                SiteBans = bans.Where(b => b.I("site") > 0 || b.I("site") == 0 && whole.Contains(b.S("scope"))).Select(b => new SiteBanDataContract
+                    { SiteId = b.I("site") > 0 ? b.I("site") : -Array.IndexOf(whole, b.S("scope")), AdminId = b.I("admin"), Date = b.I("time"), Reason = b.S("reason") }).ToList(),
             };
         }
 

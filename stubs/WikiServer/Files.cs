@@ -1,5 +1,5 @@
 // Part of the replacement of the app's server (see Program.cs): the map list and map files, weather
-// for a point, contact messages, and the refusals of the licence server.
+// for a point, contact messages, and the licence server's answers (a trial at most).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,7 +26,7 @@ namespace BravaLin.Server
                 var info = new FileInfo(files[i]);
                 var area = Sites.E("area", ("id", i + 1), ("name", Path.GetFileNameWithoutExtension(info.Name)), ("notes", ""),
                     ("regions", File.Exists(Path.ChangeExtension(files[i], "regions")) ? File.ReadAllText(Path.ChangeExtension(files[i], "regions")).Trim() : ""),
-                    ("day", (int)(new DateTimeOffset(info.LastWriteTimeUtc).ToUnixTimeSeconds() / 86400)), ("size", info.Length));
+                    ("day", info.LastWriteTimeUtc.ToString("yyyyMMdd", CultureInfo.InvariantCulture)), ("size", info.Length));
                 area.Add(Sites.E("link", ("url", url + Uri.EscapeDataString(info.Name)), ("weight", 1)));
                 root.Add(area);
             }
@@ -124,6 +124,13 @@ namespace BravaLin.Server
         // The licence server's replacement: a code is always wrong, nothing is ever activated or
         // purchased.
         public static IResult RefuseCode(Call c) => Call.JsonFail("Wrong");
+
+        // The activation check answers as for a trial device, never an activated one: registered,
+        // state 1 (trial), its time limit 14 days after the server first saw the device.
+        public static IResult Trial(Call c) => Call.Json(new Dictionary<string, object>
+        {
+            ["IsRegistered"] = true, ["State"] = 1, ["TimeLimit"] = c.Db.Long("SELECT created FROM devices WHERE id = ?", c.DeviceId) + 14 * 24 * 60 * 60,
+        });
 
         public static IResult Refuse(Call c) => Call.Fail("Not activated");
 

@@ -26,8 +26,8 @@ namespace BravaLin.Server
             return db.First("SELECT * FROM forum WHERE id = ? AND deleted = 0", id);
         }
 
-        // Forums.ForumRead: one page of a post's children (or of the posts matching Search), with
-        // the post itself and the users who wrote them.
+        // Forums.ForumRead: one page of a post's children (or of the posts matching Search, or for
+        // ForumId -1 of the threads the user follows), with the post itself and the users who wrote them.
         public static IResult Read(Call c)
         {
             var db = c.Db;
@@ -37,6 +37,7 @@ namespace BravaLin.Server
             var search = c.Str(PostDataKeys.Search).Length > 0 ? c.Text(PostDataKeys.Search) : "";
             var rows = search.Length > 0
                 ? db.Rows("SELECT * FROM forum WHERE deleted = 0 AND id > 1 AND text LIKE ? ORDER BY mdate DESC LIMIT ? OFFSET ?", "%" + search + "%", PageSize + 1, page * PageSize)
+                : id == -1 ? db.Rows("SELECT * FROM forum WHERE deleted = 0 AND id IN (SELECT post FROM follows WHERE account = ?) ORDER BY mdate DESC LIMIT ? OFFSET ?", c.AccountId, PageSize + 1, page * PageSize)
                 : db.Rows("SELECT * FROM forum WHERE deleted = 0 AND parent = ? ORDER BY " + (id == 1 || Live(db, id)?.I("parent") == 1 ? "priority DESC, mdate DESC" : "cdate")
                     + " LIMIT ? OFFSET ?", id, PageSize + 1, page * PageSize);
             var more = rows.Count > PageSize;
@@ -60,7 +61,8 @@ namespace BravaLin.Server
             db.Exec("INSERT OR IGNORE INTO forum (id, parent, user, text, cdate, mdate) VALUES (1, 0, 0, '', 0, 0)");
         }
 
-        // Forums.PostForum: a new post under ParentId, or the writer's edit of OldId.
+        // Forums.PostForum: a new post under ParentId, or the writer's edit of OldId. Follow above 0
+        // (1 for a new thread, 2 for a reply) follows the thread.
         public static IResult Write(Call c)
         {
             if (c.Account == null)
@@ -97,7 +99,7 @@ namespace BravaLin.Server
                 id = db.Insert("INSERT INTO forum (parent, user, text, cdate, mdate) VALUES (?, ?, ?, ?, ?)", parent.I("id"), c.AccountId, c.Text(PostDataKeys.Text), Call.Now, Call.Now);
                 db.Exec("UPDATE forum SET mdate = ? WHERE id = ?", Call.Now, parent.I("id"));
             }
-            if (c.Int(PostDataKeys.Follow) == 1)
+            if (c.Int(PostDataKeys.Follow) > 0)
             {
                 db.Exec("INSERT OR IGNORE INTO follows (account, post) VALUES (?, ?)", c.AccountId, parent?.I("parent") == 1 ? id : parent?.I("id") ?? id);
             }

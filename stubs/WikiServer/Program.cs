@@ -3,7 +3,8 @@
 // with the PostDataKeys fields of BravaLin.Common; "<ok>"/"<fail>" and raw XML replies as the app's
 // updaters parse them; the ResponseContractBase JSON envelope of BravaLin.DataContracts). Every
 // reply is computed from what earlier calls stored in its SQLite file. It is also the licence
-// server's replacement: activation, purchase and activation-code calls are always refused.
+// server's replacement: the activation check finds every device on trial (14 days from the
+// server's first sight of it); activation, purchase and activation-code calls are always refused.
 //
 // Run: dotnet run --project stubs/WikiServer -- --urls http://127.0.0.1:PORT [--data FOLDER]
 // Layout under http://127.0.0.1:PORT/ : every call at /<endpoint> (any folder prefix is accepted,

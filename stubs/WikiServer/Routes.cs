@@ -93,8 +93,7 @@ namespace BravaLin.Server
             w.Map(Trip.DeleteTripSegments, Trips.DeleteSegments);
             w.Map(Trip.TripRestore, Trips.TripRestore);
 
-            // The licence server: always refused.
-            w.Map(Api.Activation.ActivateCheck, Files.Refuse);
+            // The licence server: a trial device at most, everything else refused.
             w.Map(Api.Activation.RetroactiveActivation, Files.Refuse);
             w.Map(Api.Activation.RetroactiveUpdateDB, Files.Refuse);
             foreach (var name in new[] { Api.Activation.CheckDeviceActivation, Api.Activation.CheckPurchase, Api.Activation.ClaimActivationCode,
@@ -105,6 +104,8 @@ namespace BravaLin.Server
             }
             // The app's own generation posts its code to the same call and reads "Wrong".
             w.Map(Api.Activation.ActivateCode, Files.RefuseCode);
+            // Its activation check is the same call as CheckDeviceActivation: a device on trial.
+            w.Map(Api.Activation.ActivateCheck, Files.Trial);
         }
     }
 }

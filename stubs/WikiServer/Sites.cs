@@ -60,7 +60,8 @@ namespace BravaLin.Server
         }
 
         // Sites.GetSitesList: every change since LastTime (new and edited sites, details, ratings,
-        // deletions, closures), in pages, as <sites more lastTime>.
+        // deletions, closures), in pages, as <sites more lastTime>. The last page's lastTime takes
+        // a value of its own (the time of the reply), so the next change gets a later one.
         public static IResult List(Call c)
         {
             var last = c.Int(PostDataKeys.LastTime);
@@ -78,7 +79,7 @@ namespace BravaLin.Server
                     events.RemoveAt(PageSize);
                 }
 
-                var root = E("sites", ("more", more ? 1 : 0), ("lastTime", more ? events.Last().I("seq") : db.Seq));
+                var root = E("sites", ("more", more ? 1 : 0), ("lastTime", more ? events.Last().I("seq") : db.NextSeq()));
                 foreach (var ev in events)
                 {
                     var id = ev.I("id");

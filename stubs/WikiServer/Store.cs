@@ -192,13 +192,15 @@ INSERT OR IGNORE INTO meta (key, value) VALUES ('seq', '1');
 
         /// <summary>
         /// The change counter behind every "lastTime": each change takes the next value, so a
-        /// list asked for with the last value it returned gives only what changed since.
+        /// list asked for with the last value it returned gives only what changed since. The value
+        /// is a time in seconds (now, or one more than the last value when that is later), as the
+        /// app shows the site list's lastTime as the time of its last update.
         /// </summary>
         public int NextSeq()
         {
             lock (sync)
             {
-                Exec("UPDATE meta SET value = value + 1 WHERE key = 'seq'");
+                Exec("UPDATE meta SET value = MAX(value + 1, ?) WHERE key = 'seq'", Call.Now);
                 return (int)Long("SELECT value FROM meta WHERE key = 'seq'");
             }
         }

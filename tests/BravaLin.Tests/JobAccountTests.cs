@@ -234,27 +234,5 @@ namespace BravaLin.Tests
             Answer(AppResources.PopupBox_Title_ForgotYourPasswordQM, "BtnOk");
             Popup(AppResources.PopupBox_Title_ForgotYourPasswordQM, AppResources.PopupBox_Message_ForgotYourPassword_NoAccountAssociated);
         }
-
-        /// <summary>
-        /// Job 23's trial check: once the trial is over, with the licence server refusing, the
-        /// sync stops at the activation step (tried again in 15 minutes) and the app stays
-        /// unactivated.
-        /// </summary>
-        [Fact]
-        public void SyncStopsAtTheActivationStepOnceTheTrialIsOver()
-        {
-            var limit = OnMain(() => Settings.GetInt("timeLimit", 0));
-            OnMain(() => { Settings.Set("timeLimit", Time.NowUTC - 60); return true; });
-            try
-            {
-                Sync();
-                Assert.True(Settings.GetInt("nextUpdateTime", 0) <= Time.NowUTC + 900);
-                Assert.False(Activation.IsActivated());
-            }
-            finally
-            {
-                OnMain(() => { Settings.Set("timeLimit", limit); return true; });
-            }
-        }
     }
 }

@@ -245,15 +245,26 @@ namespace BravaLin.Tests
             }
         }
 
-        // Job 30: the trial stays in force. On the expired-trial cover the activation code is
-        // refused by the licence server and Unlock buys nothing (billing answers unpaid): the app
-        // stays unactivated, the cover stays up.
+        // Job 30: the trial stays in force. A device the licence server first saw 15 days ago is
+        // past its trial: the sync's activation step covers the app with the trial screen and
+        // stops there (tried again in 15 minutes). On the cover the activation code is refused by
+        // the licence server and Unlock buys nothing (billing answers unpaid): the app stays
+        // unactivated, the cover stays up.
         [Fact]
-        public void ActivationCodeIsRefusedAndUnlockBuysNothing()
+        public void ExpiredTrialDeviceIsCoveredAndCannotBeUnlocked()
         {
-            var cover = TestApp.OnMain(() => { var trial = new AndroidTrial(); MainPageView.Current.AddPopupView(trial); return trial; });
+            using var db = new SQLiteConnection(Path.Combine(ServerData, "wiki.db"));
+            var created = db.ExecuteScalar<int>("SELECT created FROM devices WHERE code = ?", DeviceId.Code);
+            db.Execute("UPDATE devices SET created = ? WHERE code = ?", Time.NowUTC - 15 * 24 * 3600, DeviceId.Code);
+            AndroidTrial cover = null;
             try
             {
+                Until(() => !WikiUpdater.IsUpdating);
+                TestApp.OnMain(() => { Models.Core.Settings.Remove("nextUpdateTime"); return WikiUpdater.Update(); });
+                cover = Until(() => AndroidTrial.Current);
+                Until(() => !WikiUpdater.IsUpdating);
+                Assert.True(Models.Core.Settings.GetInt("nextUpdateTime", 0) <= Time.NowUTC + 900);
+
                 Tap(cover, AppResources.PopupBox_Title_ActivationCode);
                 var input = Until(() => Popup(AppResources.PopupBox_Title_ActivationCode));
                 TestApp.OnMain(() => input.FindByName<InputBoxView>("TxtInput").Text = "ABCD-1234");
@@ -271,7 +282,9 @@ namespace BravaLin.Tests
             }
             finally
             {
-                TestApp.OnMain(() => { MainPageView.Current.RemovePopupView(cover); AndroidTrial.Current = null; return 0; });
+                db.Execute("UPDATE devices SET created = ? WHERE code = ?", created, DeviceId.Code);
+                Models.Core.Settings.Set("timeLimit", created + 14 * 24 * 3600);
+                TestApp.OnMain(() => { if (cover != null) MainPageView.Current.RemovePopupView(cover); AndroidTrial.Current = null; return 0; });
             }
         }
 
