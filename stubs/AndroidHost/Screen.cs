@@ -11,7 +11,7 @@
 //   pick FILE          answers the app's waiting request for a photo (gallery or camera) with the image FILE
 //   type TEXT          types TEXT into the focused entry, else the first one
 //   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL
-//   back               the back button (Activity.OnBackPressed)
+//   back               the back button (closes the activity a request waits on, else Activity.OnBackPressed)
 //   screen             prints the screen again
 //   quit               ends the program
 using System;
@@ -83,7 +83,10 @@ namespace AndroidHost
             }
             else if (verb == "back")
             {
-                activity.OnBackPressed();
+                if (!activity.CancelWaiting())
+                {
+                    activity.OnBackPressed();
+                }
             }
             else if (verb != "screen" && verb != "")
             {

@@ -2,7 +2,7 @@
 // lifecycle calls a host makes through Instrumentation; the back button finishes it), Application.Context and the
 // activity result codes. Every permission is granted on this device: RequestPermissions answers granted through the
 // main loop. A request for a result (StartActivityForResult) waits for the host to answer it as the gallery or the
-// camera would (AnswerWithImage).
+// camera would (AnswerWithImage), or as the back button there does (CancelWaiting).
 using System;
 using Android.Content;
 using Android.OS;
@@ -57,6 +57,17 @@ namespace Android.App
                 OnActivityResult (requestCode, Result.Ok, new Intent { Data = ContentResolver.Share (file) });
             }
             return true;
+        }
+
+        // The back button in the activity started for a result closes it: the waiting request is answered Canceled.
+        // False when no request waits.
+        public bool CancelWaiting ()
+        {
+            var (intent, requestCode) = waiting;
+            waiting = default;
+            if (intent != null)
+                OnActivityResult (requestCode, Result.Canceled, null);
+            return intent != null;
         }
 
         public bool IsFinishing { get; private set; }
