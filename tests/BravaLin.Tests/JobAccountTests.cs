@@ -145,8 +145,8 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 23: the whole sync reaches its end with the licence server refusing (the app stays
-        /// on trial) and brings the new site; the rating waiting for upload goes up from the
+        /// Job 23: the whole sync reaches its end with the licence server finding the device on trial
+        /// (the app stays unactivated) and brings the new site; the rating waiting for upload goes up from the
         /// waiting uploads screen.
         /// </summary>
         [Fact]
