@@ -17,5 +17,13 @@ namespace BravaLin.Tests
             Assert.Equal(new List<int> { 3, 4 }, ok.Data);
             Assert.Equal((false, "no note", (List<int>)null), fail);
         }
+
+        // Forgot Password and the welcome's sign-in check the address before sending it.
+        [Fact]
+        public void EmailEndingInAtIsNotValid()
+        {
+            Assert.False("kiri.walker@".IsValidEmail());
+            Assert.True("kiri.walker@example.nz".IsValidEmail());
+        }
     }
 }

@@ -675,8 +675,8 @@ namespace BravaLin.Common.Extensions
 
             // Check for @
             var s = email.IndexOf('@');
-            // Needs exactly one '@', not as the first character.
-            if (s < 1 || email.IndexOf('@', s + 1) != -1)
+            // Needs exactly one '@', not as the first character nor among the last two.
+            if (s < 1 || s + 2 >= email.Length || email.IndexOf('@', s + 1) != -1)
             {
                 return false;
             }
