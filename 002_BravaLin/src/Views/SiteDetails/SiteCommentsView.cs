@@ -44,7 +44,18 @@ namespace BravaLin.Views.SiteDetails
                 SelectionMode = SelectionMode.None,
                 BackgroundColor = WikiColor.LightGrayBack,
                 HeaderTemplate = header,
-                ItemTemplate = new DataTemplate(() => new CommentCell()),
+                ItemTemplate = new DataTemplate(() =>
+                {
+                    // Touching another user's review offers to report it; one's own has the edit button.
+                    var cell = new CommentCell();
+                    var tap = new TapGestureRecognizer();
+                    tap.Tapped += (s, e) =>
+                    {
+                        if (cell.BindingContext is SiteCommentViewModel vm && !vm.CanEdit) CommentCell.ShowOptions(vm, cell);
+                    };
+                    cell.GestureRecognizers.Add(tap);
+                    return cell;
+                }),
                 ItemsSource = commentList
             };
             Content = new Grid { Children = { LstComments, NoContent } };
