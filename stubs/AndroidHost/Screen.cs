@@ -3,11 +3,12 @@
 // printed as text, one view a line: "# title", a label's text, "[text]" for what a tap reaches,
 // "<placeholder: text>" for an entry ("*" when focused). The touches, one command a line:
 //   tap TEXT           taps the first visible view whose text is TEXT (else contains it), preferring ones a tap
-//                      reaches: a finger on its middle touches the topmost view there that is not input transparent,
-//                      and that view or its nearest parent that takes a tap takes it (a Button clicks (SendClicked),
-//                      a TapGestureRecognizer taps (SendTapped), a GestureGrid is touched there, a CollectionView
-//                      item is selected); a button with an image and no text is named by its AutomationId, else by
-//                      its image file's name
+//                      reaches, scrolled onto the screen first: a finger on its middle touches the topmost view there
+//                      that is not input transparent, and that view or its nearest parent that takes a tap takes it (a
+//                      Button clicks (SendClicked), a TapGestureRecognizer taps (SendTapped), a GestureGrid is touched
+//                      there, a CollectionView item is selected); a button with an image and no text is named by its
+//                      AutomationId, else by its image file's name, and a web image a tap reaches (an avatar) by its
+//                      image file's name
 //   pick FILE          answers the app's waiting request for a photo (gallery or camera) with the image FILE
 //   type TEXT          types TEXT into the focused entry, else the first one
 //   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL
@@ -54,7 +55,12 @@ namespace AndroidHost
             {
                 var all = Views().ToList();
                 var views = all.Where(v => Matches(Text(v), text, true)).Concat(all.Where(v => Matches(Text(v), text, false)));
-                var tap = views.Select(v => Tap(v, all)).FirstOrDefault(t => t != null);
+                var tapped = views.FirstOrDefault(v => Tap(v, all) != null);
+                if (tapped != null)
+                {
+                    ScrollOnto(tapped);
+                }
+                var tap = tapped == null ? null : Tap(tapped, all);
                 if (tap == null)
                 {
                     output.WriteLine("(nothing to tap: " + text + ")");
@@ -138,6 +144,7 @@ namespace AndroidHost
                 case Button button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension((button.ImageSource as FileImageSource)?.File);
                 case ButtonView button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
                 case ButtonImage button: return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
+                case WebImageView image: return Path.GetFileNameWithoutExtension(image.Source);
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
                 case WebView web when ((web.Source as HtmlWebViewSource)?.Html ?? (Xamarin.Forms.Platform.Android.Platform.GetRenderer(web) as Xamarin.Forms.Platform.Android.WebViewRenderer)?.Control?.Data) is string html: return System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " ");
@@ -155,7 +162,7 @@ namespace AndroidHost
                 var input = (InputView)view;
                 return "<" + input.Placeholder + ": " + text + ">" + (input.IsFocused ? "*" : "");
             }
-            if (text == "")
+            if (text == "" || view is WebImageView && Tap(view, views) == null)
             {
                 return null;
             }
@@ -234,6 +241,17 @@ namespace AndroidHost
                 at = new Point(at.X + e.X + e.TranslationX - scrolled.X, at.Y + e.Y + e.TranslationY + above - scrolled.Y);
             }
             return view is VisualElement visual ? new Rectangle(at, new Size(visual.Width, visual.Height)) : Rectangle.Zero;
+        }
+
+        // The finger first scrolls the view onto the screen (to the middle of each scroll view around it, as far as
+        // the scroll view goes), as the user does before touching it.
+        static void ScrollOnto(Element view)
+        {
+            foreach (var scroll in Ancestors(view).OfType<ScrollView>())
+            {
+                var y = scroll.ScrollY + Bounds(view).Center.Y - Bounds(scroll).Center.Y;
+                ((IScrollViewController)scroll).SetScrolledPosition(scroll.ScrollX, Math.Max(0, Math.Min(y, scroll.ContentSize.Height - scroll.Height)));
+            }
         }
 
         // The element and its parents.
