@@ -313,6 +313,25 @@ namespace BravaLin.Tests
             Until(() => Stored(Database.Comments, mine.Id) == null);
         }
 
+        // A site opened again takes the server's newest review and rating (another user's, sent since
+        // it was first opened) and keeps them in comments.dbx and ratings.dbx.
+        [Fact]
+        public async Task SiteOpenedAgainTakesTheNewestReviewAndRating()
+        {
+            var site = ServerSite("Revisited Camp");
+            await OtherUsersReview(site, "Dry in summer");
+            Open(site);
+            Until(() => Review(site, x => x.Text == "Dry in summer") != null && !site.Loader.LoadingComments);
+
+            await OtherUsersReview(site, "Flooded after the storm");
+            Assert.StartsWith("<ok>", await new SitesWebServices().GetSiteRate(await AsOtherUser(new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Score, 8))));
+            Open(site);
+            Until(() => Review(site, x => x.Text == "Flooded after the storm") != null && !site.Loader.LoadingComments);
+
+            Assert.NotNull(Stored(Database.Comments, OnMain(() => Review(site, x => x.Text == "Flooded after the storm").Id)));
+            Assert.Equal(1, OnMain(() => site.Loader.RatingArray.Sum()));
+        }
+
         [Fact]
         public void FeeIsAddedWithAPresetDescription()
         {

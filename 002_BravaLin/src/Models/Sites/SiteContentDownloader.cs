@@ -197,11 +197,11 @@ namespace BravaLin.Models.Sites
         #region Server
 
         /// <summary>
-        /// Asks the server for the site's details and ratings, and for the next page of the
-        /// chosen content (older than what is loaded). The callback runs on the main thread with
-        /// whether the server answered.
+        /// Asks the server for the site's details and ratings, and for a page of the chosen
+        /// content: the newest, or with older the next one older than what is loaded. The callback
+        /// runs on the main thread with whether the server answered.
         /// </summary>
-        public void Download(bool comments, bool prices, bool photos, Action<bool> callback)
+        public void Download(bool comments, bool prices, bool photos, Action<bool> callback, bool older = true)
         {
             LoadingComments |= comments;
             LoadingPrices |= prices;
@@ -210,9 +210,9 @@ namespace BravaLin.Models.Sites
             {
                 new PostData(PostDataKeys.SiteId, site.SafeId),
                 new PostData(PostDataKeys.Type, SiteContent.GetTypeMask(comments, prices, photos)),
-                new PostData(PostDataKeys.CStart, Oldest(CommentsByTime)),
-                new PostData(PostDataKeys.PStart, Oldest(PricesByTime)),
-                new PostData(PostDataKeys.IStart, Oldest(PhotosByTime)),
+                new PostData(PostDataKeys.CStart, older ? Oldest(CommentsByTime) : 0),
+                new PostData(PostDataKeys.PStart, older ? Oldest(PricesByTime) : 0),
+                new PostData(PostDataKeys.IStart, older ? Oldest(PhotosByTime) : 0),
             };
             User.PostAccountId(keys);
 
@@ -253,7 +253,7 @@ namespace BravaLin.Models.Sites
             var newDetails = new OrderedList<SiteDetail>(x => x.Type);
             var newRatings = new OrderedList<SiteRating>(x => x.Score);
             var hasDetails = false;
-            var reader = XmlReader.Create(new StringReader("<r>" + xml + "</r>"));
+            var reader = XmlReader.Create(new StringReader("<reply>" + xml + "</reply>"));
             Database.OpenSitesForMain(true, () => Database.Ratings.Open(true, () => Database.OpenContent(true, () =>
             {
                 while (reader.Read())

@@ -156,7 +156,7 @@ namespace BravaLin.Views.SiteDetails
             weather?.Reset();
             weather?.GetWeather();
             if (BindingContext is Site shown && Connectivity.IsOnline())
-                DownloadMore(true, true, true);
+                DownloadMore(true, true, true, false);
         }
 
         public void OnBackPressed()
@@ -217,9 +217,10 @@ namespace BravaLin.Views.SiteDetails
         #region Content
 
         /// <summary>
-        /// The next page of the chosen content from the server; the lists show it when it comes.
+        /// The next page of the chosen content from the server (the newest page without older);
+        /// the lists show it when it comes.
         /// </summary>
-        public void DownloadMore(bool moreComments, bool morePrices, bool morePhotos)
+        public void DownloadMore(bool moreComments, bool morePrices, bool morePhotos, bool older = true)
         {
             if (!(BindingContext is Site site) || site.Loader == null)
                 return;
@@ -232,7 +233,7 @@ namespace BravaLin.Views.SiteDetails
                 comments.ReloadCells();
                 prices.ReloadCells();
                 photos.ReloadCells();
-            });
+            }, older);
         }
 
         /// <summary>
