@@ -253,6 +253,17 @@ namespace BravaLin.Tests
             }
         }
 
+        // The back button, pressed on the main menu, goes back in it and the app stays open.
+        [Fact]
+        public void BackOnTheMainMenuLeavesTheAppOpen()
+        {
+            var menu = TestApp.OnMain(() => { Page.OpenMainMenu(); return Views.MainMenu.MainMenuView.Current; });
+            WaitFor(() => !menu.FindByName<Grid>("GrdMain").InputTransparent, "the menu opens");
+            TestApp.OnMain(() => { TestApp.Activity.OnBackPressed(); return 0; });
+
+            Assert.False(TestApp.Activity.IsFinishing);
+        }
+
         // The rule the list and the map rest on (Filters.Shows): every name word must match; a hidden
         // region, a distance or a compass sector from the sorting pin, favourites only and hidden
         // dislikes each take sites out.

@@ -72,7 +72,9 @@ namespace BravaLin.Views.MainPage
 
         protected override bool OnBackButtonPressed()
         {
-            return BackStack.BackPressed();
+            // A press that closed the last popup is handled too; only an empty stack closes the app.
+            var handled = BackStack.Count() > 0;
+            return BackStack.BackPressed() || handled;
         }
 
         #region Start
