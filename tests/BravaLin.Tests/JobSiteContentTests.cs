@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using BravaLin.Common.Constants;
@@ -10,6 +11,7 @@ using BravaLin.Localization;
 using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
+using BravaLin.Models.Maps;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Services.Interfaces;
@@ -395,6 +397,16 @@ namespace BravaLin.Tests
 
             OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
             Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain")?.IsEnabled == true);
+
+            // Move Pin: the full-screen map's pin dragged a little east and saved.
+            OnMain(() => Tap(Shown<SiteEditorView>(), "SiteEditorSiteEditorLocationBtnMovePin"));
+            OnMain(() =>
+            {
+                var map = Shown<FullScreenMapView>();
+                ((MapDraggablePin)typeof(FullScreenMapView).GetField("pin", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map)).location = new Models.Maps.Location(-41.2, 174.803);
+                Tap(map, "SiteEditorFullScreenMapBtnSave");
+            });
+            Until(() => Shown<FullScreenMapView>() == null);
             OnMain(() =>
             {
                 var editor = Shown<SiteEditorView>();
@@ -407,6 +419,7 @@ namespace BravaLin.Tests
 
             var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Riverbend Camp"));
             Assert.Equal(site.Id, edited.Previous);
+            Assert.Equal(174.803, edited.Coords.Lng, 6);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 River Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
         }

@@ -325,6 +325,7 @@ namespace BravaLin.Views.MainPage
                 mapCon.OnPinSelected -= OnPinSelected;
                 mapCon.OnFlyoutTapped -= OnFlyoutTapped;
                 mapCon.OnUserLocation -= OnUserLocation;
+                mapCon.RemoveSpecialPin(sortingPin);
             }
             MapButtons.Reset();
             mapCon = null;

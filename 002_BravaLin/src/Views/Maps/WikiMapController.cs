@@ -102,7 +102,8 @@ namespace BravaLin.Views.Maps
         }
 
         /// <summary>
-        /// Takes the active map off; the one below comes back.
+        /// Takes the active map off; the one below comes back, initialised again when the platform
+        /// removed it on suspend.
         /// </summary>
         public static void PopMap(bool animate)
         {
@@ -117,6 +118,11 @@ namespace BravaLin.Views.Maps
             {
                 restored.map.MapView?.OnRestoreMap();
                 restored.mapDelegate.OnRestoreMap(restored.map);
+                if (restored.map.MapView?.WillRemoveOnSuspend() == true)
+                {
+                    restored.mapDelegate.OnReleaseMap(restored.map);
+                    restored.mapDelegate.OnInitMap(restored.map);
+                }
                 restored.map.AddDirectionsRoute();
             }
         }
