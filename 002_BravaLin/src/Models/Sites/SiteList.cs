@@ -12,7 +12,8 @@ namespace BravaLin.Models.Sites
     /// <summary>
     /// All the sites of the sites database (All, by id) and the ones the filters let through, in
     /// the chosen order (Visible, which the site list and the map show). Loaded on first use,
-    /// after the databases are open.
+    /// after the databases are open; Visible is built once favourites and dislikes are loaded too
+    /// (MainPageView.ShowSiteList).
     /// </summary>
     public static class SiteList
     {
@@ -28,7 +29,7 @@ namespace BravaLin.Models.Sites
         }
 
         /// <summary>
-        /// Reads the filters and every site of the sites database, then builds the visible list.
+        /// Reads the filters and every site of the sites database.
         /// </summary>
         public static void Load()
         {
@@ -38,7 +39,6 @@ namespace BravaLin.Models.Sites
             var all = new OrderedList<Site>(x => x.Id);
             Database.Sites.Load(all);
             All = all;
-            BuildList();
         }
 
         #region Sites

@@ -236,6 +236,7 @@ namespace BravaLin.Views.MainPage
                 searchBar = new SearchBarView { VerticalOptions = LayoutOptions.Start };
                 GrdMain.Children.Add(searchBar);
                 siteListView.UpdateMenuWidth(false);
+                SiteList.BuildList();
             }
             siteListView.SetOpen(open, animate, saveSetting);
             UpdateMapPadding();
