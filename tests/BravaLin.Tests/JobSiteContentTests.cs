@@ -193,6 +193,19 @@ namespace BravaLin.Tests
             Assert.Equal("Bring <coins> & a torch", site.Loader.PersonalNote.PersonalNote);
         }
 
+        // Job 10 on the user's other phone: the note's sync keeps the server's note when the phone has none.
+        [Fact]
+        public void PersonalNoteSyncTakesTheServersNote()
+        {
+            var site = ServerSite("Twice Noted Camp");
+            var details = Open(site);
+            var request = new SitePersonalNotePostRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { SiteId = site.Id, Text = Encode.ToBase64(Encode.XmlEncode("Gate code 1234", false)) };
+            Assert.True(App.Container.Resolve<ISitePersonalNotesManager>().PostPersonalNotes(request).Result.IsOk);
+
+            OnMain(() => details.GetChildrenOfType<SitePersonalNoteView>().Single().FindByName<ButtonGrid>("BtnSyncPersonalNote").Click());
+            Until(() => site.Loader.PersonalNote?.PersonalNote == "Gate code 1234");
+        }
+
         [Fact]
         public void SiteIsReportedAndItsHistoryListsItsVersions()
         {

@@ -1,5 +1,8 @@
+using System;
 using System.Threading.Tasks;
+using BravaLin.Entities.Request;
 using BravaLin.Localization;
+using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Maps;
@@ -9,6 +12,7 @@ using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Maps;
 using BravaLin.Views.SiteEditor;
+using DryIoc;
 using Xamarin.Forms;
 
 namespace BravaLin.Views.SiteDetails
@@ -260,7 +264,7 @@ namespace BravaLin.Views.SiteDetails
         }
 
         /// <summary>
-        /// Sends the note and takes the server's copy.
+        /// Sends the note when the phone's copy is newer, else keeps the server's copy.
         /// </summary>
         public void SyncPersonalNotes(View button, Site site)
         {
@@ -268,7 +272,8 @@ namespace BravaLin.Views.SiteDetails
             Task.Run(() =>
             {
                 var note = site.Loader?.PersonalNote ?? new SitePersonalNote { SiteId = site.SafeId, UserId = User.AccountId };
-                note.Upload();
+                if (!note.Upload())
+                    KeepServerNote(note);
                 site.Loader?.LoadPersonalNote();
                 Device.BeginInvokeOnMainThread(() =>
                 {
@@ -276,6 +281,29 @@ namespace BravaLin.Views.SiteDetails
                     site.RefreshPersonalNotes();
                 });
             });
+        }
+
+        /// <summary>
+        /// Stores the server's note in place of the phone's when it is newer or the phone has none.
+        /// </summary>
+        private static void KeepServerNote(SitePersonalNote note)
+        {
+            try
+            {
+                var request = new SitePersonalNoteGetRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { SiteId = note.SiteId };
+                var server = App.Container.Resolve<ISitePersonalNotesManager>().GetPersonalNotes(request).Result.Data?.PersonalNote;
+                if (server == null || server.Updated < note.Updated)
+                    return;
+                Database.PersonalNotes.Open(() =>
+                {
+                    Database.PersonalNotes.Delete(note.Id);
+                    Database.PersonalNotes.InsertOrReplace(new SitePersonalNote { Id = server.Id, UserId = note.UserId, SiteId = note.SiteId, PersonalNote = Encode.XmlDecode(server.PersonalNote), Created = server.Created, Updated = server.Updated });
+                });
+            }
+            catch (Exception)
+            {
+                // Offline or refused: the phone keeps its copy.
+            }
         }
 
         #endregion
