@@ -138,6 +138,7 @@ namespace AndroidHost
                 case Button button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension((button.ImageSource as FileImageSource)?.File);
                 case ButtonView button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
                 case ButtonImage button: return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
+                case ButtonGrid button when !button.Children.Any(c => c is Label): return button.AutomationId;
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
                 case WebView web when ((web.Source as HtmlWebViewSource)?.Html ?? (Xamarin.Forms.Platform.Android.Platform.GetRenderer(web) as Xamarin.Forms.Platform.Android.WebViewRenderer)?.Control?.Data) is string html: return System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " ");
