@@ -97,7 +97,7 @@ namespace BravaLin.Models.Sites
 			return retVal;
 		}
 
-		private SitePersonalNoteEntity GetPersonalNote()
+		public SitePersonalNoteEntity GetPersonalNote()
 		{
 			var exceptionHandler = App.Container.Resolve<IExceptionHandler>();
 			var sitePersonalNotesManager = App.Container.Resolve<ISitePersonalNotesManager>();

@@ -1,8 +1,5 @@
-using System;
 using System.Threading.Tasks;
-using BravaLin.Entities.Request;
 using BravaLin.Localization;
-using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Maps;
@@ -12,7 +9,6 @@ using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Maps;
 using BravaLin.Views.SiteEditor;
-using DryIoc;
 using Xamarin.Forms;
 
 namespace BravaLin.Views.SiteDetails
@@ -288,22 +284,14 @@ namespace BravaLin.Views.SiteDetails
         /// </summary>
         private static void KeepServerNote(SitePersonalNote note)
         {
-            try
+            var server = note.GetPersonalNote();
+            if (server == null || server.Updated < note.Updated)
+                return;
+            Database.PersonalNotes.Open(() =>
             {
-                var request = new SitePersonalNoteGetRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { SiteId = note.SiteId };
-                var server = App.Container.Resolve<ISitePersonalNotesManager>().GetPersonalNotes(request).Result.Data?.PersonalNote;
-                if (server == null || server.Updated < note.Updated)
-                    return;
-                Database.PersonalNotes.Open(() =>
-                {
-                    Database.PersonalNotes.Delete(note.Id);
-                    Database.PersonalNotes.InsertOrReplace(new SitePersonalNote { Id = server.Id, UserId = note.UserId, SiteId = note.SiteId, PersonalNote = Encode.XmlDecode(server.PersonalNote), Created = server.Created, Updated = server.Updated });
-                });
-            }
-            catch (Exception)
-            {
-                // Offline or refused: the phone keeps its copy.
-            }
+                Database.PersonalNotes.Delete(note.Id);
+                Database.PersonalNotes.InsertOrReplace(new SitePersonalNote { Id = server.Id, UserId = note.UserId, SiteId = note.SiteId, PersonalNote = Encode.XmlDecode(server.PersonalNote), Created = server.Created, Updated = server.Updated });
+            });
         }
 
         #endregion
