@@ -16,7 +16,9 @@ using BravaLin.Services.Interfaces;
 using BravaLin.ViewModels;
 using BravaLin.WebServices;
 using BravaLin.Views.Core;
+using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
 using BravaLin.Views.SiteDetails;
 using BravaLin.Views.SiteEditor;
 using BravaLin.Views.SiteHistory;
@@ -151,6 +153,16 @@ namespace BravaLin.Tests
             else
                 ((ButtonGrid)button).Click();
         }
+
+        // A tap on the button or button row showing this text.
+        private static void TapText(Element root, string text) => OnMain(() =>
+        {
+            var button = Tree(root).OfType<View>().First(x => x is ButtonView2 b && b.Text == text || x is ButtonGrid g && g.Children.OfType<Label>().Any(l => l.Text == text));
+            if (button is ButtonView2 view)
+                view.Click();
+            else
+                ((ButtonGrid)button).Click();
+        });
 
         private static void TapOk(PopupBox box) => box.FindByName<ButtonView2>("BtnOk").Click();
 
@@ -390,6 +402,41 @@ namespace BravaLin.Tests
             Assert.Equal(site.Id, edited.Previous);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 River Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
+        }
+
+        // Job 5, a new site: the main menu's Add New Site opens the editor; the site is put at the
+        // map's centre (Set Location, Choose on Map, Save), typed and named, sent to the server and
+        // shown in the list and on the map.
+        [Fact]
+        public void NewSiteFromTheMenuIsSentAndShown()
+        {
+            Until(() => !SiteContentUploader.Uploading && !WikiUpdater.IsUpdating);
+            OnMain(() =>
+            {
+                SiteDetailsView.Current?.OnBackPressed();
+                MainPageView.SetMapPoint(new Models.Maps.Location(-39.49, 176.91), 9, true);
+                MainPageView.Current.OpenMainMenu();
+            });
+            TapText(HomePage.Current, AppResources.SiteEditor_SiteEditorView_AddNewSite);
+            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain")?.IsEnabled == true);
+            var editor = OnMain(() => Shown<SiteEditorView>());
+            TapText(editor, "Rest Area");
+            OnMain(() => editor.GetChildrenOfType<SiteEditorLocationView>().Single().FindByName<ButtonView2>("BtnMovePin").Click());
+            TapText(MainPageView.Current, AppResources.Button_ChooseOnMap);
+            Until(() => Shown<FullScreenMapView>() != null);
+            OnMain(() => Tap(Shown<FullScreenMapView>(), "SiteEditorFullScreenMapBtnSave"));
+            var fields = editor.GetChildrenOfType<SiteEditorDetailsView>().Single();
+            Until(() => fields.FindByName<InputBoxView>("TxtAddress").Text?.Length > 0 && Shown<FullScreenMapView>() == null);
+            OnMain(() =>
+            {
+                fields.FindByName<InputBoxView>("TxtName").Text = "Lookout Rest Area";
+                editor.FindByName<ButtonView2>("BtnSave").Click();
+            });
+            Until(() => SiteList.Visible.Any(x => x.Name == "Lookout Rest Area" && x.Id > 0) && !SiteContentUploader.Uploading);
+
+            var site = OnMain(() => SiteList.Visible.Single(x => x.Name == "Lookout Rest Area"));
+            Assert.True(site.Coords.DistanceTo(new Models.Maps.Location(-39.49, 176.91)) < 0.1);
+            Assert.NotNull(OnMain(() => WikiMapController.TopMap.GetPinWithLink(site)));
         }
 
         // Rule: a queued review for a site the server no longer has ("<delete/>") leaves the queue

@@ -189,7 +189,7 @@ namespace BravaLin.Models.Databases
 
 		public int GetNewNegativeId()
 		{
-			return Math.Min(-10, SiteList.All[0].Id - 1);
+			return Math.Min(-10, (SiteList.All.Count > 0 ? SiteList.All[0].Id : 0) - 1);
 		}
 	}
 }

@@ -545,6 +545,8 @@ namespace BravaLin.Models.Sites
                                         Database.Heroes.MoveHero(wasId, Id);
                                         if ((SiteDetailsView.CurrentSiteId != 0) && (SiteDetailsView.CurrentSiteId == wasId))
                                             SiteDetailsView.SaveCurrentSiteId(okId);
+                                        // The site, under its new id, is shown again in the list and on the map.
+                                        SiteList.BuildList();
                                     }
                                     else if (Id != 0)
                                     {

@@ -7,7 +7,9 @@ using BravaLin.Views.Checklists;
 using BravaLin.Views.Compass;
 using BravaLin.Views.Forum;
 using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
 using BravaLin.Views.SatFinder;
+using BravaLin.Views.SiteEditor;
 using Xamarin.Forms;
 
 namespace BravaLin.Views.MainMenu
@@ -44,6 +46,7 @@ namespace BravaLin.Views.MainMenu
                 {
                     account,
                     ItmTrial,
+                    Item(AppResources.SiteEditor_SiteEditorView_AddNewSite, AddNewSite_Clicked),
                     Item(AppResources.MainMenu_Maps_OfflineMapsView_Title, OfflineMap_Clicked),
                     Item(AppResources.MainMenu_RegionListHeader_Title, (s, e) => AddToMenu(new SiteContentView())),
                     ItmWaiting,
@@ -146,6 +149,19 @@ namespace BravaLin.Views.MainMenu
         public void OfflineMap_Clicked(object sender, EventArgs e)
         {
             AddToMenu(new OfflineMapsView(e is MainMenuView.OptionsEventArgs options && options.Options != 0));
+        }
+
+        /// <summary>
+        /// The site editor with no site, over the main page, starting at the main map's centre.
+        /// </summary>
+        public void AddNewSite_Clicked(object sender, EventArgs e)
+        {
+            if (!User.EnsureNotGuestUser(() => AddNewSite_Clicked(sender, e))) return;
+            OpenOverMainPage(() => MainPageView.Current.AddPopupView(new SiteEditorView(null, WikiMapController.TopMap?.Center, site =>
+            {
+                if (site != null)
+                    MainPageView.Current.SelectSite(site);
+            })));
         }
 
         public void EditAccount_Clicked(object sender, EventArgs e)

@@ -109,8 +109,8 @@ namespace BravaLin.Views.SiteEditor
 
         public void OnSuspendMap(MapController map)
         {
-            // Other platforms do not rebuild the pin in OnRestoreMap, so it stays null there until
-            // DropPin runs again.
+            // OnRestoreMap puts the pin back (at the site's coordinates, which a full-screen map
+            // may have changed meanwhile).
             if (pin != null) {
                 mapCon.RemoveSpecialPin(pin);
                 pin = null;
@@ -119,9 +119,7 @@ namespace BravaLin.Views.SiteEditor
 
         public void OnRestoreMap(MapController map)
         {
-            if (Device.RuntimePlatform == Device.UWP) {
-                SetUpPin();
-            }
+            SetUpPin();
         }
 
         private void SetUpPin()
