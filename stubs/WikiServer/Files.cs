@@ -1,10 +1,12 @@
 // Part of the replacement of the app's server (see Program.cs): the map list and map files, weather
 // for a point, contact messages, and the refusals of the licence server.
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 using BravaLin.Common.Constants;
 using BravaLin.DataContracts;
@@ -14,8 +16,8 @@ namespace BravaLin.Server
 {
     public static class Files
     {
-        // maps/<code>: one area per map file in the maps folder, with its download link and the regions it
-        // covers (NAME.regions beside NAME.map: region ids, comma separated).
+        // maps/<code>: one area per map file in the maps folder, with its download link, the regions it
+        // covers (NAME.regions beside NAME.map: region ids, comma separated) and its box (the file's header).
         public static IResult MapList(Call c, string code)
         {
             var root = new XElement("maps");
@@ -28,6 +30,13 @@ namespace BravaLin.Server
                     ("regions", File.Exists(Path.ChangeExtension(files[i], "regions")) ? File.ReadAllText(Path.ChangeExtension(files[i], "regions")).Trim() : ""),
                     ("day", (int)(new DateTimeOffset(info.LastWriteTimeUtc).ToUnixTimeSeconds() / 86400)), ("size", info.Length));
                 area.Add(Sites.E("link", ("url", url + Uri.EscapeDataString(info.Name)), ("weight", 1)));
+                // The area's box: the bounding box in a mapsforge file's header (microdegrees from byte 44).
+                var head = new byte[60];
+                using (var stream = File.OpenRead(files[i]))
+                    stream.ReadAtLeast(head, head.Length, false);
+                int E6(int at) => BinaryPrimitives.ReadInt32BigEndian(head.AsSpan(at));
+                if (Encoding.ASCII.GetString(head, 0, 20) == "mapsforge binary OSM")
+                    area.Add(Sites.E("box", ("minLat", E6(44) / 1e6), ("maxLat", E6(52) / 1e6), ("minLng", E6(48) / 1e6), ("maxLng", E6(56) / 1e6)));
                 root.Add(area);
             }
             return Call.Xml(root);

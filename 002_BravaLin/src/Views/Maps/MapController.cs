@@ -222,6 +222,13 @@ namespace BravaLin.Views.Maps
         /// </summary>
         public MapFile currentOfflineMap;
 
+        /// <summary>
+        /// In offline mode, the downloaded maps with their areas (read when the platform map is
+        /// made), and the offer of the one that holds the centre.
+        /// </summary>
+        private List<MapFile> offlineFiles;
+        private SwitchMapView switchMapView;
+
         public Action<MapController, Location> OnUserLocation;
         public Action<MapController, object> OnPinSelected;
         public Action<MapController, object> OnFlyoutTapped;
@@ -233,6 +240,7 @@ namespace BravaLin.Views.Maps
         {
             currentMode = DesireOffline ? MapMode.Offline : (GetDesiredMapMode() == MapMode.Offline ? MapMode.Normal : GetDesiredMapMode());
             OnPinSelected += (map, pin) => selectedPin = pin;
+            OnMapMoved += (map, location, z) => CheckMapFile(location);
         }
 
         #region Platform
@@ -260,6 +268,13 @@ namespace BravaLin.Views.Maps
             iMapView.MoveTo(center, zoom, false);
             if (iMapView.UsesPadding())
                 iMapView.SetPadding(paddingLeft, paddingRight);
+            if (currentMode == MapMode.Offline)
+            {
+                offlineFiles = GetOfflineFileList(false);
+                var links = new MapLinks();
+                links.Load();
+                MapFiles.LinkFiles(offlineFiles, links);
+            }
             if (currentOfflineMap != null)
                 iMapView.SetMapFile(currentOfflineMap);
             iMapView.AddPins(new List<MapPin>(shownPins));
@@ -308,6 +323,32 @@ namespace BravaLin.Views.Maps
         {
             currentOfflineMap = mapFile;
             iMapView?.SetMapFile(mapFile);
+            switchMapView?.Hide();
+            switchMapView = null;
+        }
+
+        /// <summary>
+        /// In offline mode, the downloaded area map that holds the centre: shown at once when the
+        /// map shows none yet, else offered while the centre stays in it.
+        /// </summary>
+        private void CheckMapFile(Location location)
+        {
+            var file = currentMode == MapMode.Offline ? offlineFiles?.Find(x => x.Link != null && x.Link.Id != MapLinks.WorldLink && x.Link.Contains(location)) : null;
+            if (file != null && currentOfflineMap == null)
+            {
+                SetMapFile(file);
+            }
+            else if (file != null && file.Path != currentOfflineMap.Path && file != switchMapView?.MapFile)
+            {
+                switchMapView?.Hide();
+                switchMapView = new SwitchMapView(this, file);
+                switchMapView.Show();
+            }
+            else if ((file == null || file.Path == currentOfflineMap.Path) && switchMapView != null)
+            {
+                switchMapView.Hide();
+                switchMapView = null;
+            }
         }
 
         #endregion
