@@ -1,10 +1,16 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading.Tasks;
 using System.Xml;
 using BravaLin.Localization;
+using BravaLin.Models.Databases;
 using BravaLin.Models.Maps;
+using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
+using BravaLin.Views.SiteDetails;
+using Xamarin.Forms;
 
 namespace BravaLin.Models.Core
 {
@@ -58,7 +64,8 @@ namespace BravaLin.Models.Core
         }
 
         /// <summary>
-        /// Asks which app should take the user to the place.
+        /// Asks which app should take the user to the place, or (the last choice) shows the route
+        /// on the map.
         /// </summary>
         public void Popup(string name, Location coords)
         {
@@ -69,17 +76,49 @@ namespace BravaLin.Models.Core
                 return;
             }
 
-            var names = new string[Apps.Count];
+            var names = new string[Apps.Count + 1];
             for (var i = 0; i < Apps.Count; i++)
                 names[i] = Apps[i].Name;
+            names[Apps.Count] = AppResources.Button_ShowOnMainMap;
 
             PopupBox.List(MainPageView.Current, AppResources.Button_GetDirections, null, names, -1, AppResources.Button_Cancel, PopupBox.DefaultTransition, (box, which, text) =>
             {
-                if (which >= 0)
+                if (which == Apps.Count)
+                    ShowRoute(name, coords);
+                else if (which >= 0)
                 {
                     var app = Apps[which];
                     Launcher.OpenUrl(Fill(app.Url, name, coords), Fill(app.Fallback, name, coords), app.Extras);
                 }
+            });
+        }
+
+        /// <summary>
+        /// The road route from the sorting pin when there is one, else from the user, drawn on the
+        /// map (the site details page closes to show it) with the directions card.
+        /// </summary>
+        private static void ShowRoute(string name, Location coords)
+        {
+            SiteDetailsView.Current?.OnBackPressed();
+            var fromYou = !Filters.HasSortingPin;
+            if (fromYou)
+                Filters.WaitForUserLocation(AppResources.Button_GetDirections, () => ShowRoute(name, coords, true));
+            else
+                ShowRoute(name, coords, false);
+        }
+
+        private static void ShowRoute(string name, Location coords, bool fromYou)
+        {
+            var from = fromYou ? Filters.UserLocation : Filters.SortingPin;
+            WikiMapController.UpdateDirectionsView(true);
+            Task.Run(() =>
+            {
+                var path = new RoutingDB().GetOrDownloadRoute(from, coords);
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    WikiMapController.SetDirectionsRoute(new MapRoute(path));
+                    WikiMapController.directionsView?.SetRoute(path, fromYou, name);
+                });
             });
         }
 
