@@ -79,7 +79,8 @@ namespace BravaLin.Views.MainPage
 
         /// <summary>
         /// The last step of the loader: site pins (their images are loaded now), the list as the
-        /// user left it, the startup link, the app-update check and the server update.
+        /// user left it, the startup link, the app-update check, the server update and the review
+        /// prompt's count of this launch (AskForReview, asked again as site details open).
         /// </summary>
         private void OnLoaded()
         {
@@ -101,6 +102,7 @@ namespace BravaLin.Views.MainPage
             StoreUpdater.CheckForUpdate();
             StoreUpdater.Update();
             WikiUpdater.Update();
+            AskForReview.TriggerAskForReview();
         }
 
         /// <summary>
@@ -215,6 +217,7 @@ namespace BravaLin.Views.MainPage
             if (site == null)
                 return;
             SaveMapPoint();
+            AskForReview.TriggerAskForReview();
             if (SiteDetailsView.Current != null)
                 SiteDetailsView.Current.BindingContext = site;
             else
