@@ -2,7 +2,8 @@
 // Java objects in-process (each handle has a class name, field values, an optional held value such as a string,
 // array, list or stream, and its managed peer). Constructors create a new entry, fields keep what is stored, calls
 // that return objects give a new object (a call without arguments gives the same one each time, like a getter),
-// and other calls return default values; the Java code behind the bindings is not run.
+// and other calls return default values (but the vector map keeps the position it is set to); the Java code behind
+// the bindings is not run.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -74,6 +75,8 @@ namespace Android.Runtime
         public JValue (float value) : this () { f = value; }
         public JValue (double value) : this () { d = value; }
         public JValue (IntPtr value) : this () { l = value; }
+
+        internal double D => d;
         public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
     }
 
@@ -97,6 +100,9 @@ namespace Android.Runtime
         static readonly Dictionary<IntPtr, Entry> objects = new Dictionary<IntPtr, Entry> ();
         static readonly Dictionary<string, IntPtr> classes = new Dictionary<string, IntPtr> ();
         static readonly Dictionary<string, IntPtr> ids = new Dictionary<string, IntPtr> ();
+        static readonly Dictionary<IntPtr, string> names = new Dictionary<IntPtr, string> ();
+        static readonly Dictionary<IntPtr, IntPtr> owners = new Dictionary<IntPtr, IntPtr> ();
+        static readonly Dictionary<IntPtr, double []> positions = new Dictionary<IntPtr, double []> ();
         static long last;
 
         internal static IntPtr NewObject (string className, object value)
@@ -232,7 +238,10 @@ namespace Android.Runtime
             var key = kind + " " + ClassOf (jclass) + "." + name + sig;
             lock (gate) {
                 if (!ids.TryGetValue (key, out var id))
+                {
                     ids [key] = id = new IntPtr (ids.Count + 1);
+                    names [id] = name + sig;
+                }
                 return id;
             }
         }
@@ -263,8 +272,36 @@ namespace Android.Runtime
             lock (gate) {
                 var key = new IntPtr (-method.ToInt64 ());
                 if (!(e.Fields.TryGetValue (key, out var v) && v is IntPtr h))
+                {
                     e.Fields [key] = h = NewObject ("java/lang/Object", null);
+                    owners [h] = target;
+                }
                 return h;
+            }
+        }
+
+        // The vector map (001's Map) keeps the position it is set to (setMapPosition(lat, lng, scale)), read back
+        // through the objects its getMapPosition() gives: getGeoPoint().getLatitude() and getLongitude(), getZoom().
+        static unsafe void SetMapPosition (IntPtr target, IntPtr method, JValue* parms)
+        {
+            lock (gate) {
+                if (names.TryGetValue (method, out var name) && name == "setMapPosition(DDD)V")
+                    positions [target] = new [] { parms [0].D, parms [1].D, Math.Log2 (parms [2].D) };
+            }
+        }
+
+        static double MapPosition (IntPtr target, IntPtr method)
+        {
+            lock (gate) {
+                names.TryGetValue (method, out var name);
+                var at = Array.IndexOf (new [] { "getLatitude()D", "getLongitude()D", "getZoom()D" }, name);
+                for (var h = target; at >= 0; h = owners [h]) {
+                    if (positions.TryGetValue (h, out var position))
+                        return position [at];
+                    if (!owners.ContainsKey (h))
+                        break;
+                }
+                return default;
             }
         }
 
@@ -314,11 +351,11 @@ namespace Android.Runtime
         public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) => default;
         public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
         public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
-        public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => default;
+        public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => MapPosition (jobject, jmethod);
         public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
         public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
         public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
-        public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
+        public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => SetMapPosition (jobject, jmethod, parms);
         public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
         public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => Result (jobject, jmethod, true);
         public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Result (jobject, jmethod, false);
