@@ -146,11 +146,6 @@ namespace BravaLin.Views.MainMenu
 
         #region Entries
 
-        public void OfflineMap_Clicked(object sender, EventArgs e)
-        {
-            AddToMenu(new OfflineMapsView(e is MainMenuView.OptionsEventArgs options && options.Options != 0));
-        }
-
         /// <summary>
         /// The site editor with no site, over the main page, starting at the main map's centre.
         /// </summary>
@@ -162,6 +157,11 @@ namespace BravaLin.Views.MainMenu
                 if (site != null)
                     MainPageView.Current.SelectSite(site);
             })));
+        }
+
+        public void OfflineMap_Clicked(object sender, EventArgs e)
+        {
+            AddToMenu(new OfflineMapsView(e is MainMenuView.OptionsEventArgs options && options.Options != 0));
         }
 
         public void EditAccount_Clicked(object sender, EventArgs e)
