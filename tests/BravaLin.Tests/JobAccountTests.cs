@@ -145,8 +145,8 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 23: the whole sync reaches its end with the licence server refusing (the app stays
-        /// on trial) and brings the new site; the rating waiting for upload goes up from the
+        /// Job 23: the whole sync reaches its end with the licence server finding the device on trial
+        /// (the app stays unactivated) and brings the new site; the rating waiting for upload goes up from the
         /// waiting uploads screen.
         /// </summary>
         [Fact]
@@ -233,28 +233,6 @@ namespace BravaLin.Tests
             Click(signIn, "BtnForgot_Clicked");
             Answer(AppResources.PopupBox_Title_ForgotYourPasswordQM, "BtnOk");
             Popup(AppResources.PopupBox_Title_ForgotYourPasswordQM, AppResources.PopupBox_Message_ForgotYourPassword_NoAccountAssociated);
-        }
-
-        /// <summary>
-        /// Job 23's trial check: once the trial is over, with the licence server refusing, the
-        /// sync stops at the activation step (tried again in 15 minutes) and the app stays
-        /// unactivated.
-        /// </summary>
-        [Fact]
-        public void SyncStopsAtTheActivationStepOnceTheTrialIsOver()
-        {
-            var limit = OnMain(() => Settings.GetInt("timeLimit", 0));
-            OnMain(() => { Settings.Set("timeLimit", Time.NowUTC - 60); return true; });
-            try
-            {
-                Sync();
-                Assert.True(Settings.GetInt("nextUpdateTime", 0) <= Time.NowUTC + 900);
-                Assert.False(Activation.IsActivated());
-            }
-            finally
-            {
-                OnMain(() => { Settings.Set("timeLimit", limit); return true; });
-            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using BravaLin.Common.Constants;
@@ -10,6 +11,7 @@ using BravaLin.Localization;
 using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
+using BravaLin.Models.Maps;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Services.Interfaces;
@@ -203,6 +205,19 @@ namespace BravaLin.Tests
             Assert.Equal("Bring <coins> & a torch", site.Loader.PersonalNote.PersonalNote);
         }
 
+        // Job 10 on the user's other phone: the note's sync keeps the server's note when the phone has none.
+        [Fact]
+        public void PersonalNoteSyncTakesTheServersNote()
+        {
+            var site = ServerSite("Twice Noted Camp");
+            var details = Open(site);
+            var request = new SitePersonalNotePostRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { SiteId = site.Id, Text = Encode.ToBase64(Encode.XmlEncode("Gate code 1234", false)) };
+            Assert.True(App.Container.Resolve<ISitePersonalNotesManager>().PostPersonalNotes(request).Result.IsOk);
+
+            OnMain(() => details.GetChildrenOfType<SitePersonalNoteView>().Single().FindByName<ButtonGrid>("BtnSyncPersonalNote").Click());
+            Until(() => site.Loader.PersonalNote?.PersonalNote == "Gate code 1234");
+        }
+
         [Fact]
         public void SiteIsReportedAndItsHistoryListsItsVersions()
         {
@@ -325,6 +340,25 @@ namespace BravaLin.Tests
             Until(() => Stored(Database.Comments, mine.Id) == null);
         }
 
+        // A site opened again takes the server's newest review and rating (another user's, sent since
+        // it was first opened) and keeps them in comments.dbx and ratings.dbx.
+        [Fact]
+        public async Task SiteOpenedAgainTakesTheNewestReviewAndRating()
+        {
+            var site = ServerSite("Revisited Camp");
+            await OtherUsersReview(site, "Dry in summer");
+            Open(site);
+            Until(() => Review(site, x => x.Text == "Dry in summer") != null && !site.Loader.LoadingComments);
+
+            await OtherUsersReview(site, "Flooded after the storm");
+            Assert.StartsWith("<ok>", await new SitesWebServices().GetSiteRate(await AsOtherUser(new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Score, 8))));
+            Open(site);
+            Until(() => Review(site, x => x.Text == "Flooded after the storm") != null && !site.Loader.LoadingComments);
+
+            Assert.NotNull(Stored(Database.Comments, OnMain(() => Review(site, x => x.Text == "Flooded after the storm").Id)));
+            Assert.Equal(1, OnMain(() => site.Loader.RatingArray.Sum()));
+        }
+
         [Fact]
         public void FeeIsAddedWithAPresetDescription()
         {
@@ -388,6 +422,16 @@ namespace BravaLin.Tests
 
             OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
             Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain")?.IsEnabled == true);
+
+            // Move Pin: the full-screen map's pin dragged a little east and saved.
+            OnMain(() => Tap(Shown<SiteEditorView>(), "SiteEditorSiteEditorLocationBtnMovePin"));
+            OnMain(() =>
+            {
+                var map = Shown<FullScreenMapView>();
+                ((MapDraggablePin)typeof(FullScreenMapView).GetField("pin", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map)).location = new Models.Maps.Location(-41.2, 174.803);
+                Tap(map, "SiteEditorFullScreenMapBtnSave");
+            });
+            Until(() => Shown<FullScreenMapView>() == null);
             OnMain(() =>
             {
                 var editor = Shown<SiteEditorView>();
@@ -400,6 +444,7 @@ namespace BravaLin.Tests
 
             var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Riverbend Camp"));
             Assert.Equal(site.Id, edited.Previous);
+            Assert.Equal(174.803, edited.Coords.Lng, 6);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 River Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
         }

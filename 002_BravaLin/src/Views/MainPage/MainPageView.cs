@@ -72,7 +72,9 @@ namespace BravaLin.Views.MainPage
 
         protected override bool OnBackButtonPressed()
         {
-            return BackStack.BackPressed();
+            // A press that closed the last popup is handled too; only an empty stack closes the app.
+            var handled = BackStack.Count() > 0;
+            return BackStack.BackPressed() || handled;
         }
 
         #region Start
@@ -237,6 +239,7 @@ namespace BravaLin.Views.MainPage
                 searchBar = new SearchBarView { VerticalOptions = LayoutOptions.Start };
                 GrdMain.Children.Add(searchBar);
                 siteListView.UpdateMenuWidth(false);
+                SiteList.BuildList();
             }
             siteListView.SetOpen(open, animate, saveSetting);
             UpdateMapPadding();
@@ -326,6 +329,7 @@ namespace BravaLin.Views.MainPage
                 mapCon.OnPinSelected -= OnPinSelected;
                 mapCon.OnFlyoutTapped -= OnFlyoutTapped;
                 mapCon.OnUserLocation -= OnUserLocation;
+                mapCon.RemoveSpecialPin(sortingPin);
             }
             MapButtons.Reset();
             mapCon = null;

@@ -109,8 +109,8 @@ namespace BravaLin.Views.SiteEditor
 
         public void OnSuspendMap(MapController map)
         {
-            // OnRestoreMap puts the pin back (at the site's coordinates, which a full-screen map
-            // may have changed meanwhile).
+            // Other platforms do not rebuild the pin in OnRestoreMap, so it stays null there until
+            // DropPin runs again.
             if (pin != null) {
                 mapCon.RemoveSpecialPin(pin);
                 pin = null;
@@ -119,7 +119,9 @@ namespace BravaLin.Views.SiteEditor
 
         public void OnRestoreMap(MapController map)
         {
-            SetUpPin();
+            if (Device.RuntimePlatform == Device.UWP) {
+                SetUpPin();
+            }
         }
 
         private void SetUpPin()
