@@ -4,6 +4,7 @@ using BravaLin.Common.Enums;
 using BravaLin.Common.Models;
 using BravaLin.Models.Core;
 using BravaLin.Models.Maps;
+using BravaLin.Models.Sites;
 using BravaLin.ViewModels;
 using Xamarin.Forms;
 using static BravaLin.Models.Maps.MapFiles;
@@ -314,7 +315,12 @@ namespace BravaLin.Views.Maps
             var wasOffline = currentMode == MapMode.Offline;
             currentMode = mode;
             if (wasOffline != (mode == MapMode.Offline))
-                Rebuild();
+            {
+                // Pin images are made for one kind of map: the pins come off, the new kind's images are
+                // loaded, then the map is built (its delegate adds the pins again).
+                ClearPins(true);
+                LoadPinImages(() => SiteType.LoadPinImages(Rebuild));
+            }
             else
                 iMapView?.SetMode(mode);
         }
