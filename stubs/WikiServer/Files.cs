@@ -1,10 +1,12 @@
 // Part of the replacement of the app's server (see Program.cs): the map list and map files, weather
-// for a point, contact messages, and the refusals of the licence server.
+// for a point, contact messages, and the licence server's answers (a trial at most).
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 using BravaLin.Common.Constants;
 using BravaLin.DataContracts;
@@ -14,8 +16,8 @@ namespace BravaLin.Server
 {
     public static class Files
     {
-        // maps/<code>: one area per map file in the maps folder, with its download link and the regions it
-        // covers (NAME.regions beside NAME.map: region ids, comma separated).
+        // maps/<code>: one area per map file in the maps folder, with its download link, the regions it
+        // covers (NAME.regions beside NAME.map: region ids, comma separated) and its box (the file's header).
         public static IResult MapList(Call c, string code)
         {
             var root = new XElement("maps");
@@ -26,8 +28,15 @@ namespace BravaLin.Server
                 var info = new FileInfo(files[i]);
                 var area = Sites.E("area", ("id", i + 1), ("name", Path.GetFileNameWithoutExtension(info.Name)), ("notes", ""),
                     ("regions", File.Exists(Path.ChangeExtension(files[i], "regions")) ? File.ReadAllText(Path.ChangeExtension(files[i], "regions")).Trim() : ""),
-                    ("day", (int)(new DateTimeOffset(info.LastWriteTimeUtc).ToUnixTimeSeconds() / 86400)), ("size", info.Length));
+                    ("day", info.LastWriteTimeUtc.ToString("yyyyMMdd", CultureInfo.InvariantCulture)), ("size", info.Length));
                 area.Add(Sites.E("link", ("url", url + Uri.EscapeDataString(info.Name)), ("weight", 1)));
+                // The area's box: the bounding box in a mapsforge file's header (microdegrees from byte 44).
+                var head = new byte[60];
+                using (var stream = File.OpenRead(files[i]))
+                    stream.ReadAtLeast(head, head.Length, false);
+                int E6(int at) => BinaryPrimitives.ReadInt32BigEndian(head.AsSpan(at));
+                if (Encoding.ASCII.GetString(head, 0, 20) == "mapsforge binary OSM")
+                    area.Add(Sites.E("box", ("minLat", E6(44) / 1e6), ("maxLat", E6(52) / 1e6), ("minLng", E6(48) / 1e6), ("maxLng", E6(56) / 1e6)));
                 root.Add(area);
             }
             return Call.Xml(root);
@@ -124,6 +133,13 @@ namespace BravaLin.Server
         // The licence server's replacement: a code is always wrong, nothing is ever activated or
         // purchased.
         public static IResult RefuseCode(Call c) => Call.JsonFail("Wrong");
+
+        // The activation check answers as for a trial device, never an activated one: registered,
+        // state 1 (trial), its time limit 14 days after the server first saw the device.
+        public static IResult Trial(Call c) => Call.Json(new Dictionary<string, object>
+        {
+            ["IsRegistered"] = true, ["State"] = 1, ["TimeLimit"] = c.Db.Long("SELECT created FROM devices WHERE id = ?", c.DeviceId) + 14 * 24 * 60 * 60,
+        });
 
         public static IResult Refuse(Call c) => Call.Fail("Not activated");
 

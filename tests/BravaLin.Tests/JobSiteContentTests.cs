@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using BravaLin.Common.Constants;
@@ -10,13 +11,16 @@ using BravaLin.Localization;
 using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
+using BravaLin.Models.Maps;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Services.Interfaces;
 using BravaLin.ViewModels;
 using BravaLin.WebServices;
 using BravaLin.Views.Core;
+using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
+using BravaLin.Views.Maps;
 using BravaLin.Views.SiteDetails;
 using BravaLin.Views.SiteEditor;
 using BravaLin.Views.SiteHistory;
@@ -152,6 +156,16 @@ namespace BravaLin.Tests
                 ((ButtonGrid)button).Click();
         }
 
+        // A tap on the button or button row showing this text.
+        private static void TapText(Element root, string text) => OnMain(() =>
+        {
+            var button = Tree(root).OfType<View>().First(x => x is ButtonView2 b && b.Text == text || x is ButtonGrid g && g.Children.OfType<Label>().Any(l => l.Text == text));
+            if (button is ButtonView2 view)
+                view.Click();
+            else
+                ((ButtonGrid)button).Click();
+        });
+
         private static void TapOk(PopupBox box) => box.FindByName<ButtonView2>("BtnOk").Click();
 
         [Fact]
@@ -189,6 +203,19 @@ namespace BravaLin.Tests
             Until(() => site.Loader.PersonalNote?.Id > 0);
 
             Assert.Equal("Bring <coins> & a torch", site.Loader.PersonalNote.PersonalNote);
+        }
+
+        // Job 10 on the user's other phone: the note's sync keeps the server's note when the phone has none.
+        [Fact]
+        public void PersonalNoteSyncTakesTheServersNote()
+        {
+            var site = ServerSite("Twice Noted Camp");
+            var details = Open(site);
+            var request = new SitePersonalNotePostRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity()) { SiteId = site.Id, Text = Encode.ToBase64(Encode.XmlEncode("Gate code 1234", false)) };
+            Assert.True(App.Container.Resolve<ISitePersonalNotesManager>().PostPersonalNotes(request).Result.IsOk);
+
+            OnMain(() => details.GetChildrenOfType<SitePersonalNoteView>().Single().FindByName<ButtonGrid>("BtnSyncPersonalNote").Click());
+            Until(() => site.Loader.PersonalNote?.PersonalNote == "Gate code 1234");
         }
 
         [Fact]
@@ -313,6 +340,25 @@ namespace BravaLin.Tests
             Until(() => Stored(Database.Comments, mine.Id) == null);
         }
 
+        // A site opened again takes the server's newest review and rating (another user's, sent since
+        // it was first opened) and keeps them in comments.dbx and ratings.dbx.
+        [Fact]
+        public async Task SiteOpenedAgainTakesTheNewestReviewAndRating()
+        {
+            var site = ServerSite("Revisited Camp");
+            await OtherUsersReview(site, "Dry in summer");
+            Open(site);
+            Until(() => Review(site, x => x.Text == "Dry in summer") != null && !site.Loader.LoadingComments);
+
+            await OtherUsersReview(site, "Flooded after the storm");
+            Assert.StartsWith("<ok>", await new SitesWebServices().GetSiteRate(await AsOtherUser(new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Score, 8))));
+            Open(site);
+            Until(() => Review(site, x => x.Text == "Flooded after the storm") != null && !site.Loader.LoadingComments);
+
+            Assert.NotNull(Stored(Database.Comments, OnMain(() => Review(site, x => x.Text == "Flooded after the storm").Id)));
+            Assert.Equal(1, OnMain(() => site.Loader.RatingArray.Sum()));
+        }
+
         [Fact]
         public void FeeIsAddedWithAPresetDescription()
         {
@@ -376,6 +422,16 @@ namespace BravaLin.Tests
 
             OnMain(() => details.GetChildrenOfType<SiteModifierView>().Single().FindByName<ButtonView2>("BtnEdit").Click());
             Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain")?.IsEnabled == true);
+
+            // Move Pin: the full-screen map's pin dragged a little east and saved.
+            OnMain(() => Tap(Shown<SiteEditorView>(), "SiteEditorSiteEditorLocationBtnMovePin"));
+            OnMain(() =>
+            {
+                var map = Shown<FullScreenMapView>();
+                ((MapDraggablePin)typeof(FullScreenMapView).GetField("pin", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map)).location = new Models.Maps.Location(-41.2, 174.803);
+                Tap(map, "SiteEditorFullScreenMapBtnSave");
+            });
+            Until(() => Shown<FullScreenMapView>() == null);
             OnMain(() =>
             {
                 var editor = Shown<SiteEditorView>();
@@ -388,8 +444,44 @@ namespace BravaLin.Tests
 
             var edited = OnMain(() => SiteList.All.Single(x => x?.Name == "Riverbend Camp"));
             Assert.Equal(site.Id, edited.Previous);
+            Assert.Equal(174.803, edited.Coords.Lng, 6);
             Assert.Null(OnMain(() => SiteList.GetSite(site.Id)));
             Assert.Equal("1 River Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
+        }
+
+        // Job 5, a new site: the main menu's Add New Site opens the editor; the site is put at the
+        // map's centre (Set Location, Choose on Map, Save), typed and named, sent to the server and
+        // shown in the list and on the map.
+        [Fact]
+        public void NewSiteFromTheMenuIsSentAndShown()
+        {
+            Until(() => !SiteContentUploader.Uploading && !WikiUpdater.IsUpdating);
+            OnMain(() =>
+            {
+                SiteDetailsView.Current?.OnBackPressed();
+                MainPageView.SetMapPoint(new Models.Maps.Location(-39.49, 176.91), 9, true);
+                MainPageView.Current.OpenMainMenu();
+            });
+            TapText(HomePage.Current, AppResources.SiteEditor_SiteEditorView_AddNewSite);
+            Until(() => Shown<SiteEditorView>()?.FindByName<Grid>("GrdMain")?.IsEnabled == true);
+            var editor = OnMain(() => Shown<SiteEditorView>());
+            TapText(editor, "Rest Area");
+            OnMain(() => editor.GetChildrenOfType<SiteEditorLocationView>().Single().FindByName<ButtonView2>("BtnMovePin").Click());
+            TapText(MainPageView.Current, AppResources.Button_ChooseOnMap);
+            Until(() => Shown<FullScreenMapView>() != null);
+            OnMain(() => Tap(Shown<FullScreenMapView>(), "SiteEditorFullScreenMapBtnSave"));
+            var fields = editor.GetChildrenOfType<SiteEditorDetailsView>().Single();
+            Until(() => fields.FindByName<InputBoxView>("TxtAddress").Text?.Length > 0 && Shown<FullScreenMapView>() == null);
+            OnMain(() =>
+            {
+                fields.FindByName<InputBoxView>("TxtName").Text = "Lookout Rest Area";
+                editor.FindByName<ButtonView2>("BtnSave").Click();
+            });
+            Until(() => SiteList.Visible.Any(x => x.Name == "Lookout Rest Area" && x.Id > 0) && !SiteContentUploader.Uploading);
+
+            var site = OnMain(() => SiteList.Visible.Single(x => x.Name == "Lookout Rest Area"));
+            Assert.True(site.Coords.DistanceTo(new Models.Maps.Location(-39.49, 176.91)) < 0.1);
+            Assert.NotNull(OnMain(() => WikiMapController.TopMap.GetPinWithLink(site)));
         }
 
         // Rule: a queued review for a site the server no longer has ("<delete/>") leaves the queue

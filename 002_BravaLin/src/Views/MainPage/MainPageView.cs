@@ -72,14 +72,17 @@ namespace BravaLin.Views.MainPage
 
         protected override bool OnBackButtonPressed()
         {
-            return BackStack.BackPressed();
+            // A press that closed the last popup is handled too; only an empty stack closes the app.
+            var handled = BackStack.Count() > 0;
+            return BackStack.BackPressed() || handled;
         }
 
         #region Start
 
         /// <summary>
         /// The last step of the loader: site pins (their images are loaded now), the list as the
-        /// user left it, the startup link, the app-update check and the server update.
+        /// user left it, the startup link, the app-update check, the server update and the review
+        /// prompt's count of this launch (AskForReview, asked again as site details open).
         /// </summary>
         private void OnLoaded()
         {
@@ -101,6 +104,7 @@ namespace BravaLin.Views.MainPage
             StoreUpdater.CheckForUpdate();
             StoreUpdater.Update();
             WikiUpdater.Update();
+            AskForReview.TriggerAskForReview();
         }
 
         /// <summary>
@@ -215,6 +219,7 @@ namespace BravaLin.Views.MainPage
             if (site == null)
                 return;
             SaveMapPoint();
+            AskForReview.TriggerAskForReview();
             if (SiteDetailsView.Current != null)
                 SiteDetailsView.Current.BindingContext = site;
             else
@@ -234,6 +239,7 @@ namespace BravaLin.Views.MainPage
                 searchBar = new SearchBarView { VerticalOptions = LayoutOptions.Start };
                 GrdMain.Children.Add(searchBar);
                 siteListView.UpdateMenuWidth(false);
+                SiteList.BuildList();
             }
             siteListView.SetOpen(open, animate, saveSetting);
             UpdateMapPadding();
@@ -323,6 +329,7 @@ namespace BravaLin.Views.MainPage
                 mapCon.OnPinSelected -= OnPinSelected;
                 mapCon.OnFlyoutTapped -= OnFlyoutTapped;
                 mapCon.OnUserLocation -= OnUserLocation;
+                mapCon.RemoveSpecialPin(sortingPin);
             }
             MapButtons.Reset();
             mapCon = null;

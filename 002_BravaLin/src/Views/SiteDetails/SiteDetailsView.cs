@@ -156,7 +156,7 @@ namespace BravaLin.Views.SiteDetails
             weather?.Reset();
             weather?.GetWeather();
             if (BindingContext is Site shown && Connectivity.IsOnline())
-                DownloadMore(true, true, true);
+                DownloadMore(true, true, true, false);
         }
 
         public void OnBackPressed()
@@ -217,9 +217,10 @@ namespace BravaLin.Views.SiteDetails
         #region Content
 
         /// <summary>
-        /// The next page of the chosen content from the server; the lists show it when it comes.
+        /// The next page of the chosen content from the server (the newest page without older);
+        /// the lists show it when it comes.
         /// </summary>
-        public void DownloadMore(bool moreComments, bool morePrices, bool morePhotos)
+        public void DownloadMore(bool moreComments, bool morePrices, bool morePhotos, bool older = true)
         {
             if (!(BindingContext is Site site) || site.Loader == null)
                 return;
@@ -232,7 +233,7 @@ namespace BravaLin.Views.SiteDetails
                 comments.ReloadCells();
                 prices.ReloadCells();
                 photos.ReloadCells();
-            });
+            }, older);
         }
 
         /// <summary>
@@ -259,7 +260,7 @@ namespace BravaLin.Views.SiteDetails
         }
 
         /// <summary>
-        /// Sends the note and takes the server's copy.
+        /// Sends the note when the phone's copy is newer, else keeps the server's copy.
         /// </summary>
         public void SyncPersonalNotes(View button, Site site)
         {
@@ -267,13 +268,29 @@ namespace BravaLin.Views.SiteDetails
             Task.Run(() =>
             {
                 var note = site.Loader?.PersonalNote ?? new SitePersonalNote { SiteId = site.SafeId, UserId = User.AccountId };
-                note.Upload();
+                if (!note.Upload())
+                    KeepServerNote(note);
                 site.Loader?.LoadPersonalNote();
                 Device.BeginInvokeOnMainThread(() =>
                 {
                     button.IsEnabled = true;
                     site.RefreshPersonalNotes();
                 });
+            });
+        }
+
+        /// <summary>
+        /// Stores the server's note in place of the phone's when it is newer or the phone has none.
+        /// </summary>
+        private static void KeepServerNote(SitePersonalNote note)
+        {
+            var server = note.GetPersonalNote();
+            if (server == null || server.Updated < note.Updated)
+                return;
+            Database.PersonalNotes.Open(() =>
+            {
+                Database.PersonalNotes.Delete(note.Id);
+                Database.PersonalNotes.InsertOrReplace(new SitePersonalNote { Id = server.Id, UserId = note.UserId, SiteId = note.SiteId, PersonalNote = Encode.XmlDecode(server.PersonalNote), Created = server.Created, Updated = server.Updated });
             });
         }
 
