@@ -20,6 +20,7 @@ using BravaLin.Views.Checklists;
 using BravaLin.Views.Compass;
 using BravaLin.Views.Core;
 using BravaLin.Views.Forum;
+using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Planner;
 using BravaLin.Views.SatFinder;
@@ -78,20 +79,37 @@ namespace BravaLin.Tests
         private static PopupBox Popup(string title) => Shown<PopupBox>().LastOrDefault(p => Field<Label>(p, "LblTitle").Text == title);
 
         /// <summary>
-        /// A new account on the server, signed in on the phone.
+        /// Taps the view's "..." button (its last of type T): its options open beside it, whole on
+        /// the screen; then the entry is tapped.
+        /// </summary>
+        private static void Choose<T>(View view, string handler, string entry) where T : View
+        {
+            Main(() => Call(view, handler, Inside<T>(view).Last(), EventArgs.Empty));
+            Assert.True(Until(() => Shown<OptionsView>().Any() && Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Width > 0));
+            var panel = TestApp.OnMain(() => Field<Grid>(Shown<OptionsView>().Single(), "GrdMain").Bounds);
+            Assert.True(panel.Width > 200 && panel.Left >= 0 && panel.Right <= Display.SizeDP.Width, panel.ToString());
+            Main(() => Inside<ButtonGrid2>(Shown<OptionsView>().Single()).Single(b => Inside<Label>(b).First().Text == entry).Click());
+            Assert.True(Until(() => !Shown<OptionsView>().Any()));
+        }
+
+        /// <summary>
+        /// A new account on the server, signed in on the phone, once the trip sync that signing in
+        /// starts is over.
         /// </summary>
         private static int SignIn(string email)
         {
             var accounts = App.Container.Resolve<IAccountManager>();
             var entity = new AccountCreateRequestEntity(PostDataEx.GetBasePostDataRequestEntity()) { Email = email, Password = "pw-1", Name = "Qm9i" };
             var id = accounts.CreateAccountAsync(entity, null).Result.Data.AccountId;
-            Main(() => User.SetMyAccount(id, Encode.Base64Encode(email), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            Main(() => { Settings.Remove("nextTripSync"); User.SetMyAccount(id, Encode.Base64Encode(email), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0); });
+            Assert.True(SpinWait.SpinUntil(() => Settings.GetInt("nextTripSync") > 0 && TripPlanner.syncState == TripPlannerSyncState.None, 10000));
             return id;
         }
 
         /// <summary>
         /// Job 14: the template list, once a box is ticked, goes up with the sync button; signed out
-        /// (the lists go) and in again, the next sync brings it back ticked.
+        /// (the lists go) and in again, the next sync brings it back ticked. Its row's menu renames
+        /// and deletes it.
         /// </summary>
         [Fact]
         public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
@@ -106,17 +124,28 @@ namespace BravaLin.Tests
             Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
             Assert.True(SpinWait.SpinUntil(() => { int? n = null; Database.Checklists.LoadAllListsWithGroupsAndItems(l => n = l.Count); SpinWait.SpinUntil(() => n != null, 5000); return n == 0; }, 5000));
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("lists@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
-            SyncLists(OpenLists());
+            lists = OpenLists();
+            SyncLists(lists);
 
             Assert.True(Until(() => Checklist.All.Count == 1 && Checklist.All.First().TotalChecked == 1));
             Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
+
+            // Renamed, then deleted, from its row's "..." menu.
+            Choose<ButtonView>(TestApp.OnMain(() => Inside<ChecklistCell>(lists).Single()), "BtnMore_Clicked", AppResources.Button_RenameChecklist);
+            Assert.True(Until(() => Popup(AppResources.PopupBox_Title_RenameChecklist) != null));
+            Main(() => Field<InputBoxView>(Popup(AppResources.PopupBox_Title_RenameChecklist), "TxtInput").Text = "Tramping");
+            Answer(AppResources.PopupBox_Title_RenameChecklist, "BtnOk");
+            Assert.True(Until(() => Checklist.All.Single().Name == "Tramping"));
+            Choose<ButtonView>(TestApp.OnMain(() => Inside<ChecklistCell>(lists).Single()), "BtnMore_Clicked", AppResources.Button_DeleteChecklist);
+            Answer(AppResources.PopupBox_Title_DeleteChecklistQuestion, "BtnOk");
+            Assert.True(Until(() => Checklist.All.Count == 0));
         }
 
-        // The checklists screen as the menu opens it, once its lists are there.
+        // The checklists screen as the menu opens it, once its lists are there and it has slid in.
         private static ChecklistsListView OpenLists()
         {
             var view = TestApp.OnMain(() => { var v = new ChecklistsListView(); MainPageView.Current.AddPopupView(v, true); return v; });
-            Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0));
+            Assert.True(Until(() => Checklist.All?.FirstOrDefault()?.TotalItems > 0 && view.TranslationX == 0));
             return view;
         }
 
@@ -154,16 +183,18 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 13: a trip made from the planner's first prompt, with a place, a note and a header,
-        /// goes up with the sync button; on a phone that has lost its trips the next sync brings it
-        /// back with them. Archived from the trip selector and restored from its archive, the server
-        /// has it unarchived.
+        /// Job 13: a trip made from the planner's first prompt, with places, a note and a header,
+        /// edited from the "..." menus of its rows and of its map card, goes up with the sync
+        /// button; on a phone that has lost its trips signing in brings it back with them, and
+        /// reopened it shows its legs' distances. Archived from the trip selector and restored
+        /// from its archive, the server has it unarchived.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
         {
-            SignIn("trips@x");
+            // A guest's trips left on the phone would be the account's once it signs in.
             Main(() => TripPlanner.DeleteAllTrips());
+            var id = SignIn("trips@x");
             Main(() => MainPageView.Current.ShowTripPlanner());
             Assert.True(Until(() => Popup(AppResources.PopupBox_Title_TripPlanner) != null));
             Answer(AppResources.PopupBox_Title_TripPlanner, "BtnOk");
@@ -176,19 +207,44 @@ namespace BravaLin.Tests
             var trip = TripPlanner.currentTrip;
             var place = new TripEntry { Type = TripEntryType.Place, Name = "Bay", Coords = new Location(-41, 174), Below = trip.VisibleEntries.Last().Id };
             Main(() => TripPlannerView.Current.InsertEntry(place, null));
-            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = place.Id };
+            var spare = new TripEntry { Type = TripEntryType.Place, Name = "Spare", Coords = new Location(-42, 174), Below = place.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(spare, null));
+            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = spare.Id };
             Main(() => TripPlannerView.Current.InsertEntry(note, null));
             var header = new TripEntry { Type = TripEntryType.Header, Name = "Day 2", Notes = "#ff0000", Below = note.Id };
             Main(() => TripPlannerView.Current.InsertEntry(header, null));
-            Sync(trip.Id);
-            Main(() => TripPlanner.DeleteAllTrips());
-            Sync(0);
+            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = header.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(cove, null));
 
-            Trip back = null;
-            TripPlanner.LoadTrip(TestApp.OnMain(() => TripPlanner.Trips.Single()), t => back = t);
-            Assert.True(SpinWait.SpinUntil(() => back != null, 5000));
-            Assert.Equal("Coast", back.Name);
-            Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000") },
+            // With the list open, Spare is removed from its row's menu, Bay and the section opened to
+            // edit from theirs; with it closed, Cove from its map card's.
+            Main(() => TripPlannerView.Current.BtnShowList_Clicked(null, null));
+            Choose<ButtonView>(Row<PlaceCell>(spare), "BtnSettings_Clicked", AppResources.Button_RemoveFromTrip);
+            Answer(AppResources.PopupBox_Title_DeleteEntry, "BtnOk");
+            Assert.True(Until(() => !trip.VisibleEntries.Contains(spare)));
+            Choose<ButtonView>(Row<PlaceCell>(place), "BtnSettings_Clicked", AppResources.Button_EditPlace);
+            Edited<EditPlaceView>("Bay");
+            Choose<ButtonView>(Row<Views.Planner.HeaderCell>(header), "BtnSettings_Clicked", AppResources.Button_EditSection);
+            Edited<EditHeaderView>("Day 2");
+            Main(() => TripPlannerView.Current.BtnShowList_Clicked(null, null));
+            var pin = Row<PlaceCell>(cove).BindingContext;
+            Main(() => Call(TripPlannerView.Current, "OnPinSelected", null, pin));
+            Assert.True(Until(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Count() == 1 && Field<VisualElement>(Inside<TripMapCalloutView>(TripPlannerView.Current).Single(), "GrdMain").IsEnabled));
+            Choose<ButtonView2>(TestApp.OnMain(() => Inside<TripMapCalloutView>(TripPlannerView.Current).Single()), "BtnOptions_Clicked", AppResources.Button_EditPlace);
+            Edited<EditPlaceView>("Cove");
+            Sync(trip.Id);
+
+            // Signed in again on the phone that lost its trips, the trip selector lists it at once.
+            Main(() => TripPlanner.DeleteAllTrips());
+            Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
+            Assert.True(Until(() => TripSelectorView.Current != null));
+            Main(() => User.SetMyAccount(id, Encode.Base64Encode("trips@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1 && TripPlanner.syncState == TripPlannerSyncState.None));
+            Main(() => Call(TripSelectorView.Current, "LstTrips_OnCellTapped", null, 0, null, null));
+            Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast" && TripPlannerView.Current.ViewModelList.Count > 0));
+            var back = TripPlanner.currentTrip;
+            Assert.Equal("0 km of 11.1 km travelled", TestApp.OnMain(() => ((TripTitleViewModel)TripPlannerView.Current.ViewModelList[0]).Travelled));
+            Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000"), (TripEntryType.Place, "Cove", "") },
                 back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
 
             // Archived from its cell in the trip selector, then restored from the archive tab.
@@ -214,8 +270,8 @@ namespace BravaLin.Tests
         [Fact]
         public void TripSyncTakesTheServersNewerCopyUnlessThePhoneHasUnsentChanges()
         {
-            SignIn("rule@x");
             Main(() => TripPlanner.DeleteAllTrips());
+            SignIn("rule@x");
             var trips = new List<Trip>();
             Main(() => TripPlanner.OpenDatabase(() => { foreach (var name in new[] { "A", "B" }) { trips.Add(TripPlanner.NewTrip(name)); TripPlanner.Trips.Add(trips.Last()); Database.Planner.SaveTrip(trips.Last()); } }));
             Sync(0);
@@ -233,6 +289,18 @@ namespace BravaLin.Tests
             Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
         }
 
+        // The trip list's row of the entry.
+        private static T Row<T>(TripEntry entry) where T : View => TestApp.OnMain(() => Inside<T>(TripPlannerView.Current).Single(c => (c.BindingContext as TripEntryViewModel)?.Entry == entry));
+
+        // The editor the menu opened shows the entry's name; it is closed unchanged.
+        private static void Edited<T>(string name) where T : View
+        {
+            Assert.True(Until(() => Shown<T>().Any()));
+            Assert.Equal(name, TestApp.OnMain(() => Field<InputBoxView>(Shown<T>().Single(), "TxtName").Text));
+            Tap(TestApp.OnMain(() => Shown<T>().Single()), "BtnCancel_Clicked");
+            Assert.True(Until(() => !Shown<T>().Any()));
+        }
+
         // The planner's sync button (TitleCell.BtnSync_Clicked).
         private static void Sync(int tripId)
         {
@@ -241,8 +309,9 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 17: a guest reads the forums (and is asked to sign in); signed in, a new thread is
-        /// posted in a forum, followed, reported and deleted.
+        /// Job 17: a guest reads the forums (and is asked to sign in: the note's Sign In shows the
+        /// sign-in page); signed in, a new thread is posted in a forum, followed, reported and
+        /// deleted.
         /// </summary>
         [Fact]
         public void ForumThreadPostedFollowedReportedAndDeleted()
@@ -259,7 +328,13 @@ namespace BravaLin.Tests
             Assert.True(Until(() => !Field<bool>(front, "loading") && Field<List<ForumPostViewModel>>(front, "posts").Any(p => p.Text == "Campsites")));
             Assert.True(TestApp.OnMain(() => Inside<NotSignedInPopup>(front).Any()));
 
+            // Its Sign In closes the forum and opens the main menu at the sign-in page.
+            Tap(TestApp.OnMain(() => Inside<NotSignedInPopup>(front).Single()), "BtnSignIn_Clicked");
+            Assert.True(Until(() => !Shown<ForumView>().Any() && MainMenuView.Current.IsVisible && Inside<AccountSignIn>(MainMenuView.Current).Any()));
+            Main(() => MainMenuView.Current.SlideOut());
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("forum@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
+            front = TestApp.OnMain(() => { var v = new ForumView(); MainPageView.Current.AddPopupView(v, true); return v; });
+            Assert.True(Until(() => !Field<bool>(front, "loading") && Field<List<ForumPostViewModel>>(front, "posts").Any(p => p.Text == "Campsites")));
             var forumPost = TestApp.OnMain(() => Field<List<ForumPostViewModel>>(front, "posts").Single(p => p.Text == "Campsites"));
             Main(() => Call(front, "LstPosts_OnCellTapped", null, 0, forumPost, null));
             Assert.True(Until(() => Shown<ForumView>().Count == 2 && Field<Button>(Shown<ForumView>()[1], "BtnNewThread").IsVisible));
