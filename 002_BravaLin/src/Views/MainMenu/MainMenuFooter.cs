@@ -21,6 +21,8 @@ namespace BravaLin.Views.MainMenu
             LblFooter = new Label { TextColor = Color.FromHex("#A7C7FF"), FontSize = WikiFont.Tiny, Margin = new Thickness(35, 10, 10, 0) };
             Content = LblFooter;
             RefreshDisplay();
+            // The open menu refreshes the time of the last update every few seconds (MainMenuView.Refresh).
+            UserViewModel.vm.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(UserViewModel.LastSynced)) RefreshDisplay(); };
         }
 
         public void RefreshDisplay()
