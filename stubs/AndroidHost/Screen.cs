@@ -8,7 +8,7 @@
 //                      Button clicks (SendClicked), a TapGestureRecognizer taps (SendTapped), a GestureGrid is touched
 //                      there, a CollectionView item is selected); a button with an image and no text is named by its
 //                      AutomationId, else by its image file's name, and a web image a tap reaches (an avatar) by its
-//                      image file's name
+//                      image file's name; "tap TEXT #N" taps the Nth of the views with that text
 //   pick FILE          answers the app's waiting request for a photo (gallery or camera) with the image FILE
 //   type TEXT          types TEXT into the focused entry, else the first one
 //   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL
@@ -53,9 +53,12 @@ namespace AndroidHost
             var text = command.Substring(verb.Length).Trim();
             if (verb == "tap")
             {
+                // "tap TEXT #N": the Nth of the views with that text (several buttons may show one image).
+                var nth = System.Text.RegularExpressions.Regex.Match(text, @" #(\d+)$");
+                text = nth.Success ? text.Substring(0, nth.Index) : text;
                 var all = Views().ToList();
-                var views = all.Where(v => Matches(Text(v), text, true)).Concat(all.Where(v => Matches(Text(v), text, false)));
-                var tapped = views.FirstOrDefault(v => Tap(v, all) != null);
+                var views = all.Where(v => Matches(Text(v), text, true)).Concat(all.Where(v => Matches(Text(v), text, false))).Distinct();
+                var tapped = views.Where(v => Tap(v, all) != null).Skip(nth.Success ? int.Parse(nth.Groups[1].Value) - 1 : 0).FirstOrDefault();
                 if (tapped != null)
                 {
                     ScrollOnto(tapped);
