@@ -147,24 +147,19 @@ namespace BravaLin.Tests
         }
 
         // A tap on the button with this automation id.
-        private static void Tap(Element root, string automationId)
+        private static void Tap(Element root, string automationId) => Click(Tree(root).OfType<View>().First(x => x.AutomationId == automationId));
+
+        // A tap on the button or button row showing this text.
+        private static void TapText(Element root, string text) =>
+            OnMain(() => Click(Tree(root).OfType<View>().First(x => x is ButtonView2 b && b.Text == text || x is ButtonGrid g && g.Children.OfType<Label>().Any(l => l.Text == text))));
+
+        private static void Click(View button)
         {
-            var button = Tree(root).OfType<View>().First(x => x.AutomationId == automationId);
             if (button is ButtonView2 view)
                 view.Click();
             else
                 ((ButtonGrid)button).Click();
         }
-
-        // A tap on the button or button row showing this text.
-        private static void TapText(Element root, string text) => OnMain(() =>
-        {
-            var button = Tree(root).OfType<View>().First(x => x is ButtonView2 b && b.Text == text || x is ButtonGrid g && g.Children.OfType<Label>().Any(l => l.Text == text));
-            if (button is ButtonView2 view)
-                view.Click();
-            else
-                ((ButtonGrid)button).Click();
-        });
 
         private static void TapOk(PopupBox box) => box.FindByName<ButtonView2>("BtnOk").Click();
 

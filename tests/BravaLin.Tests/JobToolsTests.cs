@@ -115,12 +115,7 @@ namespace BravaLin.Tests
         public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
         {
             var id = SignIn("lists@x");
-            var lists = OpenLists();
-            var list = TestApp.OnMain(() => Checklist.All.First());
-            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
-            Assert.True(Until(() => Shown<ChecklistView>().Any()));
-            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
-            SyncLists(lists);
+            var (lists, list) = TickFirstItemAndSync();
             Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
             Assert.True(SpinWait.SpinUntil(() => { int? n = null; Database.Checklists.LoadAllListsWithGroupsAndItems(l => n = l.Count); SpinWait.SpinUntil(() => n != null, 5000); return n == 0; }, 5000));
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("lists@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
@@ -149,6 +144,18 @@ namespace BravaLin.Tests
             return view;
         }
 
+        // The checklists screen with its first list opened, that list's first item ticked and the lists synced.
+        private static (ChecklistsListView, Checklist) TickFirstItemAndSync()
+        {
+            var lists = OpenLists();
+            var list = TestApp.OnMain(() => Checklist.All.First());
+            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
+            Assert.True(Until(() => Shown<ChecklistView>().Any()));
+            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
+            SyncLists(lists);
+            return (lists, list);
+        }
+
         private static void SyncLists(ChecklistsListView view)
         {
             Tap(view, "BtnSyncChecklist_Clicked");
@@ -163,12 +170,7 @@ namespace BravaLin.Tests
         public void ChecklistSyncTakesALaterNameAndADeletionFromTheServer()
         {
             SignIn("merge@x");
-            var lists = OpenLists();
-            var list = TestApp.OnMain(() => Checklist.All.First());
-            Main(() => Call(lists, "LstChecklists_OnCellTapped", null, 0, list, null));
-            Assert.True(Until(() => Shown<ChecklistView>().Any()));
-            Main(() => Call(Shown<ChecklistView>().Single(), "LstChecklist_OnCellTapped", null, 1, list.Groups[0].Items[0], null));
-            SyncLists(lists);
+            var (lists, list) = TickFirstItemAndSync();
 
             Thread.Sleep(1100);
             var later = DateTime.Now.AddMinutes(1);
