@@ -123,7 +123,7 @@ namespace BravaLin.Server
         {
             if (c.Account == null)
             {
-                return Call.Fail("Account");
+                return Call.JsonFail("Account");
             }
 
             var json = AccountJson(c.Db, c.Account);
@@ -137,7 +137,7 @@ namespace BravaLin.Server
         {
             if (c.Account == null)
             {
-                return Call.Fail("Account");
+                return Call.JsonFail("Account");
             }
 
             var id = c.AccountId;
@@ -184,7 +184,7 @@ namespace BravaLin.Server
         {
             if (c.Account == null)
             {
-                return Call.Fail("Account");
+                return Call.JsonFail("Account");
             }
             if (c.Account.I("verified") == 1)
             {
@@ -204,7 +204,7 @@ namespace BravaLin.Server
         {
             if (c.Account == null)
             {
-                return Call.Fail("Account");
+                return Call.JsonFail("Account");
             }
 
             c.Db.Exec("UPDATE accounts SET deleting = ?, deleted = 1, email = NULL, name = 'Deleted User', password = NULL WHERE id = ?", Call.Now, c.AccountId);
@@ -216,7 +216,7 @@ namespace BravaLin.Server
         {
             if (c.Account == null)
             {
-                return Call.Fail("Account");
+                return Call.JsonFail("Account");
             }
 
             return Call.Json(new UserAccountCheckDeleteProgressDataContract { DeleteInProgress = c.Account.I("deleting") > 0 && c.Account.I("deleted") == 0 });
@@ -240,7 +240,7 @@ namespace BravaLin.Server
                 new XElement("pr", Count("SELECT COUNT(*) FROM content WHERE user = ? AND type = 2 AND deleted = 0")),
                 new XElement("ph", Count("SELECT COUNT(*) FROM content WHERE user = ? AND type = 4 AND deleted = 0")),
                 new XElement("ft", Count("SELECT COUNT(*) FROM forum WHERE user = ? AND parent IN (SELECT id FROM forum WHERE parent = 1) AND deleted = 0")),
-                new XElement("fp", Count("SELECT COUNT(*) FROM forum WHERE user = ? AND deleted = 0")));
+                new XElement("fp", Count("SELECT COUNT(*) FROM forum WHERE user = ? AND parent IN (SELECT id FROM forum WHERE parent IN (SELECT id FROM forum WHERE parent = 1)) AND deleted = 0")));
         }
 
         // Users.GetAdminList: admin rights changed since LastTime, under one <wiki time> root. A
