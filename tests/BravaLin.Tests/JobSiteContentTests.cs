@@ -352,6 +352,7 @@ namespace BravaLin.Tests
 
             Assert.NotNull(Stored(Database.Comments, OnMain(() => Review(site, x => x.Text == "Flooded after the storm").Id)));
             Assert.Equal(1, OnMain(() => site.Loader.RatingArray.Sum()));
+            Assert.Equal((8, 1), OnMain(() => (site.Score, site.Ratings)));
         }
 
         [Fact]

@@ -307,6 +307,18 @@ namespace BravaLin.Models.Sites
                 {
                     Database.Ratings.UpdateRatings(id, newRatings);
                     ratings = Database.Ratings.LoadWhereSiteId(id);
+
+                    // The summary (Score, Ratings) follows the buckets, as the star bars do.
+                    int score = 0, count = 0;
+                    foreach (SiteRating rating in ratings)
+                        if (rating.Score > 0)
+                        {
+                            score += rating.Score * rating.Count;
+                            count += rating.Count;
+                        }
+                    site.Score = score;
+                    site.Ratings = count;
+                    Database.Sites.UpdateSiteRatings(site);
                 }
             })));
         }
