@@ -2,8 +2,8 @@
 // Java objects in-process (each handle has a class name, field values, an optional held value such as a string,
 // array, list or stream, and its managed peer). Constructors create a new entry, fields keep what is stored, calls
 // that return objects give a new object (a call without arguments gives the same one each time, like a getter),
-// and other calls return default values (but the vector map keeps the position it is set to); the Java code behind
-// the bindings is not run.
+// and other calls return default values (but the vector map keeps the position it is set to and the layers added to
+// it, and raises its position event to those that listen); the Java code behind the bindings is not run.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,6 +77,7 @@ namespace Android.Runtime
         public JValue (IntPtr value) : this () { l = value; }
 
         internal double D => d;
+        internal IntPtr L => l;
         public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
     }
 
@@ -282,12 +283,31 @@ namespace Android.Runtime
 
         // The vector map (001's Map) keeps the position it is set to (setMapPosition(lat, lng, scale)), read back
         // through the objects its getMapPosition() gives: getGeoPoint().getLatitude() and getLongitude(), getZoom().
-        static unsafe void SetMapPosition (IntPtr target, IntPtr method, JValue* parms)
+        // Its layers() keeps the layers added to it, and after each move those that listen (Map.UpdateListener) get
+        // the map's POSITION_EVENT on the main loop, as the map's next frame gives it.
+        static unsafe bool MapCall (IntPtr target, IntPtr method, JValue* parms)
         {
-            lock (gate) {
-                if (names.TryGetValue (method, out var name) && name == "setMapPosition(DDD)V")
-                    positions [target] = new [] { parms [0].D, parms [1].D, Math.Log2 (parms [2].D) };
-            }
+            string name;
+            lock (gate)
+                names.TryGetValue (method, out name);
+            if (name == "add(Lorg/jalmerel/layers/Layer;)Z" || name == "add(ILorg/jalmerel/layers/Layer;)V")
+                Content<List<IntPtr>> (target, v => new List<IntPtr> ()).Add (parms [name [4] == 'I' ? 1 : 0].L);
+            if (name != "setMapPosition(DDD)V")
+                return false;
+            lock (gate)
+                positions [target] = new [] { parms [0].D, parms [1].D, Math.Log2 (parms [2].D) };
+            var map = FindClass ("org/jalmerel/map/Map");
+            var layers = Content<List<IntPtr>> (Result (target, GetMethodID (map, "layers", "()Lorg/jalmerel/map/Layers;"), true), v => new List<IntPtr> ());
+            var position = Result (target, GetMethodID (map, "getMapPosition", "()Lorg/jalmerel/core/MapPosition;"), true);
+            var e = StaticObject (map, GetStaticFieldID (map, "POSITION_EVENT", "Lorg/jalmerel/event/Event;"));
+            new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => {
+                foreach (var peer in layers.Select (h => Find (h)?.Peer).ToList ()) {
+                    var onMapEvent = peer?.GetType ().GetInterfaces ().FirstOrDefault (i => i.GetCustomAttribute<RegisterAttribute> ()?.Name == "org/jalmerel/map/Map$UpdateListener")?.GetMethod ("OnMapEvent");
+                    var types = onMapEvent?.GetParameters ();
+                    onMapEvent?.Invoke (peer, new object [] { GetObject (e, JniHandleOwnership.DoNotTransfer, types [0].ParameterType), GetObject (position, JniHandleOwnership.DoNotTransfer, types [1].ParameterType) });
+                }
+            });
+            return false;
         }
 
         static double MapPosition (IntPtr target, IntPtr method)
@@ -331,7 +351,7 @@ namespace Android.Runtime
         }
 
         public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => default;
-        public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
+        public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => MapCall (jobject, jmethod, parms);
         public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
         public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod) => default;
         public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
@@ -355,7 +375,7 @@ namespace Android.Runtime
         public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
         public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => default;
         public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
-        public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => SetMapPosition (jobject, jmethod, parms);
+        public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => MapCall (jobject, jmethod, parms);
         public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
         public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => Result (jobject, jmethod, true);
         public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Result (jobject, jmethod, false);
