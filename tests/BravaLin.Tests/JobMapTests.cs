@@ -234,6 +234,8 @@ namespace BravaLin.Tests
             // are offered and the chosen one is handed the site's place.
             var id = await PostSite("Harbour Camp", 3, 1, -41.25, 173.5);
             UpdateSiteList();
+            TestApp.OnMain(() => { Map.SetMapMode(MapMode.Offline); Map.SetMapMode(MapMode.Normal); return 0; });
+            WaitFor(() => Map.GetPinWithLink(SiteList.GetSite(id)) != null, "the site's pin is back after Satellite > Offline > Normal");
             TestApp.OnMain(() => { Page.OpenSiteDetails(SiteList.GetSite(id)); return 0; });
             TestApp.OnMain(() => { SiteDetailsView.Current.Descendants().OfType<SiteLocationView>().Single().FindByName<ButtonView2>("BtnDirections").Click(); return 0; });
             ButtonGrid2 App() => Page.Descendants().OfType<PopupBox>().SelectMany(p => p.Descendants().OfType<ButtonGrid2>()).FirstOrDefault(b => b.Descendants().OfType<Label>().Any(l => l.Text == "Maps"));

@@ -224,6 +224,11 @@ namespace BravaLin.Views.Maps
         public MapFile currentOfflineMap;
 
         /// <summary>
+        /// Set by Rebuild; when the new platform map is ready its delegate is initialised again.
+        /// </summary>
+        public bool rebuilt;
+
+        /// <summary>
         /// In offline mode, the downloaded maps with their areas (read when the platform map is
         /// made), and the offer of the one that holds the centre.
         /// </summary>
@@ -296,6 +301,7 @@ namespace BravaLin.Views.Maps
                 var index = grid.Children.IndexOf(this);
                 grid.Children.Remove(this);
                 iMapView = null;
+                rebuilt = true;
                 grid.Children.Insert(index, this);
             }
         }
@@ -317,7 +323,7 @@ namespace BravaLin.Views.Maps
             if (wasOffline != (mode == MapMode.Offline))
             {
                 // Pin images are made for one kind of map: the pins come off, the new kind's images are
-                // loaded, then the map is built (its delegate adds the pins again).
+                // loaded, then the map is built (its delegate adds the pins again once it is ready).
                 ClearPins(true);
                 LoadPinImages(() => SiteType.LoadPinImages(Rebuild));
             }

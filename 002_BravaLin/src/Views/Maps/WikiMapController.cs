@@ -94,11 +94,19 @@ namespace BravaLin.Views.Maps
         }
 
         /// <summary>
-        /// Called by the platform once its map is ready.
+        /// Called by the platform once its map is ready. A rebuilt map's delegate is initialised
+        /// again, as after a removal on suspend, so it adds its pins with the new kind's images.
         /// </summary>
         public static void InitMap(MapController map)
         {
             map.PushToMapView();
+            var entry = map.rebuilt ? stack.Find(x => x.map == map) : null;
+            map.rebuilt = false;
+            if (entry != null)
+            {
+                entry.mapDelegate.OnReleaseMap(map);
+                entry.mapDelegate.OnInitMap(map);
+            }
         }
 
         /// <summary>
