@@ -6,12 +6,19 @@
 //                      reaches, scrolled onto the screen first: a finger on its middle touches the topmost view there
 //                      that is not input transparent, and that view or its nearest parent that takes a tap takes it (a
 //                      Button clicks (SendClicked), a TapGestureRecognizer taps (SendTapped), a GestureGrid is touched
-//                      there, a CollectionView item is selected); a button with an image and no text is named by its
-//                      AutomationId, else by its image file's name, and a web image a tap reaches (an avatar) by its
-//                      image file's name; "tap TEXT #N" taps the Nth of the views with that text
+//                      there, a Switch toggles, a CollectionView item is selected); a button with an image and no
+//                      text is named by its AutomationId, else by its image file's name, as is a ButtonGrid of an image
+//                      and a GestureGrid of images (the rating stars), a web image a tap reaches (an avatar) by its
+//                      image file's name, a toggle by its AutomationId, a Switch by it or the label beside it and its
+//                      state ("Site Closing: off"); "tap TEXT #N" taps the Nth of the views with that text, "tap TEXT
+//                      @P%" touches it at P% of its width instead of its middle (tap stars_big0 @90%: five stars)
+//   hold TEXT          as tap, but the finger stays down past the long-touch time (TapGestureGrid.LongTouchTime) while
+//                      the main loop runs, then lifts: a long touch of a list's row
 //   pick FILE          answers the app's waiting request for a photo (gallery or camera) with the image FILE
 //   type TEXT          types TEXT into the focused entry, else the first one
-//   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL
+//   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL (else contains
+//                      it); a date picker (printed "<: yyyy-MM-dd>") takes a date as yyyy-MM-dd (a new one raises
+//                      DateSelected)
 //   back               the back button (closes the activity a request waits on, else Activity.OnBackPressed)
 //   screen             prints the screen again
 //   quit               ends the program
@@ -51,19 +58,21 @@ namespace AndroidHost
         {
             var verb = command.Split(' ')[0];
             var text = command.Substring(verb.Length).Trim();
-            if (verb == "tap")
+            if (verb == "tap" || verb == "hold")
             {
-                // "tap TEXT #N": the Nth of the views with that text (several buttons may show one image).
-                var nth = System.Text.RegularExpressions.Regex.Match(text, @" #(\d+)$");
+                // "tap TEXT #N": the Nth of the views with that text (several buttons may show one image); "tap TEXT
+                // @P%": touched at P% of its width.
+                var nth = System.Text.RegularExpressions.Regex.Match(text, @" #(\d+)$| @(\d+)%$");
                 text = nth.Success ? text.Substring(0, nth.Index) : text;
+                var across = nth.Groups[2].Success ? int.Parse(nth.Groups[2].Value) / 100.0 : 0.5;
                 var all = Views().ToList();
                 var views = all.Where(v => Matches(Text(v), text, true)).Concat(all.Where(v => Matches(Text(v), text, false))).Distinct();
-                var tapped = views.Where(v => Tap(v, all) != null).Skip(nth.Success ? int.Parse(nth.Groups[1].Value) - 1 : 0).FirstOrDefault();
+                var tapped = views.Where(v => Tap(v, all) != null).Skip(nth.Groups[1].Success ? int.Parse(nth.Groups[1].Value) - 1 : 0).FirstOrDefault();
                 if (tapped != null)
                 {
                     ScrollOnto(tapped);
                 }
-                var tap = tapped == null ? null : Tap(tapped, all);
+                var tap = tapped == null ? null : Tap(tapped, all, across, verb == "hold");
                 if (tap == null)
                 {
                     output.WriteLine("(nothing to tap: " + text + ")");
@@ -73,14 +82,22 @@ namespace AndroidHost
             else if (verb == "type")
             {
                 var label = text.Contains(" = ") ? text.Substring(0, text.IndexOf(" = ")) : null;
-                var entry = label == null ? Entries().Select(e => e.entry).OrderBy(e => !e.IsFocused).FirstOrDefault() : Entries().FirstOrDefault(e => Matches(e.entry.Placeholder, label, false) || Matches(e.label, label, false)).entry;
+                var entries = Entries().ToList();
+                // An exact placeholder or label first, as tap takes an exact text first.
+                var entry = label == null ? entries.Select(e => e.entry).OfType<InputView>().OrderBy(e => !e.IsFocused).FirstOrDefault()
+                    : new[] { true, false }.SelectMany(whole => entries.Where(e => Matches((e.entry as InputView)?.Placeholder, label, whole) || Matches(e.label, label, whole))).FirstOrDefault().entry;
+                var value = label == null ? text : text.Substring(label.Length + 3);
                 if (entry == null)
                 {
                     output.WriteLine("(no entry to type into)");
                 }
+                else if (entry is DatePicker picker)
+                {
+                    picker.Date = DateTime.TryParseExact(value, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var date) ? date : picker.Date;
+                }
                 else
                 {
-                    entry.Text = label == null ? text : text.Substring(label.Length + 3);
+                    ((InputView)entry).Text = value;
                 }
             }
             else if (verb == "pick")
@@ -99,7 +116,7 @@ namespace AndroidHost
             }
             else if (verb != "screen" && verb != "")
             {
-                output.WriteLine("(tap TEXT, type [LABEL =] TEXT, pick FILE, back, screen or quit)");
+                output.WriteLine("(tap TEXT, hold TEXT, type [LABEL =] TEXT, pick FILE, back, screen or quit)");
             }
         }
 
@@ -151,7 +168,11 @@ namespace AndroidHost
                 case ButtonView button when string.IsNullOrEmpty(button.Text): return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
                 case ButtonImage button: return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.ImageSource);
                 case WebImageView image: return Path.GetFileNameWithoutExtension(image.Source);
-                case ButtonGrid button when !button.Children.Any(c => c is Label): return button.AutomationId;
+                case ButtonGrid button when !button.Children.Any(c => c is Label): return button.AutomationId ?? Path.GetFileNameWithoutExtension(button.Children.OfType<ImageView>().FirstOrDefault()?.Source);
+                case GestureGrid grid: return Path.GetFileNameWithoutExtension(grid.Children.OfType<ImageView>().FirstOrDefault()?.Source);
+                case ToggleView toggle: return toggle.AutomationId;
+                case Switch toggle: return (toggle.AutomationId ?? (toggle.Parent as Layout<View>)?.Children.TakeWhile(c => c != toggle).OfType<Label>().LastOrDefault()?.Text) + (toggle.IsToggled ? ": on" : ": off");
+                case DatePicker picker: return picker.Date.ToString("yyyy-MM-dd");
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
                 case WebView web when ((web.Source as HtmlWebViewSource)?.Html ?? (Xamarin.Forms.Platform.Android.Platform.GetRenderer(web) as Xamarin.Forms.Platform.Android.WebViewRenderer)?.Control?.Data) is string html: return System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " ");
@@ -164,10 +185,9 @@ namespace AndroidHost
         {
             var text = string.Join(" ", (Text(view) ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
             text = text.Length > 100 ? text.Substring(0, 100) + "..." : text;
-            if (view is Entry || view is Editor || view is SearchBar)
+            if (view is Entry || view is Editor || view is SearchBar || view is DatePicker)
             {
-                var input = (InputView)view;
-                return "<" + input.Placeholder + ": " + text + ">" + (input.IsFocused ? "*" : "");
+                return "<" + (view as InputView)?.Placeholder + ": " + text + ">" + (((VisualElement)view).IsFocused ? "*" : "");
             }
             if (text == "" || view is WebImageView && Tap(view, views) == null)
             {
@@ -176,15 +196,15 @@ namespace AndroidHost
             return view is Page ? "# " + text : Tap(view, views) != null ? "[" + text + "]" : text;
         }
 
-        // The entries on the screen, each with the text of the label before it.
-        static IEnumerable<(InputView entry, string label)> Entries()
+        // The entries (and date pickers) on the screen, each with the text of the label before it.
+        static IEnumerable<(View entry, string label)> Entries()
         {
             string label = null;
             foreach (var view in Views())
             {
-                if (view is Entry || view is Editor || view is SearchBar)
+                if (view is Entry || view is Editor || view is SearchBar || view is DatePicker)
                 {
-                    yield return ((InputView)view, label);
+                    yield return ((View)view, label);
                 }
                 else if (view is Label)
                 {
@@ -193,23 +213,25 @@ namespace AndroidHost
             }
         }
 
-        // What a finger on the middle of the view reaches: the topmost view there that is not input transparent (a
-        // row's button laid over its text, a list's gesture grid over its rows) takes the touch, and the first of its
-        // own and its parents' ways to take a tap takes the tap; null when nothing takes it.
-        static Action Tap(Element view, IList<Element> views)
+        // What a finger on the middle of the view (or across it at a share of its width) reaches: the topmost view there
+        // that is not input transparent (a row's button laid over its text, a list's gesture grid over its rows) takes
+        // the touch, and the first of its own and its parents' ways to take a tap takes the tap; null when nothing
+        // takes it.
+        static Action Tap(Element view, IList<Element> views, double across = 0.5, bool hold = false)
         {
             if (view is Page || view is InputView)
             {
                 return null;
             }
-            var at = Bounds(view).Center;
+            var at = new Point(Bounds(view).X + Bounds(view).Width * across, Bounds(view).Center.Y);
             var top = Bounds(view).Width <= 0 ? view : views.LastOrDefault(v => Bounds(v).Contains(at) && !Ancestors(v).OfType<VisualElement>().Any(e => e.InputTransparent)) ?? view;
-            return Ancestors(top).Select(e => Own(e, at)).FirstOrDefault(t => t != null);
+            return Ancestors(top).Select(e => Own(e, at, hold)).FirstOrDefault(t => t != null);
         }
 
         // The view's own way to take a tap at a place on the screen: a Button clicks (SendClicked), a
-        // TapGestureRecognizer taps (SendTapped), a GestureGrid is touched there, a CollectionView item is selected.
-        static Action Own(Element element, Point at)
+        // TapGestureRecognizer taps (SendTapped), a GestureGrid is touched there (held: lifted on the main loop past
+        // the long-touch time), a Switch toggles, a CollectionView item is selected.
+        static Action Own(Element element, Point at, bool hold)
         {
             if (element is Button button)
             {
@@ -223,11 +245,23 @@ namespace AndroidHost
             if (element is GestureGrid grid && grid.OnTouchUp != null)
             {
                 var place = Bounds(grid).Location;
+                Action up = () => grid.OnTouchUp?.Invoke(0, at.X - place.X, at.Y - place.Y, Environment.TickCount64);
                 return () =>
                 {
                     grid.OnTouchDown?.Invoke(0, at.X - place.X, at.Y - place.Y, Environment.TickCount64);
-                    grid.OnTouchUp?.Invoke(0, at.X - place.X, at.Y - place.Y, Environment.TickCount64);
+                    if (hold)
+                    {
+                        new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(up, ((grid as TapGestureGrid)?.LongTouchTime ?? 500) + 100);
+                    }
+                    else
+                    {
+                        up();
+                    }
                 };
+            }
+            if (element is Switch toggle)
+            {
+                return () => toggle.IsToggled = !toggle.IsToggled;
             }
             if (element.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
             {
