@@ -168,6 +168,7 @@ namespace BravaLin.Tests
         {
             var site = ServerSite("Rated Camp");
             var details = Open(site);
+            var row = OnMain(() => new SiteListCell { BindingContext = site });
 
             OnMain(() => details.GetChildrenOfType<SiteRatingsView>().Single().FindByName<ButtonGrid2>("BtnRate").Click());
             OnMain(() =>
@@ -180,6 +181,8 @@ namespace BravaLin.Tests
 
             Assert.Equal(8, site.Score);
             Assert.Equal(1, site.Ratings);
+            // The site list's row shows the new count without being bound again.
+            Assert.Contains("1 Rating", OnMain(() => row.GetChildrenOfType<Label>().Select(x => x.Text).ToList()));
         }
 
         [Fact]

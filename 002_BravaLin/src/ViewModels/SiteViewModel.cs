@@ -368,14 +368,12 @@ namespace BravaLin.ViewModels
             get { return Loader.RatingArray; }
         }
 
-        /// <summary>
-        /// RatingText is not raised here, so bindings to it are not refreshed by this method.
-        /// </summary>
         public void RefreshRatings()
         {
             OnPropertyChanged("NoRatings");
             OnPropertyChanged("HasRatings");
             OnPropertyChanged("AverageRating");
+            OnPropertyChanged("RatingText");
             OnPropertyChanged("RatingString");
             OnPropertyChanged("RatingsString");
             OnPropertyChanged("RatingArray");

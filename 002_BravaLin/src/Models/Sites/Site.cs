@@ -913,6 +913,7 @@ namespace BravaLin.Models.Sites
             OnPropertyChanged("NoRatings");
             OnPropertyChanged("HasRatings");
             OnPropertyChanged("AverageRating");
+            OnPropertyChanged("RatingText");
             OnPropertyChanged("RatingString");
             OnPropertyChanged("RatingsString");
             OnPropertyChanged("RatingArray");
