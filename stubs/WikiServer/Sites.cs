@@ -60,8 +60,10 @@ namespace BravaLin.Server
         }
 
         // Sites.GetSitesList: every change since LastTime (new and edited sites, details, ratings,
-        // deletions, closures), in pages, as <sites more lastTime>. The last page's lastTime takes
-        // a value of its own (the time of the reply), so the next change gets a later one.
+        // deletions), in pages, as <sites more lastTime>. The last page's lastTime takes a value of
+        // its own (the time of the reply), so the next change gets a later one. The app forgets
+        // every closure at the start of each page, so each page ends with the current closure of
+        // every live site that has one.
         public static IResult List(Call c)
         {
             var last = c.Int(PostDataKeys.LastTime);
@@ -70,9 +72,8 @@ namespace BravaLin.Server
             {
                 var events = db.Rows(@"SELECT 's' AS k, id, seq FROM sites WHERE seq > ?
                     UNION ALL SELECT 'r', id, rate_seq FROM sites WHERE rate_seq > ? AND seq <= ? AND deleted = 0
-                    UNION ALL SELECT 'c', id, close_seq FROM sites WHERE close_seq > ? AND deleted = 0
                     UNION ALL SELECT 'd', rowid, seq FROM details WHERE seq > ? AND current = 1
-                    ORDER BY seq LIMIT ?", last, last, last, last, last, PageSize + 1);
+                    ORDER BY seq LIMIT ?", last, last, last, last, PageSize + 1);
                 var more = events.Count > PageSize;
                 if (more)
                 {
@@ -106,11 +107,9 @@ namespace BravaLin.Server
                     {
                         root.Add(E("rate", ("id", id), ("extra", Extra(db, site)), ("score", score), ("rats", count)));
                     }
-                    else if (!string.IsNullOrEmpty(site.S("close_status")))
-                    {
-                        root.Add(E("closeInfo", ("site", id), ("effectivedate", site.S("close_start")), ("enddate", site.S("close_end")), ("closestatus", site.S("close_status"))));
-                    }
                 }
+                root.Add(db.Rows("SELECT * FROM sites WHERE deleted = 0 AND close_status <> '' ORDER BY id").Select(site => E("closeInfo", ("site", site.I("id")),
+                    ("effectivedate", site.S("close_start")), ("enddate", site.S("close_end")), ("closestatus", site.S("close_status")))));
 
                 return Call.Xml(root);
             });
