@@ -117,9 +117,15 @@ namespace BravaLin.Server
             {
                 if (handlers.TryGetValue(string.Join("/", parts.Skip(i)), out var handler))
                 {
-                    // Credentials that no longer match an account sign the app out ("<fail>Account</fail>").
+                    // Credentials that no longer match an account sign the app out: the welcome says so in
+                    // its reply (IsUserSignedOut), a call that accepts JSON (the app's newer services,
+                    // which read a dead session from the status) gets 401, any other "<fail>Account</fail>".
                     var call = new Call(this, http, form, file);
-                    return call.Int(PostDataKeys.Account) > 0 && call.Account == null ? Call.Fail("Account") : handler(call);
+                    if (call.Int(PostDataKeys.Account) > 0 && call.Account == null && handler != (Func<Call, IResult>)Accounts.Welcome)
+                    {
+                        return http.Request.Headers.Accept.ToString().Contains("application/json") ? Call.JsonFail("Account", 401) : Call.Fail("Account");
+                    }
+                    return handler(call);
                 }
             }
 
