@@ -14,11 +14,13 @@
 //                      @P%" touches it at P% of its width instead of its middle (tap stars_big0 @90%: five stars)
 //   hold TEXT          as tap, but the finger stays down past the long-touch time (TapGestureGrid.LongTouchTime) while
 //                      the main loop runs, then lifts: a long touch of a list's row
+//   scroll TEXT        a swipe up: the vertical scroll view that holds the view with that text (a ScrollList's, laid
+//                      over its rows) moves down by its own height, so the rows below its fold get views
 //   pick FILE          answers the app's waiting request for a photo (gallery or camera) with the image FILE
 //   type TEXT          types TEXT into the focused entry, else the first one
 //   type LABEL = TEXT  types TEXT into the entry whose placeholder, or the label before it, is LABEL (else contains
 //                      it); a date picker (printed "<: yyyy-MM-dd>") takes a date as yyyy-MM-dd (a new one raises
-//                      DateSelected)
+//                      DateSelected), focused and then unfocused as by the phone's date dialog (Unfocused raised)
 //   back               the back button (closes the activity a request waits on, else Activity.OnBackPressed)
 //   screen             prints the screen again
 //   quit               ends the program
@@ -93,11 +95,32 @@ namespace AndroidHost
                 }
                 else if (entry is DatePicker picker)
                 {
+                    // As the phone's date dialog: the picker is focused while it shows and unfocused as it closes,
+                    // also when the date stays the one it showed.
+                    picker.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
                     picker.Date = DateTime.TryParseExact(value, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var date) ? date : picker.Date;
+                    picker.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
                 }
                 else
                 {
                     ((InputView)entry).Text = value;
+                }
+            }
+            else if (verb == "scroll")
+            {
+                // A swipe up over the view with that text: the vertical scroll view that holds it (a ScrollList's,
+                // laid over its rows) moves down by its own height, as far as it goes.
+                var all = Views().ToList();
+                var view = all.FirstOrDefault(v => Matches(Text(v), text, true)) ?? all.FirstOrDefault(v => Matches(Text(v), text, false));
+                var scroll = view == null ? null : Ancestors(view).Select(e => e as ScrollView ?? (e as ScrollList)?.Children.OfType<ScrollView>().FirstOrDefault())
+                    .FirstOrDefault(s => s != null && s.Orientation != ScrollOrientation.Horizontal);
+                if (scroll == null)
+                {
+                    output.WriteLine("(nothing to scroll: " + text + ")");
+                }
+                else
+                {
+                    ((IScrollViewController)scroll).SetScrolledPosition(scroll.ScrollX, Math.Max(0, Math.Min(scroll.ScrollY + scroll.Height, scroll.ContentSize.Height - scroll.Height)));
                 }
             }
             else if (verb == "pick")
@@ -116,7 +139,7 @@ namespace AndroidHost
             }
             else if (verb != "screen" && verb != "")
             {
-                output.WriteLine("(tap TEXT, hold TEXT, type [LABEL =] TEXT, pick FILE, back, screen or quit)");
+                output.WriteLine("(tap TEXT, hold TEXT, scroll TEXT, type [LABEL =] TEXT, pick FILE, back, screen or quit)");
             }
         }
 
