@@ -53,10 +53,11 @@ namespace BravaLin.Server
             return db.First("SELECT * FROM sites WHERE id = ? AND deleted = 0", id);
         }
 
+        // The site's page on the website, as a path that the app appends to WebsiteUrl.
         private static string SeoLink(Row site)
         {
             var slug = new string(site.S("name").ToLowerInvariant().Select(ch => char.IsLetterOrDigit(ch) ? ch : '-').ToArray());
-            return string.Join("-", slug.Split('-', StringSplitOptions.RemoveEmptyEntries).Append(site.S("id")));
+            return "/" + string.Join("-", slug.Split('-', StringSplitOptions.RemoveEmptyEntries).Append(site.S("id")));
         }
 
         // Sites.GetSitesList: every change since LastTime (new and edited sites, details, ratings,
