@@ -81,7 +81,8 @@ namespace BravaLin.Views.MainPage
 
         /// <summary>
         /// The last step of the loader: site pins (their images are loaded now), the list as the
-        /// user left it, the startup link, the app-update check, the server update and the review
+        /// user left it, the startup link, the app-update check, the server update, the trial cover
+        /// (as after a sync's online check, since a sync not yet due is skipped) and the review
         /// prompt's count of this launch (AskForReview, asked again as site details open).
         /// </summary>
         private void OnLoaded()
@@ -104,6 +105,8 @@ namespace BravaLin.Views.MainPage
             StoreUpdater.CheckForUpdate();
             StoreUpdater.Update();
             WikiUpdater.Update();
+            if (Activation.IsExpired() && AndroidTrial.Current == null)
+                AddPopupView(new AndroidTrial());
             AskForReview.TriggerAskForReview();
         }
 
