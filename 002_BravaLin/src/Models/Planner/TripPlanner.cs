@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using DryIoc;
 using BravaLin.Common.Enums;
+using BravaLin.Common.Exceptions;
+using BravaLin.Common.Interfaces;
 using BravaLin.Common.Models;
 using BravaLin.Entities;
 using BravaLin.Entities.Request;
@@ -195,11 +197,16 @@ namespace BravaLin.Models.Planner
                     do
                     {
                         syncAgain = false;
-                        await Sync(User.AccountId);
+                        await App.Container.Resolve<IExceptionHandler>().HandlerRequestTaskAsync(() => Sync(User.AccountId));
                     }
                     while (syncAgain);
 
                     Settings.Set("nextTripSync", Time.NowUTC + SyncInterval);
+                }
+                catch (GeneralException ex)
+                {
+                    // A session the server no longer knows has signed the app out; the user is told, as the checklist sync does.
+                    if (ex.IsUserAutoLoggedOut) App.Container.Resolve<IAppDialogService>().DisplayMessage(ex.MessageTitle, ex.Message);
                 }
                 catch (Exception ex)
                 {
