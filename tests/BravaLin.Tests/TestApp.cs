@@ -13,6 +13,10 @@ using BravaLin.Droid;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Welcome;
+using BravaLin.WebServices.Base;
+using BravaLin.WebServices.Interfaces;
+using DryIoc;
+using System.Reflection;
 using Xamarin.Forms;
 
 // Every test runs on the one booted program, so they run one at a time.
@@ -117,6 +121,10 @@ namespace BravaLin.Tests
         {
             Common.Models.WikiServer.LoadDefaults(AppEnvironment.Live, new List<ServerSettings> { new ServerSettings { Env = "PROD", ApiUrl = url, PlannerApiUrl = url, PlannerUrl = url + "planner/", WebsiteUrl = url, ImagesUrl = url + "images/" } });
             WikiSettings.LoadDefaults();
+            // The planner's web service (a singleton) keeps the address it was built with; a phone has one server,
+            // the tests several, so its client is pointed at url too.
+            var planner = App.Container.Resolve<ITripPlannerWebService>();
+            ((IAppHttpClient)typeof(WebServiceBase).GetField("_httpClient", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(planner)).SetBaseAddress(url);
         }
 
         private static void Assert(bool condition, string message)
