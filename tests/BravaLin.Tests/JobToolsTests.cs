@@ -185,11 +185,12 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 13: a trip made from the planner's first prompt, with places, a note and a header,
-        /// edited from the "..." menus of its rows and of its map card, goes up with the sync
-        /// button; on a phone that has lost its trips signing in brings it back with them, and
-        /// reopened it shows its legs' distances. Archived from the trip selector and restored
-        /// from its archive, the server has it unarchived.
+        /// Job 13: a trip made from the planner's first prompt, with places, a note added between
+        /// two of them (the legs stay as they were) and a header, edited from the "..." menus of
+        /// its rows and of its map card, goes up with the sync button; on a phone that has lost
+        /// its trips signing in brings it back with them, and reopened it shows its legs'
+        /// distances. Archived from the trip selector and restored from its archive, the server
+        /// has it unarchived.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
@@ -211,16 +212,22 @@ namespace BravaLin.Tests
             Main(() => TripPlannerView.Current.InsertEntry(place, null));
             var spare = new TripEntry { Type = TripEntryType.Place, Name = "Spare", Coords = new Location(-42, 174), Below = place.Id };
             Main(() => TripPlannerView.Current.InsertEntry(spare, null));
-            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up", Below = spare.Id };
-            Main(() => TripPlannerView.Current.InsertEntry(note, null));
-            var header = new TripEntry { Type = TripEntryType.Header, Name = "Day 2", Notes = "#ff0000", Below = note.Id };
-            Main(() => TripPlannerView.Current.InsertEntry(header, null));
-            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = header.Id };
+            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = spare.Id };
             Main(() => TripPlannerView.Current.InsertEntry(cove, null));
+            Main(() => TripPlannerView.Current.ReloadListAndMap());
+            Assert.Equal("0 km of 211.3 km travelled", Travelled());
 
-            // With the list open, Spare is removed from its row's menu, Bay and the section opened to
-            // edit from theirs; with it closed, Cove from its map card's.
+            // A note added between Bay and Spare (a row's Add > Note) leaves every leg as it was.
+            var note = new TripEntry { Type = TripEntryType.Note, Name = "Fuel", Notes = "Fill up" };
+            Main(() => Call(TripPlannerView.Current, "AddCellCallback", new TripEntryViewModel(note), place));
+            Assert.Equal("0 km of 211.3 km travelled", Travelled());
+            var header = new TripEntry { Type = TripEntryType.Header, Name = "Day 2", Notes = "#ff0000", Below = spare.Id };
+            Main(() => TripPlannerView.Current.InsertEntry(header, null));
+
+            // With the list open (slid in), Spare is removed from its row's menu, Bay and the section
+            // opened to edit from theirs; with it closed, Cove from its map card's.
             Main(() => TripPlannerView.Current.BtnShowList_Clicked(null, null));
+            Assert.True(Until(() => Field<View>(TripPlannerView.Current, "MnuTripList").TranslationX == 0));
             Choose<ButtonView>(Row<PlaceCell>(spare), "BtnSettings_Clicked", AppResources.Button_RemoveFromTrip);
             Answer(AppResources.PopupBox_Title_DeleteEntry, "BtnOk");
             Assert.True(Until(() => !trip.VisibleEntries.Contains(spare)));
@@ -245,7 +252,7 @@ namespace BravaLin.Tests
             Main(() => Call(TripSelectorView.Current, "LstTrips_OnCellTapped", null, 0, null, null));
             Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast" && TripPlannerView.Current.ViewModelList.Count > 0));
             var back = TripPlanner.currentTrip;
-            Assert.Equal("0 km of 11.1 km travelled", TestApp.OnMain(() => ((TripTitleViewModel)TripPlannerView.Current.ViewModelList[0]).Travelled));
+            Assert.Equal("0 km of 11.1 km travelled", Travelled());
             Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000"), (TripEntryType.Place, "Cove", "") },
                 back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
 
@@ -290,6 +297,9 @@ namespace BravaLin.Tests
             Sync(0);
             Assert.Equal(new[] { "A elsewhere", "B here" }, TestApp.OnMain(() => TripPlanner.Trips.Select(t => t.Name).OrderBy(n => n).ToList()));
         }
+
+        // The trip's distance in its title row.
+        private static string Travelled() => TestApp.OnMain(() => ((TripTitleViewModel)TripPlannerView.Current.ViewModelList[0]).Travelled);
 
         // The trip list's row of the entry.
         private static T Row<T>(TripEntry entry) where T : View => TestApp.OnMain(() => Inside<T>(TripPlannerView.Current).Single(c => (c.BindingContext as TripEntryViewModel)?.Entry == entry));

@@ -214,9 +214,9 @@ namespace BravaLin.Models.Planner
         }
 
         /// <summary>
-        /// Works out the legs between places for rows first to last (last excluded): the leg from
-        /// a place to the next one is held by the row just above the next place. A known route
-        /// gives the leg's length, else the straight line does.
+        /// Works out the legs held by rows first to last (last excluded), so the place at last is
+        /// reached too: the leg from a place to the next one is held by the row just above the next
+        /// place. A known route gives the leg's length, else the straight line does.
         /// </summary>
         public void UpdateDistances(int first, int last, bool clearOthers)
         {
@@ -229,7 +229,7 @@ namespace BravaLin.Models.Planner
             }
 
             int from = GetPreviousEntryPos(first, TripEntryType.Place);
-            for (int c = Math.Max(first, from + 1); c < last; c++)
+            for (int c = Math.Max(first, from + 1); c <= last && c < VisibleEntries.Count; c++)
             {
                 var entry = VisibleEntries[c];
                 if (entry.Type != TripEntryType.Place) continue;
