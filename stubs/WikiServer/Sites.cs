@@ -271,8 +271,8 @@ namespace BravaLin.Server
                 siteId, c.Int(PostDataKeys.Type), c.Int(PostDataKeys.Reason), comment, c.AccountId, c.DeviceCode, Call.Now);
             if (c.Has(PostDataKeys.StartDate))
             {
-                c.Db.Exec("UPDATE sites SET close_status = ?, close_start = ?, close_end = ?, close_seq = ? WHERE id = ?",
-                    c.Int(PostDataKeys.Permanent) == 1 ? "PERMANENT" : "TEMPORARY", c.Str(PostDataKeys.StartDate), c.Str(PostDataKeys.EndDate), c.Db.NextSeq(), siteId);
+                c.Db.Exec("UPDATE sites SET close_status = ?, close_start = ?, close_end = ? WHERE id = ?",
+                    c.Int(PostDataKeys.Permanent) == 1 ? "PERMANENT" : "TEMPORARY", c.Str(PostDataKeys.StartDate), c.Str(PostDataKeys.EndDate), siteId);
             }
             return Call.Ok();
         }

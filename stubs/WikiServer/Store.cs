@@ -52,7 +52,7 @@ CREATE TABLE IF NOT EXISTS bans (account INTEGER, device TEXT, scope TEXT, site 
   reason TEXT, time INTEGER);
 CREATE TABLE IF NOT EXISTS sites (id INTEGER PRIMARY KEY AUTOINCREMENT, prev INTEGER, lat INTEGER, lng INTEGER, name TEXT,
   region INTEGER, type INTEGER, fac INTEGER, flag INTEGER, extra INTEGER, user INTEGER, date INTEGER, seq INTEGER,
-  rate_seq INTEGER DEFAULT 0, close_seq INTEGER DEFAULT 0, deleted INTEGER DEFAULT 0, close_status TEXT,
+  rate_seq INTEGER DEFAULT 0, deleted INTEGER DEFAULT 0, close_status TEXT,
   close_start TEXT, close_end TEXT);
 CREATE TABLE IF NOT EXISTS details (site INTEGER, type INTEGER, text TEXT, user INTEGER, date INTEGER, seq INTEGER,
   current INTEGER);
