@@ -7,14 +7,17 @@ using BravaLin.Common.Constants;
 using BravaLin.Common.Extensions;
 using BravaLin.Common.Models;
 using BravaLin.Localization;
+using BravaLin.Managers.Interfaces;
 using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
+using BravaLin.Models.Planner;
 using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.Views.Core;
 using BravaLin.Views.MainMenu;
 using BravaLin.Views.MainPage;
 using BravaLin.Views.Maps;
+using DryIoc;
 using Xamarin.Forms;
 using Xunit;
 
@@ -223,6 +226,24 @@ namespace BravaLin.Tests
             // The next sync finds the account gone and signs the app out.
             Sync();
             Assert.True(Until(() => User.AccountId == 0));
+        }
+
+        /// <summary>
+        /// Job 20's dead session on a JSON call: the trip sync of an account deleted elsewhere is refused
+        /// with 401, and the app signs out and says so.
+        /// </summary>
+        [Fact]
+        public void TripSyncOfADeletedAccountSignsTheAppOut()
+        {
+            CreateAccount("kim@example.com");
+            // The sign-in's update ends first: an updater whose account goes mid-run never calls back.
+            Assert.True(Until(() => !WikiUpdater.IsUpdating));
+            // Deleted from another phone signed in to the account.
+            Assert.True(App.Container.Resolve<IAccountManager>().DeleteAccountAsync(PostDataEx.GetUserBasePostDataRequestEntity()).Result.IsOk);
+
+            OnMain(() => { TripPlanner.SyncTripList(0); return true; });
+            Assert.True(Until(() => User.AccountId == 0));
+            Popup(AppResources.PopupBox_Title_SignedOut, AppResources.PopupBox_Message_SignedOut);
         }
 
         /// <summary>
