@@ -215,7 +215,8 @@ namespace BravaLin.Models.Planner
 
         /// <summary>
         /// Works out the legs held by rows first to last, the place at last included: the leg from
-        /// a place to the next one is held by the row just above the next place. A known route gives the leg's length, else the straight line does.
+        /// a place to the next one is held by the row just above the next place. A known route
+        /// gives the leg's length, else the straight line does.
         /// </summary>
         public void UpdateDistances(int first, int last, bool clearOthers)
         {
