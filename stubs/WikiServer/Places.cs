@@ -45,15 +45,15 @@ namespace BravaLin.Server
             return 2 * 6371008.8 * Math.Asin(Math.Min(1, Math.Sqrt(a)));
         }
 
-        // addressQuery: with "search", the places (by name or region) and live sites whose names
-        // hold the text, as <address name lat lng zoom/>; with Lat/Lng (millionths of a degree),
+        // addressQuery: with "search", the places (by name or region, name matches first) and live
+        // sites whose names hold the text, as <address name lat lng zoom/>; with Lat/Lng (millionths of a degree),
         // the nearest place as <name>town, region</name><region>region</region>.
         public static IResult Query(Call c)
         {
             if (c.Has("search"))
             {
                 var like = "%" + c.Str("search").Trim() + "%";
-                var places = c.Db.Rows("SELECT * FROM places WHERE name LIKE ? OR region LIKE ? ORDER BY name LIMIT 20", like, like)
+                var places = c.Db.Rows("SELECT * FROM places WHERE name LIKE ? OR region LIKE ? ORDER BY name NOT LIKE ?, name LIMIT 20", like, like, like)
                     .Select(p => Sites.E("address", ("name", p.S("name") + ", " + p.S("region")), ("lat", p.D("lat")), ("lng", p.D("lng")), ("zoom", 12)));
                 var sites = c.Db.Rows("SELECT * FROM sites WHERE deleted = 0 AND name LIKE ? ORDER BY name LIMIT 20", like)
                     .Select(s => Sites.E("address", ("name", s.S("name")), ("lat", s.I("lat") / 1e6), ("lng", s.I("lng") / 1e6), ("zoom", 15)));
