@@ -194,12 +194,15 @@ namespace BravaLin.Tests
         }
 
         // Job 26: the first-run welcome as a guest: Skip, a region chosen for offline use (wifi
-        // only when asked), the server's disclaimer accepted; the finished page closes it, the
-        // region stays chosen and the welcome is not shown again.
+        // only when asked), the disclaimer accepted, the one shipped with the app as on a new
+        // install (no copy stored yet); the finished page closes it, the region stays chosen and
+        // the welcome is not shown again.
         [Fact]
         public void WelcomeKeepsTheRegionChosenAndIsNotShownAgain()
         {
             Until(() => Models.Core.Settings.GetInt("xmlTimepolicy") > 0);
+            var stored = FileLoader.GetFilePath("xml/policy.xml", false);
+            File.Move(stored, stored + ".away");
             Models.Core.Settings.Remove("welcome");
             var closed = new ManualResetEventSlim();
             var welcome = TestApp.OnMain(() => { WelcomeView.LoadIfNeeded(MainPageView.Current, closed.Set); return Tree(MainPageView.Current).OfType<WelcomeView>().Last(); });
@@ -210,7 +213,7 @@ namespace BravaLin.Tests
                 Tap(welcome, AppResources.Button_Next);
                 if (!Connectivity.IsOnWifi())
                     Tap(Until(() => Popup(AppResources.WelcomeView_LargeDownload_Title)), AppResources.WelcomeView_LargeDownload_Option1);
-                Until(() => Tree(welcome).OfType<Label>().FirstOrDefault(l => l.Text != null && l.Text.EndsWith("at your own risk.") && Visible(l)));
+                Until(() => Tree(welcome).OfType<Label>().FirstOrDefault(l => l.Text != null && l.Text.EndsWith("you use the information at your own risk.") && Visible(l)));
                 Tap(welcome, AppResources.Button_Accept);
 
                 Assert.True(closed.Wait(20000));
@@ -219,6 +222,7 @@ namespace BravaLin.Tests
             }
             finally
             {
+                File.Move(stored + ".away", stored);
                 Region.Find(15).SetOffline(false, true);
             }
         }

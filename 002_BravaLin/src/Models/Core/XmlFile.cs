@@ -9,7 +9,8 @@ namespace BravaLin.Models.Core
     /// <summary>
     /// An XML file the server publishes as name + ".xml" under WikiSettings.UrlHeader, kept in the
     /// app's data folder under "xml/". The time of the stored copy is kept in the setting
-    /// "xmlTime" + name.
+    /// "xmlTime" + name. A copy may also ship in the app's raw resources as name + ".xml" (the
+    /// disclaimer's "policy"), read until a download stores one.
     /// </summary>
     public abstract class XmlFile
     {
@@ -29,14 +30,16 @@ namespace BravaLin.Models.Core
         }
 
         /// <summary>
-        /// Parses the stored copy, if there is one, then calls the callback.
+        /// Parses the stored copy, else the one shipped in the raw resources, if there is one, then
+        /// calls the callback.
         /// </summary>
         public void Load(Action callback = null)
         {
             var bytes = FileLoader.ReadFileBytes(FilePath, false);
-            if (bytes != null)
+            var text = bytes != null ? Encoding.UTF8.GetString(bytes) : FileLoader.ReadResourceString("Raw/" + name + ".xml");
+            if (text != null)
             {
-                using (var reader = XmlReader.Create(new StringReader(Encoding.UTF8.GetString(bytes))))
+                using (var reader = XmlReader.Create(new StringReader(text)))
                     Parse(reader);
             }
             callback?.Invoke();
