@@ -391,6 +391,10 @@ namespace BravaLin.Tests
             var bytes = new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
             var photo = new SitePhoto { SiteId = site.Id, UserId = User.Me.Id, User = User.Me, Time = Time.NowUTC, Text = "River view", File = Time.NowUTC + ".jpg" };
 
+            // The preview's Post refuses a caption too long once HTML-encoded, and Rotate still takes a tap.
+            var preview = OnMain(() => { var view = new PhotoPreviewView(); view.FindByName<InputBoxView>("TxtTitle").Text = new string('&', 12); view.FindByName<ButtonView2>("BtnPost").Click(); return view; });
+            Assert.False(OnMain(() => preview.FindByName<ButtonView2>("BtnRotate").InputTransparent));
+
             // What the photo preview's Post does once the picture is encoded: the file under photos/,
             // the row, the photo shown, queued and sent.
             FileLoader.WriteBytesToFile("photos/" + photo.File, false, bytes, 0, bytes.Length);

@@ -218,6 +218,7 @@ namespace BravaLin.Views.SiteDetails
                 TxtTitle.FlashError(string.Format(AppResources.FlashError_TextTooLong, AppResources.Lbl_Description));
                 TxtTitle.Focus();
 
+                BtnRotate.InputTransparent = false;
                 BtnPost.InputTransparent = false;
 
                 return;

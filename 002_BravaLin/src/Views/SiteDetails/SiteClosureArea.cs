@@ -32,8 +32,8 @@ namespace BravaLin.Views.SiteDetails
         {
             dpStart.DateSelected += (s, e) => { StartDate = e.NewDate; lblStartError.IsVisible = false; };
             dpEnd.DateSelected += (s, e) => { EndDate = e.NewDate; lblEndError.IsVisible = false; };
-            dpStart.Unfocused += (s, e) => StartDate = dpStart.Date;
-            dpEnd.Unfocused += (s, e) => EndDate = dpEnd.Date;
+            dpStart.Unfocused += (s, e) => { StartDate = dpStart.Date; lblStartError.IsVisible = false; };
+            dpEnd.Unfocused += (s, e) => { EndDate = dpEnd.Date; lblEndError.IsVisible = false; };
             swPermanent.Toggled += (s, e) => dpEnd.IsEnabled = !swPermanent.IsToggled;
 
             Content = new StackLayout
