@@ -14,6 +14,7 @@ using BravaLin.Models.Core;
 using BravaLin.Models.Databases;
 using BravaLin.Models.Maps;
 using BravaLin.Models.Planner;
+using BravaLin.Models.Sites;
 using BravaLin.Models.Wiki;
 using BravaLin.ViewModels;
 using BravaLin.Views.Checklists;
@@ -52,6 +53,7 @@ namespace BravaLin.Tests
             {
                 TripSelectorView.Current = null;
                 TripPlannerView.Current?.FullyClose();
+                SiteList.RemoveSite(90013);
                 Shown<View>().Except(before).ToList().ForEach(v => MainPageView.Current.RemovePopupView(v));
                 User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0);
             });
@@ -189,8 +191,8 @@ namespace BravaLin.Tests
         /// two of them (the legs stay as they were) and a header, edited from the "..." menus of
         /// its rows and of its map card, goes up with the sync button; on a phone that has lost
         /// its trips signing in brings it back with them, and reopened it shows its legs'
-        /// distances. Archived from the trip selector and restored from its archive, the server
-        /// has it unarchived.
+        /// distances and the banner of the place whose site is closed. Archived from the trip
+        /// selector and restored from its archive, the server has it unarchived.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
@@ -212,7 +214,7 @@ namespace BravaLin.Tests
             Main(() => TripPlannerView.Current.InsertEntry(place, null));
             var spare = new TripEntry { Type = TripEntryType.Place, Name = "Spare", Coords = new Location(-42, 174), Below = place.Id };
             Main(() => TripPlannerView.Current.InsertEntry(spare, null));
-            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = spare.Id };
+            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", SiteLink = 90013, Coords = new Location(-41.1, 174), Below = spare.Id };
             Main(() => TripPlannerView.Current.InsertEntry(cove, null));
             Main(() => TripPlannerView.Current.ReloadListAndMap());
             Assert.Equal("0 km of 211.3 km travelled", Travelled());
@@ -249,12 +251,15 @@ namespace BravaLin.Tests
             Assert.True(Until(() => TripSelectorView.Current != null));
             Main(() => User.SetMyAccount(id, Encode.Base64Encode("trips@x"), "pw-1", "Bob", "", "", "", "", User.Default_Flags, 0));
             Assert.True(Until(() => Field<OrderedList<Trip>>(TripSelectorView.Current, "listVisible").Count == 1 && TripPlanner.syncState == TripPlannerSyncState.None));
+            // Cove's site is temporarily closed by now, as the site list brings closures.
+            Main(() => SiteList.InsertSite(new Site { Id = 90013, Name = "Cove Camp", Region = 3, Type = SiteType.List.Find(1), SiteAvailability = "TEMPORARY" }));
             Main(() => Call(TripSelectorView.Current, "LstTrips_OnCellTapped", null, 0, null, null));
             Assert.True(Until(() => TripPlanner.currentTrip?.Name == "Coast" && TripPlannerView.Current.ViewModelList.Count > 0));
             var back = TripPlanner.currentTrip;
             Assert.Equal("0 km of 11.1 km travelled", Travelled());
             Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000"), (TripEntryType.Place, "Cove", "") },
                 back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
+            Assert.Equal(new[] { ("Bay", false), ("Cove", true) }, TestApp.OnMain(() => TripPlannerView.Current.ViewModelList.Where(v => v.IsPlace).Select(v => (v.Name, v.IsSiteClosed)).ToList()));
 
             // Archived from its cell in the trip selector, then restored from the archive tab.
             Main(() => TripPlannerView.Current.BtnChangeTrip_Clicked(null, null));

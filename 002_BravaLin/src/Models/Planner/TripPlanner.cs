@@ -121,6 +121,7 @@ namespace BravaLin.Models.Planner
                     foreach (TripEntry e in trip.EntriesById) Database.Planner.SaveEntry(e, trip);
                 }
                 trip.VisibleEntries = trip.SortEntries();
+                UpdateSiteAvailability(trip.VisibleEntries);
             });
         }
 
