@@ -190,7 +190,7 @@ namespace BravaLin.Tests
         /// its rows and of its map card, goes up with the sync button; on a phone that has lost
         /// its trips signing in brings it back with them, and reopened it shows its legs'
         /// distances. Archived from the trip selector and restored from its archive, the server
-        /// has it unarchived.
+        /// has it unarchived. A place added between two places gives both its legs at once.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
@@ -210,11 +210,15 @@ namespace BravaLin.Tests
             var trip = TripPlanner.currentTrip;
             var place = new TripEntry { Type = TripEntryType.Place, Name = "Bay", Coords = new Location(-41, 174), Below = trip.VisibleEntries.Last().Id };
             Main(() => TripPlannerView.Current.InsertEntry(place, null));
-            var spare = new TripEntry { Type = TripEntryType.Place, Name = "Spare", Coords = new Location(-42, 174), Below = place.Id };
-            Main(() => TripPlannerView.Current.InsertEntry(spare, null));
-            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = spare.Id };
+            var cove = new TripEntry { Type = TripEntryType.Place, Name = "Cove", Coords = new Location(-41.1, 174), Below = place.Id };
             Main(() => TripPlannerView.Current.InsertEntry(cove, null));
             Main(() => TripPlannerView.Current.ReloadListAndMap());
+            Assert.True(Until(() => cove.RouteFromLast != null));
+
+            // Spare added between Bay and Cove (the place editor's save) gives both its legs at once,
+            // not Bay's route on to Cove (11.1 km) for the leg from Spare.
+            var spare = new TripEntry { Type = TripEntryType.Place, Name = "Spare", Coords = new Location(-42, 174), Below = place.Id };
+            Main(() => Call(TripPlannerView.Current, "SavePlaceCallback", null, null, true, new TripEntryViewModel(spare)));
             Assert.Equal("0 km of 211.3 km travelled", Travelled());
 
             // A note added between Bay and Spare (a row's Add > Note) leaves every leg as it was.

@@ -215,6 +215,9 @@ namespace BravaLin.Views.Planner
             // lastRow is exclusive, hence the +1.
             int lastRow = (nextPlace != -1 ? nextPlace : bottomRow) + 1;
 
+            // A place added or edited at bottomRow comes before the next place now, so that place's
+            // cached route, from the place before, is dropped before the legs are worked out.
+            if (nextPlace != -1 && list[bottomRow].Type == TripEntryType.Place) list[nextPlace].Entry.RouteFromLast = null;
             TripPlanner.currentTrip.UpdateDistances(firstRow, lastRow, true);
 
             for (int c = firstRow; c < lastRow; c++)
