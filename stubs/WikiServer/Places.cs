@@ -46,8 +46,8 @@ namespace BravaLin.Server
         }
 
         // addressQuery: with "search", the places (by name or region, name matches first) and live
-        // sites whose names hold the text, as <address name lat lng zoom/>; with Lat/Lng (millionths of a degree),
-        // the nearest place as <name>town, region</name><region>region</region>.
+        // sites whose names hold the text, as <address name lat lng zoom/>; with Lat/Lng
+        // (millionths of a degree), the nearest place as <name>town, region</name><region>region</region>.
         public static IResult Query(Call c)
         {
             if (c.Has("search"))
