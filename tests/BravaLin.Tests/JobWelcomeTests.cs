@@ -142,15 +142,19 @@ namespace BravaLin.Tests
             public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
         }
 
-        // Job 24: Help / FAQ lists the topics of the server's help document; a topic opens its
-        // questions and a question its answer.
+        // Job 24: Help / FAQ lists the topics of the help document, the one shipped with the app
+        // as on a new install (no copy stored yet); a topic opens its questions and a question its
+        // answer.
         [Fact]
         public void HelpShowsTheAnswerOfTheQuestionChosen()
         {
             Until(() => Models.Core.Settings.GetInt("xmlTimehelp2") > 0);
+            var stored = FileLoader.GetFilePath("xml/help2.xml", false);
+            File.Move(stored, stored + ".away");
             var help = OpenFromMenu<HelpFAQView>("Help / FAQ");
             var topics = help.FindByName<CollectionView>("LstHelp");
             var topic = Until(() => (topics.ItemsSource as IEnumerable)?.OfType<HelpFAQ.HelpHeader>().FirstOrDefault());
+            File.Move(stored + ".away", stored);
             Assert.Equal("Finding sites", topic.HeaderTitle);
 
             TestApp.OnMain(() => topics.SelectedItem = topic);
@@ -179,13 +183,17 @@ namespace BravaLin.Tests
             Assert.StartsWith("The Otago map is out of date.", db.ExecuteScalar<string>("SELECT text FROM mails WHERE kind = 'contact' AND name = ?", "Ann Lee"));
         }
 
-        // Job 25: Community Guidelines and Disclaimer show the server's documents.
+        // Job 25: Community Guidelines and Disclaimer show the server's documents; the guidelines
+        // the copy shipped with the app, as on a new install (no copy stored yet).
         [Fact]
         public void GuidelinesAndDisclaimerShowTheServersDocuments()
         {
             Until(() => Models.Core.Settings.GetInt("xmlTimeguidelines") > 0 && Models.Core.Settings.GetInt("xmlTimepolicy") > 0);
+            var stored = FileLoader.GetFilePath("xml/guidelines.xml", false);
+            File.Move(stored, stored + ".away");
             var guidelines = OpenFromMenu<CommunityGuidelinesView>("Community Guidelines").FindByName<WebView>("WebCommunityGuidelines");
             Until(() => guidelines.Source is HtmlWebViewSource);
+            File.Move(stored + ".away", stored);
             var disclaimer = OpenFromMenu<DisclaimerView>("Disclaimer").FindByName<WebView>("WebDisclaimer");
             Until(() => disclaimer.Source is HtmlWebViewSource);
 
