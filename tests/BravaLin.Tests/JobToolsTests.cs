@@ -193,7 +193,7 @@ namespace BravaLin.Tests
         /// its trips signing in brings it back with them, and reopened it shows its legs'
         /// distances and the banner of the place whose site is closed. Archived from the trip
         /// selector and restored from its archive, the server has it unarchived. A place added
-        /// between two places gives both its legs at once.
+        /// between two places gives both its legs at once; removed, the leg over the gap.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
@@ -238,6 +238,8 @@ namespace BravaLin.Tests
             Choose<ButtonView>(Row<PlaceCell>(spare), "BtnSettings_Clicked", AppResources.Button_RemoveFromTrip);
             Answer(AppResources.PopupBox_Title_DeleteEntry, "BtnOk");
             Assert.True(Until(() => !trip.VisibleEntries.Contains(spare)));
+            // Bay's leg on to Cove (11.1 km) at once, not Spare's route on to Cove (100.1 km).
+            Assert.Equal("0 km of 11.1 km travelled", Travelled());
             Choose<ButtonView>(Row<PlaceCell>(place), "BtnSettings_Clicked", AppResources.Button_EditPlace);
             Edited<EditPlaceView>("Bay");
             Choose<ButtonView>(Row<Views.Planner.HeaderCell>(header), "BtnSettings_Clicked", AppResources.Button_EditSection);

@@ -377,7 +377,7 @@ namespace BravaLin.Views.Planner
                     entry2.ChangeBelow(TripPlanner.currentTrip.VisibleEntries[entryPosOld - 1].Id);
                   }
 
-                  int nextPinPos = TripPlanner.currentTrip.GetNextEntryPos(entryPosOld, TripEntryType.Place, false);
+                  int nextPinPos = TripPlanner.currentTrip.GetNextEntryPos(entryPosOld + 1, TripEntryType.Place, false);
                   if (nextPinPos != -1) TripPlanner.currentTrip.VisibleEntries[nextPinPos].RouteFromLast = null;
 
                   // Removing the entry here means SaveEntryX no longer finds it, so it does not
@@ -1013,7 +1013,7 @@ namespace BravaLin.Views.Planner
               entry2.ChangeBelow(TripPlanner.currentTrip.VisibleEntries[entryPosOld - 1].Id);
             }
 
-            int nextPinPos = TripPlanner.currentTrip.GetNextEntryPos(entryPosOld, TripEntryType.Place, false);
+            int nextPinPos = TripPlanner.currentTrip.GetNextEntryPos(entryPosOld + 1, TripEntryType.Place, false);
             if (nextPinPos != -1) TripPlanner.currentTrip.VisibleEntries[nextPinPos].RouteFromLast = null;
 
             TripPlanner.currentTrip.VisibleEntries.RemoveAt(entryPosOld);
