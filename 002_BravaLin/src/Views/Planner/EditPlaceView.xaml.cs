@@ -367,6 +367,8 @@ namespace BravaLin.Views.Planner {
 						te.Below=below.Id;
 						TripPlanner.currentTrip.EntriesById.Add(te);
 						TripPlanner.currentTrip.VisibleEntries.Insert(pos,te);
+						// The next place's cached route, from the place before, is dropped for one from the new place.
+						int nextPlace=trip.GetNextEntryPos(pos+1,TripEntryType.Place); if(nextPlace!=-1)trip.VisibleEntries[nextPlace].RouteFromLast=null;
 						Database.Planner.SaveEntry(te,TripPlanner.currentTrip);
 						if(previous!=null) {
 							previous.ChangeBelow(te.Id);
