@@ -148,7 +148,8 @@ namespace AndroidHost
             return text != null && (whole ? text.Trim().Equals(wanted, StringComparison.OrdinalIgnoreCase) : text.IndexOf(wanted, StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
-        // The visible views of the main page, in order.
+        // The visible views of the main page, in order; a ScrollList's rows, which it places by TranslationY and reuses,
+        // top to bottom.
         static IEnumerable<Element> Views()
         {
             return Application.Current?.MainPage == null ? Enumerable.Empty<Element>() : Visible(Application.Current.MainPage, 0);
@@ -167,7 +168,8 @@ namespace AndroidHost
                 }
             }
             var children = element.LogicalChildren.ToList();
-            return new[] { element }.Concat(children.Skip(Math.Max(children.FindLastIndex(c => Covers(c, element)), 0)).SelectMany(c => Visible(c, left)));
+            var seen = children.Skip(Math.Max(children.FindLastIndex(c => Covers(c, element)), 0));
+            return new[] { element }.Concat((element.Parent is ScrollList ? seen.OrderBy(c => ((VisualElement)c).TranslationY) : seen).SelectMany(c => Visible(c, left)));
         }
 
         // A child that fills its parent with a background (a popup, a page over the others) hides the children
