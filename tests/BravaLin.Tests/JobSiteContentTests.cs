@@ -339,7 +339,8 @@ namespace BravaLin.Tests
         }
 
         // A site opened again takes the server's newest review and rating (another user's, sent since
-        // it was first opened) and keeps them in comments.dbx and ratings.dbx.
+        // it was first opened) and keeps them in comments.dbx and ratings.dbx; a review its writer
+        // removed since leaves both.
         [Fact]
         public async Task SiteOpenedAgainTakesTheNewestReviewAndRating()
         {
@@ -347,6 +348,8 @@ namespace BravaLin.Tests
             await OtherUsersReview(site, "Dry in summer");
             Open(site);
             Until(() => Review(site, x => x.Text == "Dry in summer") != null && !site.Loader.LoadingComments);
+            var removed = OnMain(() => Review(site, x => x.Text == "Dry in summer").Id);
+            Assert.StartsWith("<ok>", await new SitesWebServices().DeleteContent(await AsOtherUser(new PostData(PostDataKeys.Id, removed), new PostData(PostDataKeys.Type, SiteContent.TypeComment))));
 
             await OtherUsersReview(site, "Flooded after the storm");
             Assert.StartsWith("<ok>", await new SitesWebServices().GetSiteRate(await AsOtherUser(new PostData(PostDataKeys.SiteId, site.Id), new PostData(PostDataKeys.Score, 8))));
@@ -354,6 +357,8 @@ namespace BravaLin.Tests
             Until(() => Review(site, x => x.Text == "Flooded after the storm") != null && !site.Loader.LoadingComments);
 
             Assert.NotNull(Stored(Database.Comments, OnMain(() => Review(site, x => x.Text == "Flooded after the storm").Id)));
+            Assert.Null(OnMain(() => Review(site, x => x.Id == removed)));
+            Assert.Null(Stored(Database.Comments, removed));
             Assert.Equal(1, OnMain(() => site.Loader.RatingArray.Sum()));
             Assert.Equal((8, 1), OnMain(() => (site.Score, site.Ratings)));
         }

@@ -224,7 +224,7 @@ namespace BravaLin.Models.Sites
                     Downloader.ProcessXml(Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.Sites.GetSiteInfo, keys), ok =>
                     {
                         success = true;
-                        Read(ok, comments, prices, photos);
+                        Read(ok, comments, prices, photos, older);
                     }, fail => { }, () => { });
                 }
 
@@ -238,6 +238,12 @@ namespace BravaLin.Models.Sites
             });
         }
 
+        private static void Drop<T>(ContentDB<T> db, OrderedList<T> list, int siteId) where T : SiteContent
+        {
+            db.DeleteWhereSiteId(siteId, 0);
+            list.GetList().RemoveAll(x => x.Id > 0);
+        }
+
         private static int Oldest<T>(OrderedList<T> list) where T : SiteContent
         {
             return list.Count == 0 ? 0 : list[list.Count - 1].Time;
@@ -245,9 +251,12 @@ namespace BravaLin.Models.Sites
 
         /// <summary>
         /// The reply holds a (account), d (detail), r (rating bucket), c, p, i (comment, price,
-        /// photo) elements and more (whether older content is left per type).
+        /// photo) elements and more (whether older content is left per type). It holds a page,
+        /// maybe empty, of each type asked for, so the newest page (without older) takes the place
+        /// of the site's cached rows of that type, which drops what was removed on the server;
+        /// content waiting to upload (Id 0 or below) stays.
         /// </summary>
-        private void Read(string xml, bool comments, bool prices, bool photos)
+        private void Read(string xml, bool comments, bool prices, bool photos, bool older)
         {
             var id = site.SafeId;
             var newDetails = new OrderedList<SiteDetail>(x => x.Type);
@@ -256,6 +265,12 @@ namespace BravaLin.Models.Sites
             var reader = XmlReader.Create(new StringReader("<reply>" + xml + "</reply>"));
             Database.OpenSitesForMain(true, () => Database.Ratings.Open(true, () => Database.OpenContent(true, () =>
             {
+                if (!older)
+                {
+                    if (comments) Drop(Database.Comments, CommentsByTime, id);
+                    if (prices) Drop(Database.Prices, PricesByTime, id);
+                    if (photos) Drop(Database.Photos, PhotosByTime, id);
+                }
                 while (reader.Read())
                 {
                     if (reader.NodeType != XmlNodeType.Element)
