@@ -4,12 +4,14 @@
 // The stock renderers create their native control (a Button, TextView, EditText, ImageView, WebView) and keep
 // its text in step with the element (the WebView fetches its address and raises Navigated); they are registered
 // for their Forms controls here, and an app's own [assembly: ExportRenderer] for the same control takes their
-// place. PlatformEffect gets the renderer and its control.
+// place. The ScrollView's renderer answers the element's scroll requests (ScrollToAsync). PlatformEffect gets the
+// renderer and its control.
 using System;
 using System.ComponentModel;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Android.Content;
+using Android.OS;
 using Android.Views;
 using AView = Android.Views.View;
 
@@ -21,6 +23,7 @@ using AView = Android.Views.View;
 [assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.WebView), typeof(Xamarin.Forms.Platform.Android.WebViewRenderer))]
 [assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.BoxView), typeof(Xamarin.Forms.Platform.Android.BoxRenderer))]
 [assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Frame), typeof(Xamarin.Forms.Platform.Android.FrameRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.ScrollView), typeof(Xamarin.Forms.Platform.Android.ScrollViewRenderer))]
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -338,6 +341,53 @@ namespace Xamarin.Forms.Platform.Android
     {
         public FrameRenderer(Context context) : base(context)
         {
+        }
+    }
+
+    // Answers ScrollToAsync as Android's does, on the main loop: to the position asked for, or to the element's
+    // (GetScrollPositionForElement), kept within the content; then the scrolled position is set (Scrolled raised)
+    // and ScrollFinished sent, every time, so the awaited scroll ends. Without animation: the move is at once.
+    public class ScrollViewRenderer : VisualElementRenderer<ScrollView>
+    {
+        public ScrollViewRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<ScrollView> e)
+        {
+            if (e.OldElement != null)
+            {
+                ((IScrollViewController)e.OldElement).ScrollToRequested -= OnScrollToRequested;
+            }
+            if (e.NewElement != null)
+            {
+                ((IScrollViewController)e.NewElement).ScrollToRequested += OnScrollToRequested;
+            }
+            base.OnElementChanged(e);
+        }
+
+        // An element taken off lets go of its renderer (Platform.Release): its scroll requests go to the next one.
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Renderer" && Platform.GetRenderer(Element) != this)
+            {
+                ((IScrollViewController)Element).ScrollToRequested -= OnScrollToRequested;
+            }
+            base.OnElementPropertyChanged(sender, e);
+        }
+
+        void OnScrollToRequested(object sender, ScrollToRequestedEventArgs e)
+        {
+            var scroll = (ScrollView)sender;
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                var target = e.Mode == ScrollToMode.Element ? scroll.GetScrollPositionForElement((VisualElement)e.Element, e.Position) : new Point(e.ScrollX, e.ScrollY);
+                var x = Math.Max(0, Math.Min(target.X, scroll.ContentSize.Width - Math.Max(scroll.Width, 0)));
+                var y = Math.Max(0, Math.Min(target.Y, scroll.ContentSize.Height - Math.Max(scroll.Height, 0)));
+                var controller = (IScrollViewController)scroll;
+                controller.SetScrolledPosition(x, y);
+                controller.SendScrollFinished();
+            });
         }
     }
 
