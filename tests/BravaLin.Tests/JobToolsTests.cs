@@ -193,7 +193,8 @@ namespace BravaLin.Tests
         /// its trips signing in brings it back with them, and reopened it shows its legs'
         /// distances and the banner of the place whose site is closed. Archived from the trip
         /// selector and restored from its archive, the server has it unarchived. A place added
-        /// between two places gives both its legs at once; removed, the leg over the gap.
+        /// between two places gives both its legs at once; removed, the leg over the gap; copied
+        /// before itself (Use Smart List), a 0 km leg.
         /// </summary>
         [Fact]
         public void TripSyncedToTheServerComesBackWithItsEntriesAndIsRestoredFromTheArchive()
@@ -267,6 +268,13 @@ namespace BravaLin.Tests
             Assert.Equal(new[] { (TripEntryType.Place, "Bay", ""), (TripEntryType.Note, "Fuel", "Fill up"), (TripEntryType.Header, "Day 2", "#ff0000"), (TripEntryType.Place, "Cove", "") },
                 back.VisibleEntries.Where(e => e.Type != TripEntryType.Title && e.Type != TripEntryType.Progress).Select(e => (e.Type, e.Name, e.Notes)));
             Assert.Equal(new[] { ("Bay", false), ("Cove", true) }, TestApp.OnMain(() => TripPlannerView.Current.ViewModelList.Where(v => v.IsPlace).Select(v => (v.Name, v.IsSiteClosed)).ToList()));
+            // Cove copied (Copy Place, Use Smart List) goes in before it: Cove's leg from the copy is
+            // 0 km at once, not Bay's route (11.1 km) again.
+            Assert.True(Until(() => back.VisibleEntries.Last().RouteFromLast != null));
+            Main(() => TripPlannerView.Current.CopyPlace(TripPlannerView.Current.ViewModelList.Last(v => v.IsPlace)));
+            Main(() => Inside<ButtonGrid2>(Popup(AppResources.PopupBox_Title_WhereToInsert)).First().Click());
+            Assert.True(Until(() => back.VisibleEntries.Count(e => e.Name == "Cove") == 2));
+            Assert.Equal("0 km of 11.1 km travelled", Travelled());
 
             // Archived from its cell in the trip selector, then restored from the archive tab.
             Main(() => TripPlannerView.Current.BtnChangeTrip_Clicked(null, null));

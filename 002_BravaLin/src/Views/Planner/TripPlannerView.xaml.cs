@@ -1327,6 +1327,9 @@ namespace BravaLin.Views.Planner
 
             TripPlanner.currentTrip.EntriesById.Add(newEntry);
             TripPlanner.currentTrip.VisibleEntries.Insert(pos, newEntry);
+            // The next place's cached route, from the place before, is dropped for one from the copy.
+            int nextPlace = TripPlanner.currentTrip.GetNextEntryPos(pos + 1, TripEntryType.Place, false);
+            if (nextPlace != -1) TripPlanner.currentTrip.VisibleEntries[nextPlace].RouteFromLast = null;
 
             Database.Planner.SaveEntry(newEntry, TripPlanner.currentTrip);
 
