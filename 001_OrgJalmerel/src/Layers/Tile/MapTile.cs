@@ -276,6 +276,7 @@ namespace Org.Jalmerel.Layers.Tile
             {
                 SetHandle(JNIEnv.StartCreateInstance(GetType(), "(Lorg/jalmerel/layers/tile/MapTile$TileNode;III)V", args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(Handle, "(Lorg/jalmerel/layers/tile/MapTile$TileNode;III)V", args);
+                System.GC.KeepAlive(node);
                 return;
             }
             if (id_ctor_Lorg_jalmerel_layers_tile_MapTile_TileNode_III == IntPtr.Zero)
