@@ -35,8 +35,9 @@ namespace BravaLin.Models.Core
 
         public void Clear()
         {
-            _buffer = null;
+            _buffer = new byte[0];
             _length = 0;
+            readPos = 0;
         }
 
         public byte[] Buffer
@@ -185,13 +186,13 @@ namespace BravaLin.Models.Core
         }
 
         /// <summary>
-        /// Searches only when Length is greater than the pattern length; otherwise returns -1.
+        /// Searches only when Length is at least the pattern length; otherwise returns -1.
         /// </summary>
         public int IndexOf(byte[] bytes, int start = 0)
         {
             int i, j;
             var len = bytes.Length;
-            if (_length > len)
+            if (_length >= len)
             {
                 for (i = start; i <= _length - len; i++)
                 {
