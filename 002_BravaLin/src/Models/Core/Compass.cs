@@ -13,14 +13,19 @@ namespace BravaLin.Models.Core
 	{
 		private readonly ICompass iCompass = DependencyService.Get<ICompass>();
 		public bool IsSupported => iCompass.IsSupported;
+		private static int nextId;
+		private static int owner;
+		private readonly int id = System.Threading.Interlocked.Increment(ref nextId);
 
 		public void Start(OnCompassReading onCompass, OnAccelerometerReading onAccelerometer)
 		{
+			owner = id;
 			iCompass.Start(SensorSpeed.Normal, onCompass, onAccelerometer);
 		}
 
 		public void Start(SensorSpeed speed, OnCompassReading onCompass, OnAccelerometerReading onAccelerometer)
 		{
+			owner = id;
 			iCompass.Start(speed, onCompass, onAccelerometer);
 		}
 
@@ -36,15 +41,17 @@ namespace BravaLin.Models.Core
 
 		public void Stop()
 		{
+			owner = 0;
 			iCompass.Stop();
 		}
 
 		/// <summary>
-		/// The finalizer stops the sensor if the owner never called Stop.
+		/// The finalizer stops the sensor if this wrapper was the last to start it and Stop was never called.
 		/// </summary>
 		~Compass()
 		{
-			Stop();
+			if (owner == id)
+				Stop();
 		}
 
 		public delegate void OnCompassReading(double reading);
