@@ -163,7 +163,7 @@ namespace BravaLin.Models.Core
                 else if (x[end] == '>') level--;
 
             var _return = new string[5] { "", "", "", "", "" };
-            int si, ind = 0;
+            int si, ind = 0, depth = 0;
             var hasQuotes = false;
             char quoteStart = '\0';
             for (int i = si = start + 1; i < end; i++)
@@ -177,9 +177,11 @@ namespace BravaLin.Models.Core
                 {
                     hasQuotes = false;
                 }
+                if (x[i] == '<') depth++;
+                else if (x[i] == '>') depth--;
                 // A part starting with ' or " ignores colons until its closing quote, and both
                 // quotes are stripped, so 'a:b' gives a:b.
-                if (!hasQuotes && x[i] == ':')
+                if (!hasQuotes && depth == 0 && x[i] == ':')
                 {
                     _return[ind] = quoteStart == '\0' ? x.Substring(si, i - si) : x.Substring(si + 1, i - si - 2);
                     ind++;
