@@ -94,7 +94,10 @@ namespace BravaLin.Models.Core
 			// The existing file length sets where the download resumes.
 			int localSize = FileLoader.MoveHandleToEnd(fileHandle, filePath);
 			if (localSize >= srcLength)
+			{
+				FileLoader.CloseFileHandle(fileHandle);
 				return false;
+			}
 
 			int nextFlush = localSize + flushSize;
 			// Whole percent done. The long cast keeps localSize * 100 from overflowing int past
@@ -475,7 +478,7 @@ namespace BravaLin.Models.Core
 		{
 			if (jsonData != null)
 			{
-				if (!BravaLin.Models.Wiki.User.AutoLogoutOnFail(jsonData))
+				if (!(jsonData.StartsWith("<fail>") && jsonData.EndsWith("</fail>")))
 				{
 					try
 					{
@@ -494,7 +497,7 @@ namespace BravaLin.Models.Core
 						fail?.Invoke("Parsing Failed");
 					}
 				}
-				else
+				else if (!BravaLin.Models.Wiki.User.AutoLogoutOnFail(jsonData))
 				{
 					fail?.Invoke(jsonData.Substring(6, jsonData.Length - 6 - 7));
 				}
