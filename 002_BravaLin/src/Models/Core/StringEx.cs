@@ -167,7 +167,7 @@ namespace BravaLin.Models.Core
                 var ch = sb[i];
                 if (char.IsSurrogate(sb, i))
                 {
-                    if (sb[i] >= 0xD800 && sb[i] <= 0xDBFF && sb[(i + 1)] >= 0xDC00 && sb[(i + 1)] <= 0xDFFF)
+                    if (sb[i] >= 0xD800 && sb[i] <= 0xDBFF && i + 1 < sb.Length && sb[(i + 1)] >= 0xDC00 && sb[(i + 1)] <= 0xDFFF)
                     {
                         var uc = (((sb[i] - 0xD800) << 10) | (sb[(i + 1)] - 0xDC00) + 0x10000);
                         var replace = "&#" + uc + ";";
@@ -176,7 +176,7 @@ namespace BravaLin.Models.Core
                     }
                     else
                     {
-                        sb = sb.Substring(0, i) + sb.Substring(i + 2);
+                        sb = sb.Substring(0, i) + sb.Substring(Math.Min(i + 2, sb.Length));
                     }
                 }
                 else if ((ch < 32 && ch != '\n') || ch > 255)
