@@ -183,8 +183,13 @@ namespace BravaLin.Models.Core
                     });
                 }
                 else
+                {
                     view.Text = text;
+                    action?.Invoke();
+                }
             }
+            else
+                action?.Invoke();
         }
 
         /// <summary>
@@ -211,6 +216,8 @@ namespace BravaLin.Models.Core
             result.VerticalTextAlignment = view.VerticalTextAlignment;
             result.FormattedText = view.FormattedText;
             result.Text = view.Text;
+            Grid.SetRow(result, Grid.GetRow(view));
+            Grid.SetColumn(result, Grid.GetColumn(view));
             return result;
         }
 
