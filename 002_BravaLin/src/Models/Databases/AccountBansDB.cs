@@ -80,6 +80,7 @@ namespace BravaLin.Models.Databases
                         BannedFromForums = account.BannedFromForums.ToString()
                     };
 
+                    account.SiteBans ??= new List<SiteBanEntity>();
                     if (account.BannedFromAllSites)
                     {
                         // A site ban with SiteId 0 carries the date and reason of the all-sites
