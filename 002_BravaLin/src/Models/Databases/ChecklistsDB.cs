@@ -166,14 +166,15 @@ namespace BravaLin.Models.Databases
 
         public void DeleteAll()
         {
-            // Cleared before the background delete so the next LoadLists reads the emptied tables
-            // instead of the old cache.
+            // Cleared before the background delete and again once it has run, so the next
+            // LoadLists reads the emptied tables instead of the old cache.
             Checklist.All = null;
             Task.Run(()=> {
                 Open(()=> {
                     db.Execute("DELETE FROM Checklist");
                     db.Execute("DELETE FROM ItemGroup");
                     db.Execute("DELETE FROM ListItem");
+                    Checklist.All = null;
                 });
             });
         }
