@@ -86,9 +86,10 @@ namespace BravaLin.Models.Databases
                         // transfer to user
                         db.Execute("UPDATE TripX SET UserId=? WHERE Id=? AND UserId=0", userId, trip.Id);
                         db.Execute("UPDATE TripEntryX SET UserId=? WHERE TripId=? AND UserId=0", userId, trip.Id);
+                        var oldImageFile = trip.ImageFile;
                         trip.UserId = userId;
                         if (trip.ITime > 0)
-                            FileLoader.Rename(trip.ImageFile, trip.ImageFile, false);
+                            FileLoader.Rename(oldImageFile, trip.ImageFile, false);
                         trips.AddOnce(a.original);
                     }
                 }
