@@ -205,12 +205,25 @@ namespace BravaLin.Models.Wiki
                         // method, every other sent state as "delete".
                         if (site.State != (int)JsonBoolean.BoolDefaultReverse && site.State != (int)JsonBoolean.BoolDefault)
                         {
-                            siteDislikesList.Add(new SiteReaction
+                            int siteId = site.SiteId;
+                            if (siteId < 0)
                             {
-                                SiteId = site.SiteId,
-                                Method = site.State == (int)JsonBoolean.BoolTrue ? string.Empty : "delete",
-                                ReactionTypeId = 2
-                            });
+                                Site siteTemp = SiteList.GetSite(siteId);
+                                if (siteTemp != null)
+                                {
+                                    siteId = siteTemp.Previous;
+                                }
+                            }
+
+                            if (siteId > 0)
+                            {
+                                siteDislikesList.Add(new SiteReaction
+                                {
+                                    SiteId = siteId,
+                                    Method = site.State == (int)JsonBoolean.BoolTrue ? string.Empty : "delete",
+                                    ReactionTypeId = 2
+                                });
+                            }
                         }
                     });
 
