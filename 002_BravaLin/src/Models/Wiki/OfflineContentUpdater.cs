@@ -57,6 +57,8 @@ namespace BravaLin.Models.Wiki
             Updating = true;
             _ = Task.Run(delegate
             {
+                try
+                {
                 var success = true;
                 // The account cursor is read once and carried from one region to the next. Once it
                 // reaches -1, later regions no longer ask for accounts in this pass.
@@ -242,12 +244,16 @@ namespace BravaLin.Models.Wiki
                     // skipped after a failure.
                     SiteContentView.RefreshIfSynced(region);
                 }
+                }
+                finally
+                {
                 CurrentRegion = null;
                 Device.BeginInvokeOnMainThread(delegate
                   {
                       Updating = false;
                       callback?.Invoke(true);
                   });
+                }
             });
         }
     }
