@@ -20,6 +20,19 @@ namespace BravaLin.Models.Wiki
 
 		public static OrderedList<Site> Sites;
 		static List<object> uploadingNow = new List<object>();
+		static readonly object listLock = new object();
+
+		private static T ItemAt<T>(List<T> list, int i) where T : class
+		{
+			lock (listLock)
+				return i < list.Count ? list[i] : null;
+		}
+
+		private static List<T> Snapshot<T>(List<T> list)
+		{
+			lock (listLock)
+				return new List<T>(list);
+		}
 
 		/// <summary>
 		/// Must run before any other member, because every list starts out null. Ratings, comments,
@@ -119,12 +132,15 @@ namespace BravaLin.Models.Wiki
 
 		public static void Add(Site site)
 		{
-			// Only sites not yet on the server (negative Id) enter the Sites queue.
-			if (site.Id < 0)
-				Sites.AddOnce(site);
+			lock (listLock)
+			{
+				// Only sites not yet on the server (negative Id) enter the Sites queue.
+				if (site.Id < 0)
+					Sites.AddOnce(site);
 
-			if (!Details.Contains(site))
-				Details.Add(site);
+				if (!Details.Contains(site))
+					Details.Add(site);
+			}
 			Upload(null);
 		}
 		public static List<SiteRating> Ratings;
@@ -134,15 +150,18 @@ namespace BravaLin.Models.Wiki
 		/// </summary>
 		public static void Add(SiteRating rating)
 		{
-			for (int i = 0; i < Ratings.Count; i++)
+			lock (listLock)
 			{
-				if (Ratings[i].SiteId == rating.SiteId)
+				for (int i = 0; i < Ratings.Count; i++)
 				{
-					Ratings[i] = rating;
-					return;
+					if (Ratings[i].SiteId == rating.SiteId)
+					{
+						Ratings[i] = rating;
+						return;
+					}
 				}
+				Ratings.Add(rating);
 			}
-			Ratings.Add(rating);
 		}
 
 
@@ -150,24 +169,29 @@ namespace BravaLin.Models.Wiki
 		public static void UpdatePersonalNote(SitePersonalNote personalNote, Action<bool> callback)
 		{
 			// Keeps one personal note per site.
-			var oldPersonalNote = PersonalNotes.FirstOrDefault(x => x.SiteId == personalNote.SiteId);
-			if (oldPersonalNote != null)
-				PersonalNotes.Remove(oldPersonalNote);
+			lock (listLock)
+			{
+				var oldPersonalNote = PersonalNotes.FirstOrDefault(x => x.SiteId == personalNote.SiteId);
+				if (oldPersonalNote != null)
+					PersonalNotes.Remove(oldPersonalNote);
 
-			PersonalNotes.Add(personalNote);
+				PersonalNotes.Add(personalNote);
+			}
 			Upload(callback);
 		}
 
 		public static void Remove(SiteRating rating)
 		{
-			Ratings.Remove(rating);
+			lock (listLock)
+				Ratings.Remove(rating);
 		}
 
 
 		public static List<SiteComment> Comments;
 		public static void Add(SiteComment comment)
 		{
-			Comments.Add(comment);
+			lock (listLock)
+				Comments.Add(comment);
 			Upload(null);
 		}
 
@@ -175,7 +199,8 @@ namespace BravaLin.Models.Wiki
 		public static List<SitePrice> Prices;
 		public static void Add(SitePrice price)
 		{
-			Prices.Add(price);
+			lock (listLock)
+				Prices.Add(price);
 			Upload(null);
 		}
 
@@ -184,30 +209,40 @@ namespace BravaLin.Models.Wiki
 		public static void Add(SitePhoto photo)
 		{
 			// Unlike comments and prices, adding a photo does not start an upload.
-			Photos.Add(photo);
+			lock (listLock)
+				Photos.Add(photo);
 		}
 
 
 		public static void RemoveCache(SitePhoto photo)
 		{
 			// Only local entries (negative Id) are removed. Server items are left alone.
-			var remove = Photos.FirstOrDefault(x => x.Id == photo.Id && photo.Id < 0);
-			if (remove != null)
-				Photos.Remove(remove);
+			lock (listLock)
+			{
+				var remove = Photos.FirstOrDefault(x => x.Id == photo.Id && photo.Id < 0);
+				if (remove != null)
+					Photos.Remove(remove);
+			}
 		}
 
 		public static void RemoveCache(SiteComment comment)
 		{
-			var remove = Comments.FirstOrDefault(x => x.Id == comment.Id && comment.Id < 0);
-			if (remove != null)
-				Comments.Remove(remove);
+			lock (listLock)
+			{
+				var remove = Comments.FirstOrDefault(x => x.Id == comment.Id && comment.Id < 0);
+				if (remove != null)
+					Comments.Remove(remove);
+			}
 		}
 
 		public static void RemoveCache(SitePrice price)
 		{
-			var remove = Prices.FirstOrDefault(x => x.Id == price.Id && price.Id < 0);
-			if (remove != null)
-				Prices.Remove(remove);
+			lock (listLock)
+			{
+				var remove = Prices.FirstOrDefault(x => x.Id == price.Id && price.Id < 0);
+				if (remove != null)
+					Prices.Remove(remove);
+			}
 		}
 
 		public static void Upload(Action<bool> callback)
@@ -227,7 +262,13 @@ namespace BravaLin.Models.Wiki
 			{
 				for (int i = 0; i < Sites.Count; i++)
 				{
-					var site = Sites[i];
+					Site site;
+					lock (listLock)
+					{
+						if (i >= Sites.Count)
+							break;
+						site = Sites[i];
+					}
 					if(site.Id < 0)
 					{
 						int oldId = site.SafeId;
@@ -238,12 +279,15 @@ namespace BravaLin.Models.Wiki
 						// increment.
 						if(site.Id >= 0)
 						{
-							var index = Sites.IndexOf(site.Id);
-							if(index != -1)
+							lock (listLock)
 							{
-								Sites.RemoveAt(index);
-								if(index <= i)
-									i--;
+								var index = Sites.IndexOf(site.Id);
+								if(index != -1)
+								{
+									Sites.RemoveAt(index);
+									if(index <= i)
+										i--;
+								}
 							}
 
 							// Rows keyed to the id they were written under (SafeId: the version an
@@ -256,7 +300,7 @@ namespace BravaLin.Models.Wiki
 
 							Database.Ratings.Open(true, () =>
 							{
-								foreach (var rating in Ratings)
+								foreach (var rating in Snapshot(Ratings))
 								{
 									if (rating.SiteId == oldId)
 									{
@@ -272,7 +316,7 @@ namespace BravaLin.Models.Wiki
 
 							Database.OpenContent(true, () =>
 							{
-								foreach (var comment in Comments)
+								foreach (var comment in Snapshot(Comments))
 								{
 									if (comment.SiteId == oldId)
 									{
@@ -285,7 +329,7 @@ namespace BravaLin.Models.Wiki
 									}
 								}
 
-								foreach (var price in Prices)
+								foreach (var price in Snapshot(Prices))
 								{
 									if (price.SiteId == oldId)
 									{
@@ -298,7 +342,7 @@ namespace BravaLin.Models.Wiki
 									}
 								}
 
-								foreach (var photo in Photos)
+								foreach (var photo in Snapshot(Photos))
 								{
 									if (photo.SiteId == oldId)
 									{
@@ -318,16 +362,22 @@ namespace BravaLin.Models.Wiki
 				// A detail leaves the queue only when its upload reports success.
 				for (int i = 0; i < Details.Count; i++)
 				{
-					if (SiteDetail.Upload(Details[i]))
+					var detail = ItemAt(Details, i);
+					if (detail == null)
+						break;
+					if (SiteDetail.Upload(detail))
 					{
-						Details.RemoveAt(i);
+						lock (listLock)
+							Details.Remove(detail);
 						i--;
 					}
 				}
 
 				for (int i = 0; i < Ratings.Count; i++)
 				{
-					var rating = Ratings[i];
+					var rating = ItemAt(Ratings, i);
+					if (rating == null)
+						break;
 
 					// Ratings for sites that can no longer be found are deleted from the database
 					// and dropped. Uploaded ratings leave once Count is positive.
@@ -346,14 +396,17 @@ namespace BravaLin.Models.Wiki
 					}
 					if(site == null || rating.Count > 0)
 					{
-						Ratings.Remove(rating);
+						lock (listLock)
+							Ratings.Remove(rating);
 						i--;
 					}
 				}
 				
 				for (int i = 0; i < Comments.Count; i++)
 				{
-					var comment = Comments[i];
+					var comment = ItemAt(Comments, i);
+					if (comment == null)
+						break;
 					var site = SiteList.GetSiteThorough(comment.SiteId);
 					if (site != null)
 						comment.Upload(showAlerts);
@@ -368,7 +421,8 @@ namespace BravaLin.Models.Wiki
 					// did not return a server id.
 					if (site == null || comment.Id >= 0)
 					{
-						Comments.Remove(comment);
+						lock (listLock)
+							Comments.Remove(comment);
 						i--;
 					}
 				}
@@ -376,7 +430,9 @@ namespace BravaLin.Models.Wiki
 
 				for (int i = 0; i < Prices.Count; i++)
 				{
-					var price = Prices[i];
+					var price = ItemAt(Prices, i);
+					if (price == null)
+						break;
 					var site = SiteList.GetSiteThorough(price.SiteId);
 					if (site != null)
 						price.Upload(showAlerts);
@@ -389,7 +445,8 @@ namespace BravaLin.Models.Wiki
 					}
 					if (site == null || price.Id >= 0)
 					{
-						Prices.Remove(price);
+						lock (listLock)
+							Prices.Remove(price);
 						i--;
 					}
 				}
@@ -397,7 +454,9 @@ namespace BravaLin.Models.Wiki
 
 				for (int i = 0; i < Photos.Count; i++)
 				{
-					var photo = Photos[i];
+					var photo = ItemAt(Photos, i);
+					if (photo == null)
+						break;
 
 					var bytes = FileLoader.ReadFileBytes("photos/" + photo.File, false);
 					// A missing or empty photo file is handled like a missing site: the row is
@@ -416,7 +475,8 @@ namespace BravaLin.Models.Wiki
 					}
 					if (site == null || photo.Id >= 0)
 					{
-						Photos.Remove(photo);
+						lock (listLock)
+							Photos.Remove(photo);
 						i--;
 					}
 				}
@@ -426,7 +486,9 @@ namespace BravaLin.Models.Wiki
 				{
 					for (int i = 0; i < PersonalNotes.Count; i++)
 					{
-						var personalNote = PersonalNotes[i];
+						var personalNote = ItemAt(PersonalNotes, i);
+						if (personalNote == null)
+							break;
 						var site = SiteList.GetSiteThorough(personalNote.SiteId);
 						if (site != null)
 							personalNote.Upload();
@@ -440,13 +502,15 @@ namespace BravaLin.Models.Wiki
 
 						if (site == null || personalNote.Id >= 0)
 						{
-							PersonalNotes.Remove(personalNote);
+							lock (listLock)
+								PersonalNotes.Remove(personalNote);
 							i--;
 						}
 					}
 				}
 				catch { }
-
+			}).ContinueWith(t =>
+			{
 				// The flag reset and the callback both happen on the main thread.
 				Device.BeginInvokeOnMainThread(() =>
 				{
