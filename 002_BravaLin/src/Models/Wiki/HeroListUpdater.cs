@@ -65,6 +65,8 @@ namespace BravaLin.Models.Wiki
                         {
                             var reader = XmlReader.Create(new StringReader(xml));
                             
+                            try
+                            {
                             while (reader.Read())
                             {
                                 switch (reader.NodeType)
@@ -108,6 +110,11 @@ namespace BravaLin.Models.Wiki
                                         
                                         break;
                                 }
+                            }
+                            }
+                            catch (XmlException)
+                            {
+                                // A page that cannot be parsed ends the read here; success keeps its value.
                             }
                         });
                     }

@@ -94,6 +94,8 @@ namespace BravaLin.Models.Wiki
                                             // closeInfo elements are applied.
                                             SiteList.ClearAllClosedSites();
                                             var reader = XmlReader.Create(new System.IO.StringReader(xml));
+                                            try
+                                            {
                                             while (reader.Read())
                                             {
                                                 if (reader.NodeType == XmlNodeType.Element)
@@ -211,6 +213,11 @@ namespace BravaLin.Models.Wiki
                                                     }
                                                     success = true;
                                                 }
+                                            }
+                                            }
+                                            catch (XmlException)
+                                            {
+                                                // A page that cannot be parsed ends the read here; success keeps its value.
                                             }
                                         });
                                     // Counts parsed XML pages. The list is rebuilt only if at
