@@ -101,6 +101,8 @@ namespace BravaLin.Models.Wiki
                                     }
                                 }
                                 var reader = XmlReader.Create(new StringReader(xml));
+                                try
+                                {
                                 while (reader.Read())
                                 {
                                     if (reader.NodeType == XmlNodeType.Element)
@@ -175,16 +177,26 @@ namespace BravaLin.Models.Wiki
                                                     currentList.Add(user);
                                                 }
                                             }
+                                        }
+                                    }
+                                }
+                                }
+                                catch (XmlException)
+                                {
+                                    // A reply cut off mid-list confirms no full list, so nothing is deleted.
+                                    newList = null;
+                                    success = false;
+                                }
 
-                                            for (var i = startList.Count - 1; i >= 0; --i)
-                                            {
-                                                var user = startList[i];
-                                                if (!localList.Contains(user.Id) && !newList.Contains(user.Id))
-                                                {
-                                                    Database.UserFilter.DeleteUser(user);
-                                                    currentList.Remove(user.Id);
-                                                }
-                                            }
+                                if (newList != null)
+                                {
+                                    for (var i = startList.Count - 1; i >= 0; --i)
+                                    {
+                                        var user = startList[i];
+                                        if (!localList.Contains(user.Id) && !newList.Contains(user.Id))
+                                        {
+                                            Database.UserFilter.DeleteUser(user);
+                                            currentList.Remove(user.Id);
                                         }
                                     }
                                 }
