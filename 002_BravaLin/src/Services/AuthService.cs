@@ -406,7 +406,8 @@ namespace BravaLin.Services
             // When the change-password toggle is off, the old password is sent as NewPassword too,
             // so the server always receives both fields. For example, with the toggle off and an
             // old password of "abc", both Password and NewPassword carry the encoding of "abc".
-            var encodedNewPassword = Encode.EncodePassword(chkChangePassword.IsChecked ? newPassword : oldPassword);
+            var savedPassword = chkChangePassword.IsChecked ? newPassword : oldPassword;
+            var encodedNewPassword = Encode.EncodePassword(savedPassword);
             // Password authenticates the request with the current password, while NewPassword
             // carries the value to store.
             var encodedOldPassword = Encode.EncodePassword(oldPassword);
@@ -453,22 +454,31 @@ namespace BravaLin.Services
                                                                             ? encodedNewPassword
                                                                             : encodedOldPassword;
 
-                                    var userAccountInfoResult = await _exceptionHandler.HandlerRequestTaskAsync(
-                                        () => _accountManager.GetAccountInfoAsync(accountInfoRequestEntity));
+                                    UserAccountInfoResponseEntity accountInfo = null;
+                                    try
+                                    {
+                                        var userAccountInfoResult = await _exceptionHandler.HandlerRequestTaskAsync(
+                                            () => _accountManager.GetAccountInfoAsync(accountInfoRequestEntity));
+                                        accountInfo = userAccountInfoResult?.Data;
+                                    }
+                                    catch (GeneralException ex)
+                                    {
+                                        _dialogService.DisplayMessage(ex.MessageTitle, ex.Message);
+                                    }
 
                                     // Keeps the higher photo id of the update response and the
                                     // fresh account info.
-                                    photo = Math.Max(photo, userAccountInfoResult.Data.Photo);
+                                    if (accountInfo != null)
+                                        photo = Math.Max(photo, accountInfo.Photo);
 
                                     User.SetMyAccount(accountId, encodedEmail,
                                         encodedNewPassword.Length > 0 ? encodedNewPassword : encodedOldPassword,
                                         name, phone, state, dob, favoritePlaceToCamp,
-                                        flags, photo, userAccountInfoResult.Data.Verified);
+                                        flags, photo, accountInfo != null ? accountInfo.Verified : User.Verified);
 
                                     // Saves the raw text, not the encoded form: the typed password
-                                    // if any, otherwise the old one.
-                                    await SaveCrendentialsToSecureStorage(email,
-                                        newPassword.Length > 0 ? newPassword : oldPassword);
+                                    // when the toggle was on, otherwise the old one.
+                                    await SaveCrendentialsToSecureStorage(email, savedPassword);
 
                                     callback?.Invoke(accountId, photo, bytes);
                                 }
