@@ -100,8 +100,8 @@ namespace BravaLin.ViewModels
         {
             double oldHeight = height;
 
-            // Measures the text that is shown, so blocked posts are sized for the placeholder.
-            string text = isBlocked ? BlockedText : post.text;
+            // Measures the post text, so the height is ready when a blocked post is unblocked.
+            string text = post.text;
 
             if (type == 1 || type == 4)
             {
