@@ -77,6 +77,9 @@ namespace BravaLin.ViewModels
         {
             Show = !Show;
             Update(false);
+
+            if (ApplyInstantly)
+                Filters.SetType(Type, Show);
         }));
 
         private ICommand showToggle_Clicked;
