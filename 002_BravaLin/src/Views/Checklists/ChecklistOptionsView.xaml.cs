@@ -67,7 +67,7 @@ namespace BravaLin.Views.Checklists
 
             ViewMotion.Animate(this, "Fade", (x) =>
             {
-                double xx = MathEx.Clamp((x - fadeStart) / (fadeEnd - fadeStart), fadeStart, fadeEnd);
+                double xx = MathEx.Clamp((x - fadeStart) / (fadeEnd - fadeStart), 0.0, 1.0);
                 Opacity = MathEx.Lerp(opacityStart, show ? 1.0 : 0.0, xx, show ? Easing.SinOut : Easing.SinIn);
                 BoxTop.Opacity = MathEx.Lerp(opacityStart, show ? 1.0 : 0.0, xx);
                 BoxBottom.Opacity = MathEx.Lerp(opacityStart, show ? 1.0 : 0.0, xx);
