@@ -278,7 +278,7 @@ namespace BravaLin.Views.Checklists
 				g.UpdateTitle();
 				// Cells are reloaded only when checked items are hidden and this group's items are
 				// on screen.
-				if (HideChecked && !g.IsCollapsed) LstChecklist.ReloadCells();
+				if (HideChecked && !g.IsCollapsed) RebuildList();
 				// Only the first group with a matching Id is updated.
 				break;
 			}
@@ -306,7 +306,7 @@ namespace BravaLin.Views.Checklists
 										group.TimestampEpoch = Database.Checklists.GetTimestampEpoch(DateTime.UtcNow);
 
 										Database.Checklists.InsertOrReplace(group, typeof(ItemGroup));
-										group.OnPropertyChanged(nameof(group.Name));
+										Device.BeginInvokeOnMainThread(() => group.OnPropertyChanged(nameof(group.Name)));
 										break;
 
 									case ListItem item:
@@ -314,7 +314,7 @@ namespace BravaLin.Views.Checklists
 										item.TimestampEpoch = Database.Checklists.GetTimestampEpoch(DateTime.UtcNow);
 
 										Database.Checklists.InsertOrReplace(item, typeof(ListItem));
-										item.OnPropertyChanged(nameof(item.Name));
+										Device.BeginInvokeOnMainThread(() => item.OnPropertyChanged(nameof(item.Name)));
 										break;
 								}
 
