@@ -121,7 +121,10 @@ namespace BravaLin.Views.Checklists
                                 }
                             }
 
-                            listToInsert.UpdateChecklist();
+                            foreach (Checklist seededList in Checklist.All.ToList())
+                            {
+                                seededList.UpdateChecklist();
+                            }
                         });
                     }
                     else // Migration uniqueId
@@ -332,7 +335,7 @@ namespace BravaLin.Views.Checklists
                 return;
             }
 
-            // The loader is hidden on the main thread once Update reports back.
+            // The loader is hidden on the main thread once FetchData fails or Update reports back.
             BtnSyncChecklist.ShowLoader = true;
             ChecklistUpdater.FetchData(fetchDataResult =>
             {
@@ -372,6 +375,7 @@ namespace BravaLin.Views.Checklists
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
+                        BtnSyncChecklist.ShowLoader = false;
                         PopupBox.Message(MainPageView.Current, AppResources.PopupBox_Title_UnableToSyncChecklist, AppResources.PopupBox_Message_TryAgainLater, null, false);
                     });
                 }
