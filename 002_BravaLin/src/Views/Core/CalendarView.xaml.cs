@@ -145,8 +145,9 @@ namespace BravaLin.Views.Core {
                 // parses to a valid day.
                 if (Grid.GetColumn(label) == col && Grid.GetRow(label) == row && label.IsEnabled) {
 
-                    // The pop-in animation runs only when the circle moves to a different cell.
-                    if (Grid.GetColumn(CircleDay) != col || Grid.GetRow(CircleDay) != row) {
+                    // The pop-in animation runs only when the circle moves to a different cell or
+                    // is hidden.
+                    if (!CircleDay.IsVisible || Grid.GetColumn(CircleDay) != col || Grid.GetRow(CircleDay) != row) {
                         CircleDay.IsVisible = false;
                         CircleDay.Scale = 0.5;
 
