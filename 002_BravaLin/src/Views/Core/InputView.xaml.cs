@@ -298,6 +298,7 @@ namespace BravaLin.Views.Core
         /// </summary>
         private void Txt_TextChanged(object sender, TextChangedEventArgs e)
         {
+            SetValue(TextProperty, e.NewTextValue ?? "");
             TextChanged?.Invoke(this, e);
             RemoveError();
         }
