@@ -243,6 +243,10 @@ namespace BravaLin.Views.Core
         public void Show(string title, List<string> itemList, int itemSelected, Callback callback)
         {
             Show(title, itemList, callback);
+            if (kill)
+            {
+                return;
+            }
             // Runs after the plain Show so buttons exist. Null items leave null slots and are
             // skipped. An out-of-range itemSelected shows no tick and leaves selectedButton null.
             for (int i = 0; i < buttons.Count; i++)
