@@ -748,6 +748,7 @@ namespace BravaLin.Views.Core
                             else
                             {
                                 box.dontClose = false;
+                                box.closing = false;
                             }
                         }
                     }
