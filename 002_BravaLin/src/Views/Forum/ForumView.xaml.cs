@@ -296,14 +296,23 @@ namespace BravaLin.Views.Forum
                 }
                 catch (GeneralException e)
                 {
-                    // Only an automatic log-out is reported here. The message is shown and this
-                    // view closes.
+                    // An automatic log-out shows the message and this view closes. Other errors
+                    // show the error grid.
                     if (e.IsUserAutoLoggedOut)
                     {
                         Device.BeginInvokeOnMainThread(() =>
                         {
                             _dialogService.DisplayMessage(e.MessageTitle, e.Message);
                             OnBackPressed();
+                        });
+                    }
+                    else
+                    {
+                        Device.BeginInvokeOnMainThread(() =>
+                        {
+                            GrdError.IsVisible = true;
+                            loading = false;
+                            LstPosts.ReloadCells();
                         });
                     }
                 }
