@@ -133,8 +133,9 @@ namespace BravaLin.Views.MainMenu
 			{
 				int d = 1, m = 1, y = 1970;
 				string[] dates = User.MyDob.Split('/');
-				int.TryParse(dates[0], out d); int.TryParse(dates[1], out m); int.TryParse(dates[2], out y);
-				dob = new DateTime(y, m, d);
+				if (int.TryParse(dates[0], out d) && int.TryParse(dates[1], out m) && int.TryParse(dates[2], out y)
+					&& y >= 1 && y <= 9999 && m >= 1 && m <= 12 && d >= 1 && d <= DateTime.DaysInMonth(y, m))
+					dob = new DateTime(y, m, d);
 			}
 			birthDate = Time.Day(dob.Day, dob.Month, dob.Year);
 		}
