@@ -293,7 +293,7 @@ namespace BravaLin.Views.MainMenu
 			pageStack.Add(page);
 
 			if (current is IMainMenu menu)
-				menu.OnAppear();
+				menu.OnDisappear();
 
 			// With MenuWidth 330 the page starts at 320 and slides to 0.
 			page.TranslationX = MenuWidth - 10;
