@@ -160,7 +160,7 @@ namespace BravaLin.Views.MainPage
 
         /// <summary>
         /// Returns false only for a description that is empty after cleaning. An unchanged fee
-        /// returns true without closing the popup or re-enabling it.
+        /// returns true and closes the popup.
         /// </summary>
         bool SavePrice(string originalText, int originalValue, string txt, string val)
         {
@@ -225,6 +225,10 @@ namespace BravaLin.Views.MainPage
                         }
                     });
                 });
+            }
+            else
+            {
+                OnBackPressed();
             }
 
             return true;
