@@ -117,10 +117,10 @@ namespace BravaLin.Views.MainPage
                 BackStack.Remove(this);
                 MainPageView.Current.RemovePopupView(this, true);
 
-                // Only the Close button sets _isClose, so a back press or a successful sign-in or
-                // sign-up resumes the pending action. It runs after the fade-out and after the
-                // popup has been removed.
-                if (!_isClose)
+                // Only the Close button sets _isClose; the pending action resumes only when an
+                // account is signed in after a successful sign-in or sign-up. It runs after the
+                // fade-out and after the popup has been removed.
+                if (!_isClose && Models.Wiki.User.AccountId != 0)
                     _callback?.Invoke();
             });
         }
