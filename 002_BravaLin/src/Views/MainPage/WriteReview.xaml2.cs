@@ -62,8 +62,8 @@ namespace BravaLin.Views.MainPage
         {
             if (TxtComment.Text != null && TxtComment.Text.Length > 10)
                 PopupBox.Question(MainPageView.Current, "Cancel", "Are you sure you want to cancel?", "Back", "Yes", (b, w, t) => {
-                    // Only the first button ("Back" is index 0) closes the popup; the other keeps
-                    // the draft open.
+                    // Only "Yes" (Ok, 0) closes the popup; "Back" (Cancel, -1) keeps the draft
+                    // open.
                     if (w == 0)
                         OnBackPressed();
                 });
@@ -186,8 +186,7 @@ namespace BravaLin.Views.MainPage
                 return false;
             }
 
-            // If nothing changed, no save happens, yet true is returned and the popup stays
-            // disabled.
+            // If nothing changed, no save happens and the popup simply closes.
             if (comment != originalText)
             {
                 var wheel = PopupBox.Wheel(MainPageView.Current, "Please wait.");
@@ -229,6 +228,8 @@ namespace BravaLin.Views.MainPage
                     }
                 );
             }
+            else
+                OnBackPressed();
 
             return true;
         }
