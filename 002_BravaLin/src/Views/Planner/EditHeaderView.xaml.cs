@@ -78,7 +78,10 @@ namespace BravaLin.Views.Planner
         else
            {
               BtnDelete.IsVisible = true;
+           }
 
+        if (vm != null)
+           {
               LblTitle.Text = AppResources.Planner_EditHeaderView_Title2;
 
               temp.Coords = vm.Coords;
