@@ -358,13 +358,14 @@ namespace BravaLin.Views.Planner {
 					if(pos!=-1) {//Add after item
 						TripEntry te=vm.Entry;
 						// Each entry stores in Below the id of the entry above it. The new entry
-						// links to the one at pos-1.
-						TripEntry below=TripPlanner.currentTrip.VisibleEntries[pos-1];
+						// links to the one at pos-1, or at the top takes over the link of the entry
+						// it displaces.
+						TripEntry below=pos>0?TripPlanner.currentTrip.VisibleEntries[pos-1]:null;
 						// This is the entry now at pos, which ends up after the new one. Its link
 						// must be repointed to the new id and saved.
 						TripEntry previous=pos<TripPlanner.currentTrip.VisibleEntries.Count?TripPlanner.currentTrip.VisibleEntries[pos]:null;
 						te.Id=Database.Planner.GetNewEntryId();
-						te.Below=below.Id;
+						te.Below=below!=null?below.Id:previous!=null?previous.Below:te.Below;
 						TripPlanner.currentTrip.EntriesById.Add(te);
 						TripPlanner.currentTrip.VisibleEntries.Insert(pos,te);
 						// The next place's cached route, from the place before, is dropped for one from the new place.
