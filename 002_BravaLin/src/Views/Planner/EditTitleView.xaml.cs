@@ -276,9 +276,9 @@ namespace BravaLin.Views.Planner
         void TxtFuelEconomy_TextChanged(object sender, TextChangedEventArgs e)
         {
             // Empty text is allowed so the field can be cleared. Any other text that does not
-            // parse as a decimal number reverts to the old text. Both fuel fields share this
-            // handler.
-            if (e.NewTextValue.Length > 0 && !double.TryParse(e.NewTextValue, NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out var willBeString))
+            // parse as a decimal number, with '.' or ',' as the mark, reverts to the old text.
+            // Both fuel fields share this handler.
+            if (e.NewTextValue.Length > 0 && !double.TryParse(e.NewTextValue.Replace(',', '.'), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var willBeString))
                 ((InputBoxView)sender).Text = e.OldTextValue;
         }
 
