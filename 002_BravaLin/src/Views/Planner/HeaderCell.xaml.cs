@@ -169,8 +169,8 @@ namespace BravaLin.Views.Planner
                             else
                             {
                                 int indexOf = trip.VisibleEntries.IndexOf(selection);
-                                TripEntry entryAbove = trip.VisibleEntries[indexOf - 1];
-                                vm.Entry.ChangeBelow(entryAbove.Id);
+                                TripEntry entryAbove = indexOf > 0 ? trip.VisibleEntries[indexOf - 1] : null;
+                                vm.Entry.ChangeBelow(entryAbove != null ? entryAbove.Id : selection.Below);
                                 // Our header goes below the entry before the selected header. The
                                 // selected header then goes below our section's last entry, so the
                                 // whole section moves as one block.
