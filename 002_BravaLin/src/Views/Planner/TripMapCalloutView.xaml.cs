@@ -43,6 +43,8 @@ namespace BravaLin.Views.Planner
 			if (BindingContext is ViewModels.TripEntryViewModel vm)
 			{
 				isOpen = true;
+				MainPage.MainPageView.Current.SizeChanged -= Current_SizeChanged;
+				MainPage.MainPageView.Current.SizeChanged += Current_SizeChanged;
 
 				if (animate)
 				{
@@ -89,6 +91,7 @@ namespace BravaLin.Views.Planner
 		public void Hide(bool animate)
 		{
 			isOpen = false;
+			MainPage.MainPageView.Current.SizeChanged -= Current_SizeChanged;
 
 			if (animate)
 			{
