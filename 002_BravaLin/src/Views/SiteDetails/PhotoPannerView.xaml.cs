@@ -303,7 +303,7 @@ namespace BravaLin.Views.SiteDetails
 			// A zoom of 0 resolves to the scale that fits the whole image in view, capped at 10.
 			// Example: a 2000x1000 image in a 400x400 view gets min(0.2, 0.4) = 0.2 and is shown
 			// as 400x200.
-			zoom = Math.Min(maxZoom, Math.Max(_zoom, Math.Min(Math.Max(Width, width) / srcSize.Width, Math.Max(Height, height) / srcSize.Height)));
+			zoom = Math.Min(maxZoom, Math.Max(width / srcSize.Width, Math.Min(Math.Max(Width, width) / srcSize.Width, Math.Max(Height, height) / srcSize.Height)));
 			dstSize.Width = srcSize.Width * zoom;
 			dstSize.Height = srcSize.Height * zoom;
 
