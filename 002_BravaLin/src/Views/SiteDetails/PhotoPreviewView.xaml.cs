@@ -159,7 +159,8 @@ namespace BravaLin.Views.SiteDetails
                     animating = false;
 
                     var img = bmp.Mirror();
-                    bmp.Destroy();
+                    if (ImgPhoto.Image != bmp)
+                        bmp.Destroy();
                     bmp = img;
                 });
             });
@@ -183,7 +184,7 @@ namespace BravaLin.Views.SiteDetails
                     // At 90 or 270 degrees the on-screen width and height swap, so the scale is
                     // taken from the view's unscaled size to make the turned image fit. At 0 or
                     // 180 it returns to 1.
-                    var scale = Width < Height - RowHeight ? Width / ImgPhoto.Height : (Height - RowHeight) / ImgPhoto.Width;
+                    var scale = Math.Min(Width / ImgPhoto.Height, (Height - RowHeight) / ImgPhoto.Width);
                     var final = ImgPhoto.Rotation == 0 || ImgPhoto.Rotation == 180 ? 1 : scale;
 
                     new MyAnimation(x => ImgPhoto.Scale = x, 0.5, final).Commit(ImgPhoto, "Rotate", FrameRate, 250, Easing.SpringOut, () =>
