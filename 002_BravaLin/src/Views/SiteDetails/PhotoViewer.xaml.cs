@@ -116,7 +116,7 @@ namespace BravaLin.Views.SiteDetails
                             });
                         });
                     else
-                        Toast.Show(MainPageView.Current, AppResources.Toast_HeroSetFailed);
+                        Device.BeginInvokeOnMainThread(() => Toast.Show(MainPageView.Current, AppResources.Toast_HeroSetFailed));
                 });
             }
         }
