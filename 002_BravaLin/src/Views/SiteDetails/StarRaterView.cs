@@ -85,7 +85,7 @@ namespace BravaLin.Views.SiteDetails
         public void SetRating(int _rating)
         {
             // OnRatingChanged fires only when the stored value differs.
-            if (rating == _rating) return;
+            if (rating == _rating && (!ready || rating == 0 || imgStars.Image != null)) return;
 
             var oldRating = rating;
             rating = MathEx.Clamp(_rating, 0, 10);
@@ -107,7 +107,7 @@ namespace BravaLin.Views.SiteDetails
             }
             else { imgStars.Image = null; }
 
-            OnRatingChanged?.Invoke();
+            if (rating != oldRating) OnRatingChanged?.Invoke();
         }
 
         //============================================================
