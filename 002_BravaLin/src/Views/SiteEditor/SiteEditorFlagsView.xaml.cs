@@ -40,7 +40,9 @@ namespace BravaLin.Views.SiteEditor
 		}
 		private void OnSizeChanged(object sender, EventArgs e)
 		{
-			int columns = (int)(this.Width / SiteEditorFlagCell.CellWidth);
+			if (this.Width <= 0)
+				return;
+			int columns = Math.Max(1, (int)(this.Width / SiteEditorFlagCell.CellWidth));
 			int rows = (int)Math.Ceiling((double)cells.Count / (double)columns);
 			GrdFlags.HeightRequest = rows * SiteEditorFlagCell.CellHeight;
 			double cellWidth = this.Width / columns;
