@@ -274,9 +274,24 @@ namespace Android.Graphics
                 }
         }
 
+        public void DrawColor (Color color, PorterDuff.Mode mode)
+        {
+            DrawRect (new Rect (0, 0, Width, Height), new Paint { Color = mode == PorterDuff.Mode.Clear ? Color.Transparent : color });
+        }
+
         public void DrawPath (Path path, Paint paint) { }
 
         public void DrawText (string text, float x, float y, Paint paint) { }
+    }
+
+    public class PorterDuff : Java.Lang.Object
+    {
+        public sealed class Mode : Java.Lang.Object
+        {
+            Mode () { }
+
+            public static readonly Mode Clear = new Mode ();
+        }
     }
 
     public partial class Paint

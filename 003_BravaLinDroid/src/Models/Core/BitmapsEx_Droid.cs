@@ -200,8 +200,8 @@ namespace BravaLin.Droid.Models.Core
 				Bitmap srcB = (Bitmap)src;
 
 				Matrix matrix = new Matrix();
-				// Turns the image 90° clockwise, so width and height swap.
-				matrix.PostRotate(90);
+				// Turns the image 90° clockwise per step, so odd steps swap width and height.
+				matrix.PostRotate(90 * steps);
 
 				return Bitmap.CreateBitmap(srcB, 0, 0, srcB.Width, srcB.Height, matrix, true);
 			}
@@ -266,6 +266,7 @@ namespace BravaLin.Droid.Models.Core
 				paint.Color = Android.Graphics.Color.Transparent;
 				paint.SetStyle(Paint.Style.Fill);
 				c.DrawRect(new Rect(0, 0, c.Width, c.Height), paint);
+				c.DrawColor(Android.Graphics.Color.Transparent, PorterDuff.Mode.Clear);
 			}
 		}
 
