@@ -190,8 +190,15 @@ namespace BravaLin.Models.Core
 					if (buffer != null)
 					{
 						bytes = buffer.ToByteArray();
-						// Saved before the callback so later calls find it on disk.
-						WriteBytesToFile(filename, cache, bytes, 0, bytes.Length);
+						// Saved before the callback so later calls find it on disk. A failed save still
+						// passes the bytes on; a later call downloads them again.
+						try
+						{
+							WriteBytesToFile(filename, cache, bytes, 0, bytes.Length);
+						}
+						catch (Exception)
+						{
+						}
 					}
 
 					if (token == null || !token.Canceled)

@@ -58,10 +58,17 @@ namespace BravaLin.Models.Core
                 {
                     var bytes = buffer.ToByteArray();
                     FileLoader.CreatePathForFile(FilePath, false);
-                    FileLoader.WriteBytesToFile(FilePath, false, bytes, 0, bytes.Length);
-                    Settings.Set("xmlTime" + name, time);
-                    Settings.Commit();
-                    newFile = true;
+                    try
+                    {
+                        FileLoader.WriteBytesToFile(FilePath, false, bytes, 0, bytes.Length);
+                        Settings.Set("xmlTime" + name, time);
+                        Settings.Commit();
+                        newFile = true;
+                    }
+                    catch (Exception)
+                    {
+                        // Not saved: the old time stays, so the next sync downloads it again.
+                    }
                 }
             }
             // A new copy is read at once (the description templates are read only at start).

@@ -169,7 +169,14 @@ namespace BravaLin.Views.Planner
 
                         if (bytes != null)
                         {
-                            FileLoader.WriteBytesToFile(newTrip.ImageFile, false, bytes, 0, bytes.Length);
+                            try
+                            {
+                                FileLoader.WriteBytesToFile(newTrip.ImageFile, false, bytes, 0, bytes.Length);
+                            }
+                            catch (Exception)
+                            {
+                                // The copy is saved without its header image; the popup still closes.
+                            }
                         }
                     }
 

@@ -271,7 +271,14 @@ namespace BravaLin.Views.SiteDetails
                     {
                         Task.Run(() =>
                         {
-                            FileLoader.WriteBytesToFile("photos/" + photo.File, false, photoBytes, 0, photoBytes.Length);
+                            try
+                            {
+                                FileLoader.WriteBytesToFile("photos/" + photo.File, false, photoBytes, 0, photoBytes.Length);
+                            }
+                            catch (Exception)
+                            {
+                                // The photo is still posted and uploaded from photoBytes.
+                            }
 
                             Device.BeginInvokeOnMainThread(() =>
                             {

@@ -174,6 +174,7 @@ namespace BravaLin.Droid.Models.Core
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
