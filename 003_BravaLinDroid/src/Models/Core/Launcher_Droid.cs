@@ -101,9 +101,9 @@ namespace BravaLin.Droid.Models.Core
         }
 		public void Map(String name, Location coords)
 		{
-			// z=12 sets the zoom level. ToString uses the current culture, so a comma decimal
-			// separator would break the "lat,lng" form.
-			var uri = "geo:" + coords.Lat.ToString() + "," + coords.Lng.ToString() + "?z=12";
+			// z=12 sets the zoom level. ToString uses the invariant culture, so the decimal
+			// separator is always a point and keeps the "lat,lng" form.
+			var uri = "geo:" + coords.Lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + coords.Lng.ToString(System.Globalization.CultureInfo.InvariantCulture) + "?z=12";
 			MainActivity.Current.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri)));
 		}
 	}
