@@ -159,10 +159,10 @@ namespace BravaLin.Droid.Models.Core
         {
             try
             {
-                string fileName = GetFileNameFromUri(uri);
+                string fileName = Guid.NewGuid().ToString("N") + "_" + GetFileNameFromUri(uri);
 
-                // A file with the same display name may already be there; it is decoded first and
-                // the copy is skipped if that works.
+                // The name is made unique, so no existing file is read here; the copy is made
+                // whenever this decode finds nothing.
                 var bitmap = BitmapFactory.DecodeFile(GetExternalDocPath(fileName));
 
                 if (bitmap == null)
@@ -308,10 +308,12 @@ namespace BravaLin.Droid.Models.Core
                 {
                     var stream = Application.Context.ContentResolver.OpenInputStream(uri);
                     bitmap = BitmapFactory.DecodeStream(stream);
-                    // The same stream was already consumed by DecodeStream, so EXIF and metadata
-                    // read from it next may find no data and fall back to defaults.
-                    exif = new ExifInterface(stream);
-                    exifTags = new List<string>(MetaDataReader.GetMetaDataAsListString(stream));
+                    // DecodeStream consumes the stream, so EXIF and metadata are read from fresh
+                    // streams.
+                    using (var exifStream = Application.Context.ContentResolver.OpenInputStream(uri))
+                        exif = new ExifInterface(exifStream);
+                    using (var metaStream = Application.Context.ContentResolver.OpenInputStream(uri))
+                        exifTags = new List<string>(MetaDataReader.GetMetaDataAsListString(metaStream));
                 }
                 else
                 {
@@ -347,8 +349,10 @@ namespace BravaLin.Droid.Models.Core
                 {
                     var stream = Application.Context.ContentResolver.OpenInputStream(uri);
                     bitmap = BitmapFactory.DecodeStream(stream);
-                    exif = new ExifInterface(stream);
-                    exifTags = new List<string>(MetaDataReader.GetMetaDataAsListString(stream));
+                    using (var exifStream = Application.Context.ContentResolver.OpenInputStream(uri))
+                        exif = new ExifInterface(exifStream);
+                    using (var metaStream = Application.Context.ContentResolver.OpenInputStream(uri))
+                        exifTags = new List<string>(MetaDataReader.GetMetaDataAsListString(metaStream));
                 }
                 else
                 {
