@@ -91,6 +91,8 @@ namespace BravaLin.Droid.Views.Core
 
                     SetShadow();
 
+                    Control.Click -= Control_Click;
+                    Control.LongClick -= Control_LongClick;
                     Control.Click += Control_Click;
                     Control.LongClick += Control_LongClick;
                     Control.LongClickable = true;
