@@ -127,7 +127,7 @@ namespace BravaLin.Droid.Views.Core
             bool handled = false;
             for (int i = 0; i < e.PointerCount; i++)
             {
-                if (e.GetPointerId(e.ActionIndex) == 0)
+                if (e.GetPointerId(e.ActionIndex) == 0 || action == MotionEventActions.Up || action == MotionEventActions.Cancel)
                 {
                     if (action == MotionEventActions.Move)
                     {
