@@ -96,7 +96,11 @@ namespace BravaLin.Droid.Views.Core
                     }
                     else if (motionEventAction == MotionEventActions.Cancel)
                     {
-                        gestureGrid.OnTouchCancel?.Invoke(pointerId, x, y, eventTime);
+                        // Cancel ends every active pointer, so each is reported, not only the action index.
+                        for (int i = 0; i < e.PointerCount; i++)
+                        {
+                            gestureGrid.OnTouchCancel?.Invoke(e.GetPointerId(i), e.GetX(i) * scale, e.GetY(i) * scale, eventTime);
+                        }
                         return true;
                     }
                 }
