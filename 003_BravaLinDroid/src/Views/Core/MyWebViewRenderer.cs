@@ -35,7 +35,7 @@ namespace BravaLin.Droid.Views.Core
 
             native = Control;
 
-            if (native != null)
+            if (native != null && Element != null)
             {
                 // Setting the native background avoids the default white before content loads.
                 native.SetBackgroundColor(Element.BackgroundColor.ToAndroid());
