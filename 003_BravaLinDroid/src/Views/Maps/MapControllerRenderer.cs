@@ -127,8 +127,7 @@ public class MapControllerRenderer : Xamarin.Forms.Platform.Android.ViewRenderer
 
     /// <summary>
     /// Hides the user location while the backend still exists, so the location call reaches it
-    /// before it is released. Only the offline reference is cleared here; the online reference
-    /// stays set after Release.
+    /// before it is released. Both the online and the offline references are cleared here.
     /// </summary>
     void Release()
     {
@@ -137,6 +136,7 @@ public class MapControllerRenderer : Xamarin.Forms.Platform.Android.ViewRenderer
         if (googleMap != null)
         {
             googleMap.Release();
+            googleMap = null;
         }
         else if (offlineMap != null)
         {
