@@ -259,7 +259,7 @@ namespace BravaLin.Common.Extensions
                 if (char.IsSurrogate(str, i))
                 {
                     // Vodoo magic!
-                    if (str[i] >= 0xd800 && str[i] <= 0xdbff
+                    if (str[i] >= 0xd800 && str[i] <= 0xdbff && i + 1 < str.Length
                         && str[i + 1] >= 0xdc00 && str[i + 1] <= 0xdfff)
                     {
                         // Standard UTF-16 decoding: 0xD83D 0xDE00 gives (0x3D << 10) + 0x200 +
@@ -275,7 +275,7 @@ namespace BravaLin.Common.Extensions
                     {
                         // Any surrogate that does not start a valid pair is dropped together with
                         // the character after it.
-                        str = str.Substring(0, i) + str.Substring(i + 2);
+                        str = str.Substring(0, i) + (i + 2 >= str.Length ? "" : str.Substring(i + 2));
                     }
                 }
                 else
