@@ -36,8 +36,9 @@ namespace BravaLin.Common.Models
 
         public void Clear()
         {
-            _buffer = null;
+            _buffer = new byte[0];
             _length = 0;
+            readPos = 0;
         }
 
         public byte[] Buffer
@@ -209,7 +210,7 @@ namespace BravaLin.Common.Models
         {
             int j;
             int len = bytes.Length;
-            if (this._length > len)
+            if (this._length >= len)
             {
                 for (int i = start; i <= this._length - len; i++)
                 {
