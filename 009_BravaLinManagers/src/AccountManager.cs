@@ -239,10 +239,8 @@ namespace BravaLin.Managers
                 return;
             }
 
-            // The user is replaced before the temp user is cleared, because the temp values are
-            // read here.
+            // The guest stays the temp user, so a later sign-in and sign-out can return to it again.
             _userSettings.SetUser(_userSettings.TempUser, _userSettings.TempUserPassword);
-            _userSettings.ClearTempUser();
         }
 
         public async Task<ManagerResult<UserAccountInfoResponseEntity>> GetAccountInfoAsync(UserRequestEntityBase entity)
