@@ -53,13 +53,14 @@ namespace BravaLin.Repositories
 
         public void Save(MarkerPersonalNoteDataObject dto)
         {
-            // Deletes every existing note for the same user and marker before saving, so at most
+            // Deletes every other existing note for the same user and marker before saving, so at most
             // one row is left for the pair.
             foreach (var x in GetListByMarker(dto.UserId, dto.MarkerId))
-                DeleteByDtoId(x.Id);
+                if (x.Id != dto.Id)
+                    DeleteByDtoId(x.Id);
             
-            // SaveItem inserts when dto.Id is 0 and updates otherwise; if dto came from a row
-            // deleted just above, the update finds no row.
+            // SaveItem inserts when dto.Id is 0 and updates otherwise; the row dto came from
+            // is kept above, so the update finds it.
             DB.SaveItem(dto);
         }
 
