@@ -116,6 +116,16 @@ namespace BravaLin.Tests
         [Fact]
         public void ChecklistSyncedToTheServerComesBackAfterSigningInAgain()
         {
+            // A guest's sync asks them to sign in; Back leaves them signed out and asks no more.
+            var guest = OpenLists();
+            Tap(guest, "BtnSyncChecklist_Clicked");
+            Assert.True(Until(() => Shown<AuthenticationView>().Any()));
+            Main(() => Shown<AuthenticationView>().Single().OnBackPressed());
+            Assert.True(Until(() => !Shown<AuthenticationView>().Any()));
+            Thread.Sleep(1000);
+            Assert.False(TestApp.OnMain(() => Shown<AuthenticationView>().Any()));
+            Main(() => MainPageView.Current.RemovePopupView(guest));
+
             var id = SignIn("lists@x");
             var (lists, list) = TickFirstItemAndSync();
             Main(() => User.SetMyAccount(0, "", "", "", "", "", "", "", User.Default_Flags, 0));
@@ -126,6 +136,23 @@ namespace BravaLin.Tests
 
             Assert.True(Until(() => Checklist.All.Count == 1 && Checklist.All.First().TotalChecked == 1));
             Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
+
+            // With no server answering, the sync says so and its button stops spinning.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            TestApp.PointAt($"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/");
+            probe.Stop();
+            try
+            {
+                Tap(lists, "BtnSyncChecklist_Clicked");
+                Assert.True(Until(() => Popup(AppResources.PopupBox_Title_UnableToSyncChecklist) != null));
+                Assert.False(TestApp.OnMain(() => Field<ButtonGrid>(lists, "BtnSyncChecklist").ShowLoader));
+                Answer(AppResources.PopupBox_Title_UnableToSyncChecklist, "BtnOk");
+            }
+            finally
+            {
+                TestApp.PointAt(TestApp.ServerUrl);
+            }
 
             // Renamed, then deleted, from its row's "..." menu.
             Choose<ButtonView>(TestApp.OnMain(() => Inside<ChecklistCell>(lists).Single()), "BtnMore_Clicked", AppResources.Button_RenameChecklist);
@@ -290,6 +317,22 @@ namespace BravaLin.Tests
             Main(() => TripPlanner.DeleteAllTrips());
             Sync(0);
             Assert.Equal(("Coast", false), TestApp.OnMain(() => (TripPlanner.Trips.Single().Name, TripPlanner.Trips.Single().IsHidden)));
+        }
+
+        /// <summary>
+        /// A guest's trip with a header photo becomes the account's on signing in, photo and all.
+        /// </summary>
+        [Fact]
+        public void GuestTripKeepsItsPhotoOnSigningIn()
+        {
+            Main(() => TripPlanner.DeleteAllTrips());
+            Trip trip = null;
+            Main(() => TripPlanner.OpenDatabase(() => { trip = TripPlanner.NewTrip("Guest"); trip.ITime = Time.NowUTC; Database.Planner.SaveTrip(trip); }));
+            FileLoader.WriteBytesToFile(trip.ImageFile, false, new byte[] { 1, 2, 3 }, 0, 3);
+            var id = SignIn("guest-trip@x");
+            var mine = TestApp.OnMain(() => TripPlanner.Trips.Single(t => t.Name == "Guest"));
+            Assert.Equal(id, mine.UserId);
+            Assert.Equal(new byte[] { 1, 2, 3 }, FileLoader.ReadFileBytes(mine.ImageFile, false));
         }
 
         /// <summary>
