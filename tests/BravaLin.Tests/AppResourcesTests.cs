@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BravaLin.Tests
 {
-    // Job 28 (language): the chosen language sets the culture the app's strings are read in.
+    // The chosen language sets the culture the app's strings are read in.
     public class AppResourcesTests
     {
         [Fact]

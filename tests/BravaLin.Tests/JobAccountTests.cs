@@ -23,7 +23,7 @@ using Xunit;
 
 namespace BravaLin.Tests
 {
-    // Jobs 11, 18, 19, 20 and 23, started from their screens on the booted program, against the
+    // Favourites, profiles, accounts and sync, started from their screens on the booted program, against the
     // server replacement TestApp points it at.
     [Collection("Server address")]
     public class JobAccountTests
@@ -103,7 +103,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 11: a guest's tap on a site's favourite in the site list asks them to sign in; signed
+        /// A guest's tap on a site's favourite in the site list asks them to sign in; signed
         /// in there, the favourite goes to the server and comes back from it as the account's;
         /// disliked from its map card's menu, it leaves the favourites there.
         /// </summary>
@@ -144,7 +144,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 18: another user's profile counts what they added.
+        /// Another user's profile counts what they added.
         /// </summary>
         [Fact]
         public void UserProfileCountsTheSitesTheyAdded()
@@ -159,7 +159,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 23: the whole sync reaches its end with the licence server finding the device on trial
+        /// The whole sync reaches its end with the licence server finding the device on trial
         /// (the app stays unactivated) and brings the new site; the rating waiting for upload goes up from the
         /// waiting uploads screen.
         /// </summary>
@@ -179,7 +179,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 19: an account made on the account screen, signed out from its details, is signed
+        /// An account made on the account screen, signed out from its details, is signed
         /// in again from the sign-in screen; a forgotten password sends the reset mail.
         /// </summary>
         [Fact]
@@ -202,7 +202,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 20: the account's new name is saved to the server, the verification mail is sent,
+        /// The account's new name is saved to the server, the verification mail is sent,
         /// and the account deleted leaves the app signed out at the next sync.
         /// </summary>
         [Fact]
@@ -229,7 +229,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 20's dead session on a JSON call: the trip sync of an account deleted elsewhere is refused
+        /// A dead session on a JSON call: the trip sync of an account deleted elsewhere is refused
         /// with 401, and the app signs out and says so.
         /// </summary>
         [Fact]
@@ -247,7 +247,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 19's refusals: a wrong password shows the sign-in error and leaves the app signed
+        /// Sign-in refusals: a wrong password shows the sign-in error and leaves the app signed
         /// out; a reset asked for an address no account has says so.
         /// </summary>
         [Fact]

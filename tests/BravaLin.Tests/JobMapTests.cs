@@ -25,7 +25,7 @@ using Xunit;
 
 namespace BravaLin.Tests
 {
-    // Jobs 1-4 and 27: the home screen's map and list, search, filters, site details and map
+    // The home screen's map and list, search, filters, site details and map
     // options, run through the app's own views and models against the server replacement.
     [Collection("Server address")]
     public class JobMapTests

@@ -88,7 +88,7 @@ namespace BravaLin.Tests
         }
     }
 
-    // Jobs 5-10 and 12: what a signed-in user does on a site's details page goes through the app's
+    // What a signed-in user does on a site's details page goes through the app's
     // own views and uploader to the server replacement and comes back.
     [Collection("Server address")]
     public class JobSiteContentTests : IClassFixture<SignedInApp>
@@ -109,7 +109,7 @@ namespace BravaLin.Tests
         // sent by the uploader.
         private static Site ServerSite(string name)
         {
-            // The app's own syncs and uploads (started by the sign-in or an earlier job) are over first.
+            // The app's own syncs and uploads (started by the sign-in or an earlier test) are over first.
             Until(() => !SiteContentUploader.Uploading && !WikiUpdater.IsUpdating);
             var site = new Site { Name = name, Region = 3, Type = SiteType.List.Find(1), Coords = new Models.Maps.Location(-41.2, 174.8) };
             OnMain(() =>
@@ -203,7 +203,7 @@ namespace BravaLin.Tests
             Assert.Equal("Bring <coins> & a torch", site.Loader.PersonalNote.PersonalNote);
         }
 
-        // Job 10 on the user's other phone: the note's sync keeps the server's note when the phone has none.
+        // On the user's other phone: the note's sync keeps the server's note when the phone has none.
         [Fact]
         public void PersonalNoteSyncTakesTheServersNote()
         {
@@ -457,7 +457,7 @@ namespace BravaLin.Tests
             Assert.Equal("1 River Road", Database.Details.OpenAndSelectWhereSiteId(edited.Id).Find(SiteDetail.TypeAddress).Text);
         }
 
-        // Job 5, a new site: the main menu's Add New Site opens the editor; the site is put at the
+        // A new site: the main menu's Add New Site opens the editor; the site is put at the
         // map's centre (Set Location, Choose on Map, Save), typed and named, sent to the server and
         // shown in the list and on the map.
         [Fact]

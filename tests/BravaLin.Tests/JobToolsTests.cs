@@ -32,7 +32,7 @@ using Xunit;
 
 namespace BravaLin.Tests
 {
-    // Jobs 13-17 on the booted program: trip planner, checklists, compass, satellite finder, forum.
+    // The tools on the booted program: trip planner, checklists, compass, satellite finder, forum.
     // The app talks to TestApp's server replacement (pointed at again, other tests move the address).
     [Collection("Server address")]
     public class JobToolsTests : IDisposable
@@ -109,7 +109,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 14: the template list, once a box is ticked, goes up with the sync button; signed out
+        /// The template list, once a box is ticked, goes up with the sync button; signed out
         /// (the lists go) and in again, the next sync brings it back ticked. Its row's menu renames
         /// and deletes it.
         /// </summary>
@@ -214,7 +214,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 13: a trip made from the planner's first prompt, with places, a note added between
+        /// A trip made from the planner's first prompt, with places, a note added between
         /// two of them (the legs stay as they were) and a header, edited from the "..." menus of
         /// its rows and of its map card, goes up with the sync button; on a phone that has lost
         /// its trips signing in brings it back with them, and reopened it shows its legs'
@@ -384,7 +384,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 17: a guest reads the forums (and is asked to sign in: the note's Sign In shows the
+        /// A guest reads the forums (and is asked to sign in: the note's Sign In shows the
         /// sign-in page); signed in, a new thread is posted in a forum, followed, reported and
         /// deleted.
         /// </summary>
@@ -449,7 +449,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 15: the stand-in phone has no compass; the compass opens, and once it has slid in
+        /// The stand-in phone has no compass; the compass opens, and once it has slid in
         /// says so.
         /// </summary>
         [Fact]
@@ -463,7 +463,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// Job 16: the satellites come from the bundled satellites.dbx; the one chosen is stored
+        /// The satellites come from the bundled satellites.dbx; the one chosen is stored
         /// and its dish angles shown.
         /// </summary>
         [Fact]

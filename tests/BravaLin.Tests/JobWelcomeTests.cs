@@ -38,7 +38,7 @@ using Region = BravaLin.Models.Wiki.Region;
 
 namespace BravaLin.Tests
 {
-    // Jobs 21, 22, 24-26 and 28-30 on the started program: offline maps and content, help and
+    // On the started program: offline maps and content, help and
     // contact, guidelines and disclaimer, the welcome pages, language, the update prompt, and the
     // trial that stays in force. The app talks to TestApp's server replacement.
     [Collection("Server address")]
@@ -52,7 +52,7 @@ namespace BravaLin.Tests
             TestApp.PointAt(TestApp.ServerUrl);
         }
 
-        // Job 21: a map file the server offers is listed in Offline Maps once the welcome step has
+        // A map file the server offers is listed in Offline Maps once the welcome step has
         // fetched the map list; Download (confirmed off wifi) writes it into the offline map folder.
         [Fact]
         public void MapDownloadedFromOfflineMapsIsInTheMapFolder()
@@ -76,7 +76,7 @@ namespace BravaLin.Tests
             Assert.Equal(bytes, File.ReadAllBytes(file));
         }
 
-        // Job 21, the download the welcome's "Maps" toggle asks for (downloadMaps): once the map
+        // The download the welcome's "Maps" toggle asks for (downloadMaps): once the map
         // list is in, an area of an offline region that is not on the phone yet is queued and
         // fetched by itself, and the request is then done with.
         [Fact]
@@ -103,7 +103,7 @@ namespace BravaLin.Tests
             }
         }
 
-        // Job 22: a region switched on in Offline Content and synced (Sync Now runs the whole
+        // A region switched on in Offline Content and synced (Sync Now runs the whole
         // update chain) brings the comments other users wrote on its sites into the phone's
         // content database, and the region's row counts them.
         [Fact]
@@ -142,7 +142,7 @@ namespace BravaLin.Tests
             public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
         }
 
-        // Job 24: Help / FAQ lists the topics of the help document, the one shipped with the app
+        // Help / FAQ lists the topics of the help document, the one shipped with the app
         // as on a new install (no copy stored yet); a topic opens its questions and a question its
         // answer.
         [Fact]
@@ -165,7 +165,7 @@ namespace BravaLin.Tests
             Assert.Contains("How do I find a site near me?</h1><p>Open the map", ((HtmlWebViewSource)answer.FindByName<WebView>("WebAnswer").Source).Html);
         }
 
-        // Job 24: Email Us sends the message to the server, which keeps it, and says so.
+        // Email Us sends the message to the server, which keeps it, and says so.
         [Fact]
         public void MessageSentFromEmailUsIsKeptByTheServer()
         {
@@ -183,7 +183,7 @@ namespace BravaLin.Tests
             Assert.StartsWith("The Otago map is out of date.", db.ExecuteScalar<string>("SELECT text FROM mails WHERE kind = 'contact' AND name = ?", "Ann Lee"));
         }
 
-        // Job 25: Community Guidelines and Disclaimer show the server's documents; the guidelines
+        // Community Guidelines and Disclaimer show the server's documents; the guidelines
         // the copy shipped with the app, as on a new install (no copy stored yet).
         [Fact]
         public void GuidelinesAndDisclaimerShowTheServersDocuments()
@@ -201,7 +201,7 @@ namespace BravaLin.Tests
             Assert.Contains("you use the information at your own risk", ((HtmlWebViewSource)disclaimer.Source).Html);
         }
 
-        // Job 26: the first-run welcome as a guest: Skip, a region chosen for offline use (wifi
+        // The first-run welcome as a guest: Skip, a region chosen for offline use (wifi
         // only when asked), the disclaimer accepted, the one shipped with the app as on a new
         // install (no copy stored yet); the finished page closes it, the region stays chosen and
         // the welcome is not shown again.
@@ -235,7 +235,7 @@ namespace BravaLin.Tests
             }
         }
 
-        // Job 29: a newer version on the server brings up the update prompt when the app has
+        // A newer version on the server brings up the update prompt when the app has
         // loaded; Update Now hands the store link to the phone.
         [Fact]
         public void NewerVersionOnTheServerBringsUpTheUpdatePrompt()
@@ -257,7 +257,7 @@ namespace BravaLin.Tests
             }
         }
 
-        // Job 30: the trial stays in force. A device the licence server first saw 15 days ago is
+        // The trial stays in force. A device the licence server first saw 15 days ago is
         // past its trial: the sync's activation step covers the app with the trial screen and
         // stops there (tried again in 15 minutes). On the cover the activation code is refused by
         // the licence server and Unlock buys nothing (billing answers unpaid): the app stays
@@ -300,7 +300,7 @@ namespace BravaLin.Tests
             }
         }
 
-        // Job 28: the language chosen is kept in the phone's preferences and is the one the app
+        // The language chosen is kept in the phone's preferences and is the one the app
         // starts in (App.SetLanguage reads it back); choosing it again changes nothing.
         [Fact]
         public void ChosenLanguageIsKeptForTheNextStart()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BravaLin.Tests
 {
-    // The server's replies are wrapped in <ok>/<fail>; every job reads its result through these rules.
+    // The server's replies are wrapped in <ok>/<fail>; every call reads its result through these rules.
     public class ParserExTests
     {
         [Fact]
