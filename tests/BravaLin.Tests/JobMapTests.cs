@@ -72,7 +72,7 @@ namespace BravaLin.Tests
         }
 
         [Fact]
-        public async Task Job1_SitesOnTheServerShowOnTheListAndTheMap()
+        public async Task SitesOnTheServerShowOnTheListAndTheMap()
         {
             var id = await PostSite("Riverside Camp", 3, 1, -41.2, 174.8);
 
@@ -93,7 +93,7 @@ namespace BravaLin.Tests
         // The search bar's results: a typed place is looked up on the server, a typed site name
         // offers the site, typed coordinates the point; tapping them moves the map there.
         [Fact]
-        public async Task Job2_SearchBarFindsAPlaceASiteByNameAndCoordinates()
+        public async Task SearchBarFindsAPlaceASiteByNameAndCoordinates()
         {
             var id = await PostSite("Nelson Lakes Camp", 3, 1, -41.80, 172.84);
             UpdateSiteList();
@@ -119,7 +119,7 @@ namespace BravaLin.Tests
         // The filters page from the search bar: a type switched off hides its sites once applied,
         // and the filters kept as a named set in filters.dbx load back the same.
         [Fact]
-        public async Task Job3_TypeFilterHidesItsSitesAndTheSavedSetLoadsBack()
+        public async Task TypeFilterHidesItsSitesAndTheSavedSetLoadsBack()
         {
             var camp = await PostSite("Beach Camp", 3, 1, -41.3, 174.7);
             var rest = await PostSite("Hill Rest Area", 3, 8, -41.4, 174.6);
@@ -173,7 +173,7 @@ namespace BravaLin.Tests
         // A site tapped in the list opens its details page, whose weather panel shows the
         // forecast the server (its own, seeded with a forecast) has for the place.
         [Fact]
-        public async Task Job4_SiteDetailsShowTheSiteAndItsWeather()
+        public async Task SiteDetailsShowTheSiteAndItsWeather()
         {
             var id = await PostSite("Glacier Camp", 3, 1, -43.4, 170.2);
             UpdateSiteList();
@@ -213,7 +213,7 @@ namespace BravaLin.Tests
         // The map's settings button opens the map options; the satellite layer chosen there is
         // what the map shows and what the next start asks for.
         [Fact]
-        public async Task Job27_MapOptionsSwitchToSatelliteAndDirectionsOpenTheNavigationApp()
+        public async Task MapOptionsSwitchToSatelliteAndDirectionsOpenTheNavigationApp()
         {
             TestApp.OnMain(() => { Page.Descendants().OfType<MapButtonsView>().Single().FindByName<ButtonView2>("BtnSettings").Click(); return 0; });
             WaitFor(() => MapOptionsView.Current?.Descendants().OfType<MapLayerView>().Count() == 3, "the map options show the layers");
