@@ -1,5 +1,5 @@
 // Replacement of the app's server, which can't be had: a small ASP.NET Core minimal API on
-// 127.0.0.1 that answers the calls the app's jobs make, in the app's own wire format (form posts
+// 127.0.0.1 that answers the calls the app makes, in the app's own wire format (form posts
 // with the PostDataKeys fields of BravaLin.Common; "<ok>"/"<fail>" and raw XML replies as the app's
 // updaters parse them; the ResponseContractBase JSON envelope of BravaLin.DataContracts). Every
 // reply is computed from what earlier calls stored in its SQLite file. It is also the licence
