@@ -66,7 +66,7 @@ namespace BravaLin.Server
             {
                 AccountId = a.I("id"), Email = a.S("email"), Name = Call.XmlEnc(a.S("name")), DateOfBirth = a.S("dob"), Photo = a.I("photo"),
                 Phone = a.S("phone"), State = a.S("state"), FavoritePlaceToCamp = a.S("place"), Verified = a.I("verified"), Flags = a.I("flags"),
-                Blocked = (int)db.Long("SELECT COUNT(*) FROM bans WHERE account = ?", a.I("id")) > 0 ? 1 : 0,
+                Blocked = db.Long("SELECT COUNT(*) FROM bans WHERE account = ?", a.I("id")) > 0 ? 1 : 0,
             };
             var json = JsonSerializer.SerializeToNode(info).AsObject();
             json["Id"] = info.AccountId;
