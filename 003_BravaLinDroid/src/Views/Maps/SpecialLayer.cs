@@ -71,7 +71,7 @@ namespace BravaLin.Droid.Views.Maps
         /// anchor, about 10 ms apart. Each step runs on the main thread, and the callout is
         /// re-attached each time. tempSymbol must be set while a marker is being dragged.
         /// </summary>
-        private async Task db()
+        private async Task AnimateLift()
         {
             for (var i = 2; i <= 10; i += 2)
             {
