@@ -184,9 +184,9 @@ namespace BravaLin.Droid.Views.Core
                     Bitmap resized = Bitmap.CreateScaledBitmap(bitmap, (int)ToPxFloat(btn.WidthRequest - btn.Padding.HorizontalThickness),
                     (int)ToPxFloat(btn.HeightRequest - btn.Padding.VerticalThickness), true);
                     
-                    Drawable drawablee = new BitmapDrawable(context.Resources, resized);       
+                    Drawable drawable = new BitmapDrawable(context.Resources, resized);       
                     // The image goes in the top compound slot, above the text.
-                    Control.SetCompoundDrawablesWithIntrinsicBounds(null, drawablee, null, null);
+                    Control.SetCompoundDrawablesWithIntrinsicBounds(null, drawable, null, null);
                 }
             }
         }
