@@ -177,9 +177,9 @@ namespace BravaLin.Common.Models
         /// <summary>
         /// Puts the item at the caller's position, which must keep the id order.
         /// </summary>
-        public void Insert(int pos, T user)
+        public void Insert(int pos, T item)
         {
-            list.Insert(pos, user);
+            list.Insert(pos, item);
         }
 
         /// <summary>

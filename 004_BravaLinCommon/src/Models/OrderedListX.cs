@@ -65,9 +65,9 @@ namespace BravaLin.Common.Models
             list.Add(x);
         }
 
-        public void Insert(int pos, T user)
+        public void Insert(int pos, T item)
         {
-            list.Insert(pos, user);
+            list.Insert(pos, item);
         }
 
         /// <summary>
