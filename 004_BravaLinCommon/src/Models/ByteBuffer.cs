@@ -57,10 +57,10 @@ namespace BravaLin.Common.Models
         /// </summary>
         private void Expand(int newlen)
         {
-            byte[] old = new byte[System.Math.Max(_buffer.Length * 2, newlen)];
-            System.Buffer.BlockCopy(this._buffer, 0, old, 0, this._length);
+            byte[] expanded = new byte[System.Math.Max(_buffer.Length * 2, newlen)];
+            System.Buffer.BlockCopy(this._buffer, 0, expanded, 0, this._length);
 
-            this._buffer = old;
+            this._buffer = expanded;
         }
 
         /// <summary>
