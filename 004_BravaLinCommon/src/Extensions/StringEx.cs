@@ -82,7 +82,7 @@ namespace BravaLin.Common.Extensions
             }
 
             // Stores the returned value
-            double returnLong = 0.0;
+            double result = 0.0;
             double sign;
             // Order stays -1 until a separator is seen, then counts fraction digits as a power of
             // ten: "3.25" gives 325 / 100 = 3.25.
@@ -117,8 +117,8 @@ namespace BravaLin.Common.Extensions
                 if (c >= '0' && c <= '9')
                 {
                     // Add the number to the result and multiply by 10
-                    returnLong *= 10;
-                    returnLong += c - '0';
+                    result *= 10;
+                    result += c - '0';
 
                     // Multiply the order and check for maximum
                     if (order == -1 || (order *= 10) != 1000000)
@@ -143,16 +143,16 @@ namespace BravaLin.Common.Extensions
                 }
             }
 
-            returnLong *= sign;
+            result *= sign;
 
             // Check for fractions
             if (order == -1)
             {
-                return returnLong;
+                return result;
             }
             else
             {
-                return returnLong / order;
+                return result / order;
             }
         }
 
