@@ -309,7 +309,7 @@ namespace BravaLin.Common.Extensions
             string output = "";
 
             // States that an empty line was added
-            bool train = false;
+            bool emptyLineAdded = false;
 
             // Go through the lines
             foreach (string l in lines)
@@ -324,19 +324,19 @@ namespace BravaLin.Common.Extensions
                     output = $"{output}{line}\n";
 
                     // Reset the empty state
-                    train = false;
+                    emptyLineAdded = false;
                 }
                 else
                 {
 
                     // Add the empty line if the previous one was not empty
-                    if (!train)
+                    if (!emptyLineAdded)
                     {
                         output = $"{output}{line}\n";
                     }
 
                     // Set the empty state
-                    train = true;
+                    emptyLineAdded = true;
                 }
             }
 
