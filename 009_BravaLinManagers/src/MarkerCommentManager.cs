@@ -37,11 +37,11 @@ namespace BravaLin.Managers
             data.Add(new PostData(PostDataKeys.MarkerId, entity.MarkerId));
             data.Add(new PostData(PostDataKeys.Comment, entity.Comment));
             
-            var dataRepsonse = await _markerCommentWebService.AddCommentAsync(data);
+            var dataResponse = await _markerCommentWebService.AddCommentAsync(data);
 
             // Returns the comment as mapped from the reply, so callers can show server-set fields
             // without a second fetch.
-            return ManagerToolkit.Map<MarkerCommentEntity>(dataRepsonse);
+            return ManagerToolkit.Map<MarkerCommentEntity>(dataResponse);
         }
 
         public async Task<MarkerCommentEntity> UpdateCommentAsync(MarkerCommentUpdateRequestEntity entity)
@@ -56,9 +56,9 @@ namespace BravaLin.Managers
             data.Add(new PostData(PostDataKeys.Comment, entity.Comment));
             data.Add(new PostData(PostDataKeys.CommentId, entity.CommentId));
 
-            var dataRepsonse = await _markerCommentWebService.UpdateCommentAsync(data);
+            var dataResponse = await _markerCommentWebService.UpdateCommentAsync(data);
 
-            return ManagerToolkit.Map<MarkerCommentEntity>(dataRepsonse);
+            return ManagerToolkit.Map<MarkerCommentEntity>(dataResponse);
         }
 
         public async Task DeleteCommentAsync(MarkerCommentDeleteRequestEntity entity)
