@@ -35,10 +35,9 @@ namespace BravaLin.Profiles
 
             #region Marker Ban
 
-            // The lambda parameter named s refers to the destination; the date is parsed the same
-            // way as for general bans.
+            // The date is parsed the same way as for general bans.
             CreateMap<UserMarkerBanDataObject, MarkerBanItemEntity>()
-                .ForMember(s => s.DateUpdated, opt => opt.MapFrom(s => DateTimeOffset.Parse(s.DateUpdated)));
+                .ForMember(d => d.DateUpdated, opt => opt.MapFrom(s => DateTimeOffset.Parse(s.DateUpdated)));
 
             #endregion
 
