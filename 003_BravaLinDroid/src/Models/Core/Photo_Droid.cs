@@ -514,7 +514,6 @@ namespace BravaLin.Droid.Models.Core
                     }
                     catch (Exception ex)
                     {
-                        var msg = ex.Message;
                     }
                 }
             }

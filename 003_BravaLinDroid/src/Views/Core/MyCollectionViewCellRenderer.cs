@@ -22,7 +22,6 @@ namespace BravaLin.Droid.Views.Core
         protected override void OnElementChanged(ElementChangedEventArgs<MyCollectionViewCell> e)
         {
             base.OnElementChanged(e);
-            var _ = e.OldElement;
             // CellView is null once the cell is detached, which the list lookup checks.
             CellView = e.NewElement;
         }

@@ -34,7 +34,6 @@ namespace BravaLin.Droid.Views.Core
 
             // The old view's renderer link is cleared before the new one is linked.
             collectionView?.SetIRenderer(null);
-            var _ = elementChangedEvent.OldElement;
 
             collectionView = elementChangedEvent.NewElement as MyCollectionView;
 

@@ -323,7 +323,6 @@ namespace BravaLin.Droid.Views.Maps
             }
             catch (System.Exception e)
             {
-                var t = e.Message;
             }
         }
 
