@@ -51,10 +51,9 @@ namespace BravaLin.Common.JsonConverters
                 // Tries integers first, then doubles: 0 and 0.0 give false, while 2 or 0.5 give
                 // true.
                 case JsonTokenType.Number:
-                    var valueLong = reader.TryGetInt64(out var l) ? Convert.ToBoolean(l) :
+                    return reader.TryGetInt64(out var l) ? Convert.ToBoolean(l) :
                         reader.TryGetDouble(out var val) ? Convert.ToBoolean(val) :
                         false;
-                    return valueLong;
                 // Null tokens and any other token type throw.
                 default:
                     throw new JsonException();
