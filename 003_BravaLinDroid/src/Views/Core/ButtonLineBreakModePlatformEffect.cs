@@ -57,7 +57,7 @@ namespace BravaLin.Droid.Views.Core
                         // A null Text is replaced with empty so the Replace below cannot throw.
                         button.Text ??= string.Empty;
 
-                        ((Xamarin.Forms.Button)Element).Text = ((Xamarin.Forms.Button)Element).Text.Replace(' ', '\u00A0');
+                        button.Text = button.Text.Replace(' ', '\u00A0');
                         btn.Ellipsize = null;
                         btn.SetSingleLine(false);
                         break;

@@ -71,8 +71,8 @@ namespace BravaLin.Droid.Views.Core
 
             if (elementChangedEvent.OldElement != null)
             {
-                (listView as AView)?.SetOnTouchListener(null);
-                (listView as AView)?.SetOnScrollChangeListener(null);
+                listView?.SetOnTouchListener(null);
+                listView?.SetOnScrollChangeListener(null);
                 if (scrollListener != null)
                 {
                     listView.RemoveOnScrollListener(scrollListener);
@@ -88,7 +88,7 @@ namespace BravaLin.Droid.Views.Core
                 listView = this;
                 scrollListener = new MyOnScrollListener();
                 listView.AddOnScrollListener(scrollListener);
-                (listView as AView).SetOnTouchListener(this);
+                listView.SetOnTouchListener(this);
             }
         }
 
@@ -496,7 +496,7 @@ namespace BravaLin.Droid.Views.Core
                     // source list having already been reordered by the move call above.
                     fromRenderer.CellView.BindingContext = items[index];
                     toRenderer.CellView.BindingContext = items[index + offset];
-                    return toRenderer as DraggableCellViewRenderer;
+                    return toRenderer;
                 }
             }
             return null;
@@ -552,14 +552,14 @@ namespace BravaLin.Droid.Views.Core
             int position = GetChildIndex(draggingCellViewRenderer);
             if (popPosition > 0 && position > 0 && position - 1 < listView.ChildCount)
             {
-                (((listView.GetChildAt(position - 1) as ItemContentView).GetChildAt(0) as DraggableCellViewRenderer) as AView).GetGlobalVisibleRect(tempRect);
+                ((listView.GetChildAt(position - 1) as ItemContentView).GetChildAt(0) as DraggableCellViewRenderer).GetGlobalVisibleRect(tempRect);
                 // Threshold in list pixels for an upward swap: a quarter of the way down the row
                 // above. Example: row top 200 and height 100 give 225.
                 swapUpPosition = tempRect.Top - listViewOffset.Y + (int)(tempRect.Height() * 0.25f);
             }
             if (position >= 0 && position + 1 < listView.ChildCount)
             {
-                (((listView.GetChildAt(position) as ItemContentView).GetChildAt(0) as DraggableCellViewRenderer) as AView).GetGlobalVisibleRect(tempRect);
+                ((listView.GetChildAt(position) as ItemContentView).GetChildAt(0) as DraggableCellViewRenderer).GetGlobalVisibleRect(tempRect);
                 // Threshold for a downward swap: three quarters of the way down the dragged row.
                 // Example: top 300 and height 100 give 375.
                 swapDownPosition = tempRect.Top - listViewOffset.Y + (int)(tempRect.Height() * 0.75f);

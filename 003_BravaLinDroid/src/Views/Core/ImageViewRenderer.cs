@@ -44,7 +44,7 @@ namespace BravaLin.Droid.Views.Core
                 {
                     // Cache picks the cached bitmap loader; the result is stored on the element so
                     // reloading is skipped next time.
-                    imageView.Image = imageView.Source != null ? imageView.Cache ? (object)Bitmaps.FromCachedResource(imageView.Source) : (object)Bitmaps.FromResource(imageView.Source) : null;
+                    imageView.Image = imageView.Source != null ? imageView.Cache ? Bitmaps.FromCachedResource(imageView.Source) : Bitmaps.FromResource(imageView.Source) : null;
                 }
 
                 if (imageView.Image != null)

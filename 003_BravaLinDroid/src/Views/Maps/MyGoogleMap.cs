@@ -663,7 +663,7 @@ namespace BravaLin.Droid.Views.Maps
         private View SetGoogleFlyout(string name, object image)
         {
             // Load the view.
-            var view = ((Activity)MainActivity.Current).LayoutInflater.Inflate(idGoogleinfopopup, null);
+            var view = MainActivity.Current.LayoutInflater.Inflate(idGoogleinfopopup, null);
 
             // Title.
             var text = view.FindViewById<TextView>(idLblTitle);
