@@ -52,7 +52,7 @@ namespace BravaLin.Droid.Models.Core
                 }
             }
 
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
                 textView.HyphenationFrequency = Android.Text.HyphenationFrequency.None;
             }
