@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using BravaLin.Common.Constants;
 using BravaLin.Common.Models;
 using BravaLin.DataContracts;
 using BravaLin.DataObjects;
@@ -141,9 +142,9 @@ namespace BravaLin.Managers
 
             // Ban type ids come from app settings by name; a name missing from settings means that
             // kind of ban is never reported.
-            if (banTypes.Any(x => x.Name == "AllSites"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_AllSites))
             {
-                var allSitesBanType = banTypes.First(x => x.Name == "AllSites");
+                var allSitesBanType = banTypes.First(x => x.Name == AppConstants.Bans_AllSites);
                 // When isUnreadOnly is false the second part of the condition is always true, so
                 // read state is ignored.
                 var allSitesBan = bans.FirstOrDefault(x => x.BanTypeId == allSitesBanType.Id && (isUnreadOnly ? !x.IsRead : isUnreadOnly == false));
@@ -156,9 +157,9 @@ namespace BravaLin.Managers
                 }
             }
 
-            if (banTypes.Any(x => x.Name == "EditAllSites"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_EditAllSites))
             {
-                var editAllSitesBanType = banTypes.First(x => x.Name == "EditAllSites");
+                var editAllSitesBanType = banTypes.First(x => x.Name == AppConstants.Bans_EditAllSites);
                 var editAllSitesBan = bans.FirstOrDefault(x => x.BanTypeId == editAllSitesBanType.Id && (isUnreadOnly ? !x.IsRead : isUnreadOnly == false));
                 if (editAllSitesBan != null)
                 {
@@ -167,9 +168,9 @@ namespace BravaLin.Managers
                 }
             }
 
-            if (banTypes.Any(x => x.Name == "Forums"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_Forums))
             {
-                var forumBanType = banTypes.First(x => x.Name == "Forums");
+                var forumBanType = banTypes.First(x => x.Name == AppConstants.Bans_Forums);
                 var forumBan = bans.FirstOrDefault(x => x.BanTypeId == forumBanType.Id && (isUnreadOnly ? !x.IsRead : isUnreadOnly == false));
                 if (forumBan != null)
                 {
@@ -206,9 +207,9 @@ namespace BravaLin.Managers
             var bans = _bansRepository.GetGeneralBans(userId);
             var banTypes = _appSettings.BanTypes;
 
-            if (banTypes.Any(x => x.Name == "Forums"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_Forums))
             {
-                var forumBanType = banTypes.First(x => x.Name == "Forums");
+                var forumBanType = banTypes.First(x => x.Name == AppConstants.Bans_Forums);
                 return bans.FirstOrDefault(x => x.BanTypeId == forumBanType.Id && !x.IsViewRead) != null;
             }
 
@@ -222,9 +223,9 @@ namespace BravaLin.Managers
             var bans = _bansRepository.GetGeneralBans(userId);
             var banTypes = _appSettings.BanTypes;
 
-            if (banTypes.Any(x => x.Name == "Forums"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_Forums))
             {
-                var forumBanType = banTypes.First(x => x.Name == "Forums");
+                var forumBanType = banTypes.First(x => x.Name == AppConstants.Bans_Forums);
                 // Only the first unviewed forum ban is marked; any further one stays unviewed.
                 var forumBan = bans.FirstOrDefault(x => x.BanTypeId == forumBanType.Id && !x.IsViewRead);
                 if (forumBan != null)
@@ -246,9 +247,9 @@ namespace BravaLin.Managers
             var banResponse = new MarkerBanEntity();
             var banTypes = _appSettings.MarkerBanAccountTypes;
 
-            if (banTypes.Any(x => x.Name == "Site"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_Sites_Site))
             {
-                var siteBanType = banTypes.First(x => x.Name == "Site");
+                var siteBanType = banTypes.First(x => x.Name == AppConstants.Bans_Sites_Site);
                 var siteBan = bans.FirstOrDefault(x => x.MarkerBannedAccountTypeId == siteBanType.Id && (isUnreadOnly ? !x.IsRead : isUnreadOnly == false));
                 if (siteBan != null)
                 {
@@ -257,9 +258,9 @@ namespace BravaLin.Managers
                 }
             }
 
-            if (banTypes.Any(x => x.Name == "Edit"))
+            if (banTypes.Any(x => x.Name == AppConstants.Bans_Sites_EditSite))
             {
-                var editBanType = banTypes.First(x => x.Name == "Edit");
+                var editBanType = banTypes.First(x => x.Name == AppConstants.Bans_Sites_EditSite);
                 var editBan = bans.FirstOrDefault(x => x.MarkerBannedAccountTypeId == editBanType.Id && (isUnreadOnly ? !x.IsRead : isUnreadOnly == false));
                 if (editBan != null)
                 {
