@@ -29,7 +29,7 @@ namespace BravaLin.Managers.Interfaces
             var postData = entity.ToPostData();
             // Uses local time with no offset, in a 24-hour format, for example "2020-03-05
             // 14:07:09". The server cannot tell which time zone it came from.
-            postData.Add(new PostData(PostDataKeys.Date,DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
+            postData.Add(new PostData(PostDataKeys.Date,DateTime.Now.ToString(AppConstants.DateFormatWithTime)));
             var result = await _customNotificationsWebServices.GetCustomNotificationAsync(postData);
             return ManagerToolkit.Map<List<CustomNotificationEntity>>(result);
         }
