@@ -47,7 +47,7 @@ namespace BravaLin.Droid.Views.Maps
         }
 
         /// <summary>
-        /// Reports whether any MarkerLayer sits below this one in the layer list. The loop stops
+        /// True when no other MarkerLayer sits below this one in the layer list. The loop stops
         /// before index 0, so layer 0 is never checked.
         /// </summary>
         public bool IsFirstMarkerLayer()
