@@ -97,7 +97,7 @@ namespace BravaLin.Views.Checklists
 		{
 			PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_RenameChecklist, null, null, list.Name, "", 64, PopupBoxInputType.Default, "Cancel", "Ok", null, null, PopupBoxTransition.Default, (box, which2, text) =>
 			{
-				if (which2 == 0)
+				if (which2 == PopupBox.Ok)
 				{
 					var t = text.ToSafeText(false);
 					// A name that is empty after ToSafeText or unchanged is neither saved nor
@@ -142,7 +142,7 @@ namespace BravaLin.Views.Checklists
 		{
 			PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_DeleteChecklistQuestion, string.Format(AppResources.PopupBox_Message_DeleteChecklistPermanentlyQuestion, list.Name), null, null, AppResources.Button_No, AppResources.Button_Delete, null, null, false, PopupBoxTransition.Default, (b, w, t) =>
 			{
-				if (w == 0)
+				if (w == PopupBox.Ok)
 				{
 					Database.Checklists.SoftDeleteList(list);
 

@@ -124,7 +124,7 @@ namespace BravaLin.Views.Checklists
 			PopupBox.Input(MainPage.MainPageView.Current, AppResources.PopupBox_Title_NewGroup, AppResources.PopupBox_Message_NewGroup, null, string.Empty, AppResources.Lbl_GroupName, 50, 
 				PopupBoxInputType.Normal, AppResources.Button_Cancel, AppResources.Button_Ok, null, Clipboard == null ? null : AppResources.Button_Paste, PopupBoxTransition.Fade, (box, which, text) =>
 			{
-				if (which == 0)
+				if (which == PopupBox.Ok)
 				{
 					var name = text.ToSafeText(false).Trim();
 					// Names are trimmed at both ends, and a name that is empty after trimming is
@@ -162,7 +162,7 @@ namespace BravaLin.Views.Checklists
 						});
 					}
 				}
-				else if (which == 1)
+				else if (which == PopupBox.Neutral)
 				{
 					// Pasting is offered only while the clipboard holds a group.
 					PasteGroup();
@@ -290,7 +290,7 @@ namespace BravaLin.Views.Checklists
 			PopupBox.Input(MainPage.MainPageView.Current, AppResources.PopupTitle_Title_Rename + " " + type, null, null, current, "", 50, PopupBoxInputType.Normal, "Cancel", "Ok", null, null, 
 				PopupBoxTransition.Fade, (box, which, text) =>
 			{
-				if (which == 0)
+				if (which == PopupBox.Ok)
 				{
 					var name = text.ToSafeText(false).Trim();
 					if (name.Length > 0)
@@ -332,7 +332,7 @@ namespace BravaLin.Views.Checklists
 			PopupBox.Question(MainPage.MainPageView.Current, AppResources.PopupTitle_Title_Delete + " " + type + "?", string.Format(AppResources.PopupBox_Message_DeleteChecklistPermanentlyQuestion, current),
 				null, null, AppResources.Button_Cancel, AppResources.Button_Delete, null, null, false, PopupBoxTransition.Fade, (box, which, text) =>
 				{
-					if (which == 0) 
+					if (which == PopupBox.Ok) 
 					{
 						Task.Run(() =>
 						{

@@ -224,9 +224,9 @@ namespace BravaLin.Views.Checklists
             // Input is limited to 50 characters.
             PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_NewChecklist, AppResources.PopupBox_Message_NewChecklist, null, String.Empty, "", 50, PopupBoxInputType.Text, "Cancel", "Ok", null, null, PopupBoxTransition.Fade, (box, which, text) =>
             {
-                // A list is created only for which == 0 and text with at least one character left
+                // A list is created only for Ok and text with at least one character left
                 // after ToSafeText. The stored name is text.Trim(), not the ToSafeText result.
-                if (which == 0 && text.ToSafeText(false, false).Length > 0)
+                if (which == PopupBox.Ok && text.ToSafeText(false, false).Length > 0)
                 {
                     Task.Run(() =>
                     {

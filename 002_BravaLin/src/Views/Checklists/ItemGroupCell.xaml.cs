@@ -59,9 +59,9 @@ namespace BravaLin.Views.Checklists
             {
                 var group = item as ItemGroup;
                 PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_NewItem, AppResources.PopupBox_Message_NewItem, null, string.Empty, "", 30, PopupBoxInputType.Text, "Cancel", "Ok", default(Color?), null, PopupBoxTransition.Scale, (box, which, text) => {
-                    // Only button index 0 creates an item. Any other index closes the popup
+                    // Only Ok creates an item. Any other answer closes the popup
                     // without a change.
-                    if (which != 0) { return; }
+                    if (which != PopupBox.Ok) { return; }
                     var name = StringEx.ToSafeText(text, false, false);
                     // The name is checked after ToSafeText cleans it. If nothing is left, no item
                     // is created and nothing is written.

@@ -93,10 +93,10 @@ namespace BravaLin.Views.FiltersPage
                     PopupBox.Message(MainPageView.Current, AppResources.PopupBox_Title_LoadFilters, AppResources.PopupBox_Message_LoadFilters_NoFiltersSaved, null, false, AppResources.Button_Close);
                     return;
                 }
-                // No row is preselected, and a result of -1 means the list was cancelled.
+                // No row is preselected, and Cancel means the list was cancelled.
                 PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_LoadFilters, null, list.ToArray(), -1, "Cancel", PopupBoxTransition.SlideHorizontal, (box, which, text) =>
                 {
-                    if (which != -1)
+                    if (which != PopupBox.Cancel)
                     {
                         Database.Filters.LoadSettingsAsync(list[which], (xml) =>
                         {

@@ -602,9 +602,9 @@ namespace BravaLin.Views.Forum
                         AppResources.Button_Back,
                         AppResources.Button_Open, null, null, false, PopupBoxTransition.Slide, (b, w, t) =>
                         {
-                            // As in the other questions here, 0 is the second, confirming button
+                            // As in the other questions here, Ok is the second, confirming button
                             // (Open).
-                            if (w == 0)
+                            if (w == PopupBox.Ok)
                             {
                                 try
                                 {
@@ -678,7 +678,7 @@ namespace BravaLin.Views.Forum
             {
                 tbMessage.Unfocus();
 
-                if (which == -1)
+                if (which == PopupBox.Cancel)
                 {
                     // A draft over 10 trimmed characters asks before it is thrown away. DontClose
                     // keeps the editor open while the question is up.
@@ -687,7 +687,7 @@ namespace BravaLin.Views.Forum
                         box.DontClose();
                         PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_Cancel, AppResources.PopupBox_Message_CancelQuestion, null, null, AppResources.Button_No, AppResources.Button_Yes, null, null, false, PopupBoxTransition.Slide, (b, w, t) =>
                         {
-                            if (w == 0)
+                            if (w == PopupBox.Ok)
                             {
                                 // The text is cleared first so the length check above cannot hold
                                 // the box open when it closes.
@@ -698,7 +698,7 @@ namespace BravaLin.Views.Forum
                     }
                 }
 
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                     var text = tbMessage.Text.ToSafeText(false);
 
@@ -760,14 +760,14 @@ namespace BravaLin.Views.Forum
             {
                 tbMessage.Unfocus();
 
-                if (which == -1)
+                if (which == PopupBox.Cancel)
                 {
                     if (tbMessage.Text.Trim().Length > 10)
                     {
                         box.DontClose();
                         PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_Cancel, AppResources.PopupBox_Message_CancelQuestion, null, null, AppResources.Button_No, AppResources.Button_Yes, null, null, false, PopupBoxTransition.Slide, (b, w, t) =>
                         {
-                            if (w == 0)
+                            if (w == PopupBox.Ok)
                             {
                                 tbMessage.Text = "";
                                 box.OnBackPressed();
@@ -776,7 +776,7 @@ namespace BravaLin.Views.Forum
                     }
                 }
 
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                     var text = tbMessage.Text.ToSafeText(false);
 
@@ -888,7 +888,7 @@ namespace BravaLin.Views.Forum
                         "Cancel",
                         PopupBoxTransition.Slide, (box, which, text) =>
                         {
-                            if (which != -1)
+                            if (which != PopupBox.Cancel)
                             {
                                 if (which == 0)
                                 {
@@ -907,7 +907,7 @@ namespace BravaLin.Views.Forum
                                     // The list index equals the priority, from 0 to 5.
                                     PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_Priority, null, new[]{"0","1","2","3","4","5"}, -1, "Cancel", PopupBoxTransition.Slide, (box2, which2, text2) =>
                                     {
-                                        if (which2 != -1)
+                                        if (which2 != PopupBox.Cancel)
                                         {
                                             AdminTools("priority", vm, which2);
                                         }
@@ -1007,7 +1007,7 @@ namespace BravaLin.Views.Forum
             {
                 tbMessage.Unfocus();
 
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                     // The text is set on the view model before upload because UploadPost sends
                     // vm.Post.
@@ -1149,7 +1149,7 @@ namespace BravaLin.Views.Forum
                 AppResources.Button_Cancel, AppResources.Button_Delete,
                 null, null, false, PopupBoxTransition.Slide, (box, which, text) =>
                 {
-                    if (which == 0)
+                    if (which == PopupBox.Ok)
                     {
                         var wheel = PopupBox.Wheel(MainPageView.Current,
                             AppResources.PopupBox_Title_Deleting,
@@ -1329,12 +1329,12 @@ namespace BravaLin.Views.Forum
             }
             PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_BlockedUsers, null, items, -1, "Cancel", PopupBoxTransition.Slide, (box, which, text) =>
             {
-                if (which != -1)
+                if (which != PopupBox.Cancel)
                 {
                     // which indexes users, the same list used to build items.
                     PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_UnblockUserQuestion, users[which].Name, null, null, AppResources.Button_Cancel, AppResources.Button_Unblock, null, null, false, PopupBoxTransition.Slide, (b, w, t) =>
                     {
-                        if (w == 0)
+                        if (w == PopupBox.Ok)
                         {
                             Toast.Show(MainPageView.Current, string.Format(AppResources.Toast_UserUnblocked, users[which].Name));
                             Database.UserFilter.RemoveUser(users[which]);

@@ -319,9 +319,9 @@ namespace BravaLin.Views.MainMenu
 				}
 				PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_SaveChanges, AppResources.PopupBox_Message_PleaseEnterYourCurrentPassword, null, filledPassword, "", 30, PopupBoxInputType.Password, "Cancel", "Ok", null, null, PopupBoxTransition.Slide, new PopupBox.Callback((box, which, text) =>
 				{
-					// Only which 0 saves, matching the confirming choice in the sign-out question;
+					// Only Ok saves, matching the confirming choice in the sign-out question;
 					// an empty entry saves nothing.
-					if (which == 0)
+					if (which == PopupBox.Ok)
 					{
 						string oldPassword = text.Trim();
 						if (text.Length > 0)
@@ -352,7 +352,7 @@ namespace BravaLin.Views.MainMenu
 		{
 			PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_SigningOut, AppResources.PopupBox_Message_SigningOut, null, null, AppResources.Button_No, AppResources.Button_Yes, null, null, false, PopupBoxTransition.Slide, new PopupBox.Callback((box, which, text) =>
 			{
-				if (which == 0)
+				if (which == PopupBox.Ok)
 				{
 					// Sign the user out //
 
@@ -478,7 +478,7 @@ namespace BravaLin.Views.MainMenu
 
 			PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_SelectYourState, null, states.ToArray(), -1, "Cancel", PopupBoxTransition.Slide, new PopupBox.Callback((b, w, t) =>
 			{
-				if (w != -1)
+				if (w != PopupBox.Cancel)
 				{
 					// w indexes states, which follows the order of Region.List.
 					TxtState.Text = states[w];

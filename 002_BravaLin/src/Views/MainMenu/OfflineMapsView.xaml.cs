@@ -167,8 +167,8 @@ namespace BravaLin.Views.MainMenu {
             }
 
             PopupBox.List(MainPage.MainPageView.Current, AppResources.PopupBox_Title_AvailableLocations, null, options, selected, "Cancel", PopupBoxTransition.FromLeft, (b, w, t) => {
-                // -1 means the list was dismissed without a choice.
-                if ( w != -1 ) {
+                // Cancel means the list was dismissed without a choice.
+                if ( w != PopupBox.Cancel ) {
                     MapController.SetOfflineMapPath(folderPaths[w].path);
                     UpdateFiles();
                 }
@@ -314,7 +314,7 @@ namespace BravaLin.Views.MainMenu {
         //--------------------------------------------------------------------------
         private void UpdateMapFile(MapFileViewModel vm) {
             PopupBox.Question(MainPage.MainPageView.Current, AppResources.Lbl_Update + " " + vm.Name, AppResources.MainMenu_OfflineMapsView_OldMapDelete, null, null, AppResources.Button_Cancel, AppResources.Button_Download, null, null, false, PopupBoxTransition.FromLeft, (b, w, t) => {
-                if ( w == 0 ) {
+                if ( w == PopupBox.Ok ) {
                     // A map in use is not deleted, and in that case no download starts.
                     if ( vm.MapFile.IsInUse ) {
                         PopupBox.Message(MainPage.MainPageView.Current, AppResources.PopupBox_Title_OfflineMaps_UnableToDelete, string.Format(AppResources.PopupBox_Message_OfflineMaps_UnableToDelete, vm.Name), null, false, "Ok", null, PopupBoxTransition.FromLeft);
@@ -342,7 +342,7 @@ namespace BravaLin.Views.MainMenu {
             if ( downloading != null ) {
                 PopupBox.Message(MainPage.MainPageView.Current, AppResources.PopupBox_Title_PleaseWait, AppResources.PopupBox_Message_OfflineMaps_WaitMessage, null, false, "Ok", null, PopupBoxTransition.FromLeft);
             } else if ( !Connectivity.IsOnWifi() ) {
-                PopupBox.Question(MainPage.MainPageView.Current, AppResources.PopupBox_Title_OfflineMaps_MapDownload, AppResources.PopupBox_Message_OfflineMaps_MapDownload, null, null, AppResources.Button_No, AppResources.Button_Download, null, null, false, PopupBoxTransition.FromLeft, (b, w, t) => { if ( w == 0 ) { DownloadMap(vm); } });
+                PopupBox.Question(MainPage.MainPageView.Current, AppResources.PopupBox_Title_OfflineMaps_MapDownload, AppResources.PopupBox_Message_OfflineMaps_MapDownload, null, null, AppResources.Button_No, AppResources.Button_Download, null, null, false, PopupBoxTransition.FromLeft, (b, w, t) => { if ( w == PopupBox.Ok ) { DownloadMap(vm); } });
             } else {
                 DownloadMap(vm);
             }
@@ -365,7 +365,7 @@ namespace BravaLin.Views.MainMenu {
             MapFileViewModel vm = binding as MapFileViewModel;
 
             PopupBox.Question(MainPage.MainPageView.Current, AppResources.Lbl_Map + ": " + vm.Name, AppResources.PopupBox_Message_OfflineMaps_DeleteThisMap, null, null, AppResources.Button_Cancel, AppResources.Button_Yes, null, null, false, PopupBoxTransition.FromLeft, (b, w, t) => {
-                if ( w == 0 ) {
+                if ( w == PopupBox.Ok ) {
                     if ( vm.MapFile.IsInUse ) {
                         PopupBox.Message(MainPage.MainPageView.Current, AppResources.PopupBox_Title_OfflineMaps_UnableToDelete, AppResources.PopupBox_Message_OfflineMaps_UnableToDelete_2, null, false, "Ok", null, PopupBoxTransition.FromLeft);
                     } else {

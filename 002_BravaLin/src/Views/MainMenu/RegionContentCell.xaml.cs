@@ -55,9 +55,9 @@ namespace BravaLin.Views.MainMenu
             PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_DeleteContent+"?", null, new string[] { AppResources.Button_DeleteAllContent, AppResources.Button_DeletePhotosOnly }, -1, "Cancel",
                PopupBoxTransition.ZoomInZoomOut, (PopupBox b, int w, string t) =>
                {
-                  // w indexes the button array: 0 deletes all content, 1 only photo files; -1 does
+                  // w indexes the button array: 0 deletes all content, 1 only photo files; Cancel does
                   // nothing.
-                  if (w != -1)
+                  if (w != PopupBox.Cancel)
                   {
                      PopupBox wheel = PopupBox.Wheel(MainPageView.Current, AppResources.PopupBox_Title_DeletingContent, AppResources.PopupBox_Message_PleaseWait);
                      int region = regionVM.OfflineRegion.Region.Id;

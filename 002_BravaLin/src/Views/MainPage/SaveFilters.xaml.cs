@@ -92,7 +92,7 @@ namespace BravaLin.Views.MainPage
                 (b, w, t) =>
                 {
                     // Any other answer leaves this popup open.
-                    if (w == 0)
+                    if (w == PopupBox.Ok)
                     {
                         var text = name.ToSafeText(false);
 
@@ -174,7 +174,7 @@ namespace BravaLin.Views.MainPage
 									PopupBoxTransition.Present,
 									(b, w, t) =>
 									{
-										if (w == 0)
+										if (w == PopupBox.Ok)
 										{
 											complete();
 										}

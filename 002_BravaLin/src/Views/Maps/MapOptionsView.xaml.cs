@@ -166,12 +166,12 @@ namespace BravaLin.Views.Maps
 					Common.Enums.PopupBoxTransition.Move,
 					(box,which,text) =>
 					{
-						// Button 0 (Ok) falls back to the standard map. Button 1 opens the system
+						// Ok falls back to the standard map. Neutral opens the system
 						// maps settings.
-						if (which==0)
+						if (which==PopupBox.Ok)
 							SelectLayer(Common.Enums.MapMode.Map);
 
-						else if (which==1)
+						else if (which==PopupBox.Neutral)
 							Launcher.OpenUrl("ms-settings:maps");
 					}
 				);

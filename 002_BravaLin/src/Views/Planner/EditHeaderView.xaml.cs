@@ -140,7 +140,7 @@ namespace BravaLin.Views.Planner
 
                            (box, which, text) =>
                            {
-                              if (which == 0)
+                              if (which == PopupBox.Ok)
                               {
                                  // Sets only the lowest bit, leaving other Hide bits as they were.
                                  vm.Hide |= 1;

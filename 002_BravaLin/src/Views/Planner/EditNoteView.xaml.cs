@@ -88,7 +88,7 @@ namespace BravaLin.Views.Planner
                               _cancel: AppResources.Button_Cancel, _ok: AppResources.Button_Delete, _transition: PopupBoxTransition.Turn,
                               _callback: (box, which, text) =>
             {
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                     // Sets only the lowest bit of Hide and keeps any other bits; the entry is not
                     // removed.

@@ -173,13 +173,13 @@ namespace BravaLin.Views.Planner {
 
 		void BtnRouting_Clicked(object sender,EventArgs e) {
 			PopupBox.List(MainPageView.Current,Localization.AppResources.PopupBox_Title_Routing,null,TripEntry.RoutingNames,-1,"Cancel",PopupBoxTransition.Slide,(box,which,text)=> {
-				if(which!=-1) SetRouting((TripEntryRoute)which);
+				if(which!=PopupBox.Cancel) SetRouting((TripEntryRoute)which);
 			},null);
 		}
 
 		void BtnDelete_Clicked(object sender,EventArgs e) {
 			PopupBox.Question(MainPageView.Current,Localization.AppResources.PopupBox_Title_DeleteEntry,Localization.AppResources.PopupBox_Message_TripPlannerDeleteEntryQuestion,null,null,Localization.AppResources.Button_Cancel,Localization.AppResources.Button_Delete,null,null,false,PopupBoxTransition.Slide,(box,which,text)=> {
-				if(which==0) {
+				if(which==PopupBox.Ok) {
 					// Delete only sets a hide flag on vm and closes with save still false. The
 					// callback receives that vm.
 					vm.Hide|=(int)TripEntryHidden.MapProjectSelected;
@@ -287,7 +287,7 @@ namespace BravaLin.Views.Planner {
 								}
 							}
 							PopupBox.List(MainPageView.Current,Localization.AppResources.PopupBox_Title_WhereToInsert,null,items.ToArray(),-1,"Cancel",PopupBoxTransition.Slide,(b,w,t)=> {
-								if(w!=-1 && TripPlanner.currentTrip==trip && trip.VisibleEntries!=null) {
+								if(w!=PopupBox.Cancel && TripPlanner.currentTrip==trip && trip.VisibleEntries!=null) {
 									// The two fixed choices come first, so list index w maps to
 									// headers[w-2].
 									if(w==0)InsertToTrip(trip,vm,null,site); else if(w==1)InsertToTrip(trip,vm,trip.VisibleEntries[trip.GetNextEntryPos(0,TripEntryType.Progress)],site); else InsertToTrip(trip,vm,headers[w-2],site);

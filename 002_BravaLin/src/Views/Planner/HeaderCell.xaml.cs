@@ -133,7 +133,7 @@ namespace BravaLin.Views.Planner
             //  Ask which header to move this above
             PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_MoveSectionAndContents, null, headers.ToArray(), -1, "Cancel", PopupBoxTransition.FromBottom, delegate (PopupBox view, int which, string text)
             {
-                if (which != -1)
+                if (which != PopupBox.Cancel)
                 {
                     TripEntry selection = entries[which];
                     TripPlanner.OpenDatabase(delegate

@@ -26,8 +26,8 @@ namespace BravaLin.Views.Planner
             // A hidden trip counts as archived, so it is deleted; any other trip is archived.
             string del = trip.IsHidden ? Localization.AppResources.Lbl_Delete : Localization.AppResources.Lbl_Archive;
 
-            // Cancel is passed as the yes button and the chosen action as the no button, and the
-            // callback acts only when w is 0.
+            // Cancel is passed as the Cancel button and the chosen action as the Ok button, and the
+            // callback acts only when w is Ok.
             Core.PopupBox.Question(
                 MainPage.MainPageView.Current,
                 del + " " + Localization.AppResources.Lbl_Trip,
@@ -36,7 +36,7 @@ namespace BravaLin.Views.Planner
                 _ok: del,
                 _callback: (b, w, t) => {
 
-                    if (w == 0)
+                    if (w == Core.PopupBox.Ok)
                     {
                         if (!trip.IsHidden)
                             Task.Run(() => {

@@ -216,8 +216,8 @@ namespace BravaLin.Views.Planner
             BtnExitPlanner.IsEnabled = false;
             PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_TripPlanner, AppResources.PopupBox_Message_WelcomeTripPlanner, null, null, AppResources.Button_Cancel, AppResources.Button_CreateTrip, null, null, false, PopupBoxTransition.Bottom, (box, which, text) =>
             {
-              if (which == -1) FullyClose();
-              else if (which == 0) TripSelectorView.NewTripPopup(true, (t) =>
+              if (which == PopupBox.Cancel) FullyClose();
+              else if (which == PopupBox.Ok) TripSelectorView.NewTripPopup(true, (t) =>
               {
                 if (t == null) FullyClose();
                 else
@@ -353,7 +353,7 @@ namespace BravaLin.Views.Planner
     {
       PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_RemoveFromTripQuestion, AppResources.PopupBox_Message_RemoveFromTrip, null, null, AppResources.Button_Cancel, AppResources.Button_Confirm, null, null, false, PopupBoxTransition.Bottom, (b2, w2, t2) =>
         {
-          if (w2 == 0)
+          if (w2 == PopupBox.Ok)
           {
             // Walks backwards because matching entries are removed from VisibleEntries inside the
             // loop.
@@ -770,7 +770,7 @@ namespace BravaLin.Views.Planner
     {
       PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_DeleteEntry, AppResources.PopupBox_Message_TripPlannerDeleteEntryQuestion, null, null, AppResources.Button_Cancel, AppResources.Button_Delete, null, null, false, PopupBoxTransition.Bottom, (box, which, text) =>
               {
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                   placeVM.Hide |= TripEntryHideFlags.Hidden;
                   // Passing placeVM as the editing view model sends the deletion through the edit
@@ -789,7 +789,7 @@ namespace BravaLin.Views.Planner
     {
       PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_DeleteNote, AppResources.PopupBox_Message_TripPlannerDeleteNoteQuestion, null, null, AppResources.Button_Cancel, AppResources.Button_Delete, null, null, false, PopupBoxTransition.Bottom, (box, which, text) =>
               {
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                   noteVM.Hide |= TripEntryHideFlags.Hidden;
                   EntryUpdated(noteVM);
@@ -806,7 +806,7 @@ namespace BravaLin.Views.Planner
     {
       PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_DeleteEntry, AppResources.PopupBox_Message_TripPlannerDeleteEntryQuestion, null, null, AppResources.Button_Cancel, AppResources.Button_Delete, null, null, false, PopupBoxTransition.Bottom, (box, which, text) =>
               {
-                if (which == 0)
+                if (which == PopupBox.Ok)
                 {
                   headerVM.Hide |= TripEntryHideFlags.Hidden;
                   EntryUpdated(headerVM);
@@ -896,7 +896,7 @@ namespace BravaLin.Views.Planner
                var opts = new List<string> { OptionMapCenter, OptionLookUpAddress };
                PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_NewPlace, AppResources.PopupBox_Message_PlacePinQuestion, opts.ToArray(), -1, "Cancel", PopupBoxTransition.Bottom, (box, which, text) =>
                      {
-                       if (which != -1)
+                       if (which != PopupBox.Cancel)
                        {
                          // Options are matched by their localized text, not by index.
                          if (opts[which] == OptionMapCenter) ContOpenPlaceEditor(editingVM, below, null, null, callback);
@@ -1054,7 +1054,7 @@ namespace BravaLin.Views.Planner
     {
       PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_EnterStreetAddress, null, null, defaultText, "", 100, PopupBoxInputType.Text, "Cancel", "Ok", null, null, PopupBoxTransition.Bottom, (box, which, text) =>
             {
-              if (which == 0)
+              if (which == PopupBox.Ok)
               {
                 string query = text.Trim();
                 if (query.Length > 0)
@@ -1074,7 +1074,7 @@ namespace BravaLin.Views.Planner
                           {
                             PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_UseThisAddress, list[0].name, null, null, AppResources.Button_No, AppResources.Button_Yes, null, null, false, PopupBoxTransition.Bottom, (b, w, t) =>
                                   {
-                                    if (w == 0) ContOpenPlaceEditor(editingVM, below, list[0].coords, list[0].name, callback);
+                                    if (w == PopupBox.Ok) ContOpenPlaceEditor(editingVM, below, list[0].coords, list[0].name, callback);
                                     else LookUpAddress(editingVM, below, callback, text);
                                   });
                           }
@@ -1088,7 +1088,7 @@ namespace BravaLin.Views.Planner
 
                             PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_SelectAnAddress, null, names, -1, "Cancel", PopupBoxTransition.Bottom, (b, w, t) =>
                                   {
-                                    if (w != -1) ContOpenPlaceEditor(editingVM, below, list[w].coords, list[w].name, callback);
+                                    if (w != PopupBox.Cancel) ContOpenPlaceEditor(editingVM, below, list[w].coords, list[w].name, callback);
                                     else LookUpAddress(editingVM, below, callback, text);
                                   });
                           }
@@ -1195,7 +1195,7 @@ namespace BravaLin.Views.Planner
 
       PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_JumpTo + "...", null, items.ToArray(), -1, "Cancel", PopupBoxTransition.Bottom, (box, which, text) =>
       {
-        if (which != -1)
+        if (which != PopupBox.Cancel)
         {
           if (which == 0) MnuTripList.ScrollToEntry(TripPlanner.currentTrip.VisibleEntries[0], true);
           else if (which == items.Count - 1) MnuTripList.ScrollToEntry(TripPlanner.currentTrip.VisibleEntries[TripPlanner.currentTrip.VisibleEntries.Count - 1], true);
@@ -1240,7 +1240,7 @@ namespace BravaLin.Views.Planner
       PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_WhereToInsert, null, opts.ToArray(), -1, "Cancel", PopupBoxTransition.Bottom, (b, w, t) =>
       {
         var trip = TripPlanner.currentTrip;
-        if (w != -1 && trip.VisibleEntries != null)
+        if (w != PopupBox.Cancel && trip.VisibleEntries != null)
         {
           // Choice 0 uses the smart position, 1 places the copy before the progress bar, and 2 and
           // up map to headers[w - 2].

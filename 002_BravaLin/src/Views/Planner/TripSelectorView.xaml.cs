@@ -240,9 +240,9 @@ namespace BravaLin.Views.Planner
                                   PopupBoxTransition.Bottom,
                                   (b1, w1, t1) =>
                                   {
-                                      // Only an answer index of 0 deletes. The deletion runs off
+                                      // Only Ok (Redownload) deletes. The deletion runs off
                                       // the main thread, and the list is not reloaded here.
-                                      if (w1 == 0)
+                                      if (w1 == PopupBox.Ok)
                                       {
                                           Task.Run(() =>
                                                    {
@@ -277,7 +277,7 @@ namespace BravaLin.Views.Planner
                               PopupBoxTransition.Bottom,
                               (b1, w1, t1) =>
                               {
-                                  if (w1 == 0)
+                                  if (w1 == PopupBox.Ok)
                                   {
                                       // Cancelling the wheel only nulls this reference. The
                                       // request still completes, but its result is then discarded.

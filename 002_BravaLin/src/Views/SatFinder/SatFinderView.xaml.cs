@@ -361,7 +361,7 @@ namespace BravaLin.Views.SatFinder
                 // and if none remain the current choice stays.
                 var popup = PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_Satellites, null, names.ToArray(), -1, "Cancel", PopupBoxTransition.FadeIn, (b, w, t) =>
                 {
-                    if (w != -1)
+                    if (w != PopupBox.Cancel)
                     {
                         if (w == 0)
                         {
@@ -443,7 +443,7 @@ namespace BravaLin.Views.SatFinder
             {
                 PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_NewSatellite, AppResources.PopupBox_Message_EnterSatelliteLocation, null, location, "", 5, PopupBoxInputType.Decimal, "Cancel", "Ok", null, null, PopupBoxTransition.FadeIn, (b, w, t) =>
                 {
-                    if (w == 0)
+                    if (w == PopupBox.Ok)
                     {
                         var number = t.ToDouble();
                         // A longitude is accepted only in the range [-180, 180). Empty text is
@@ -463,7 +463,7 @@ namespace BravaLin.Views.SatFinder
             {
                 PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_NewSatellite, AppResources.PopupBox_Message_EnterSatelliteName, null, name, "", 30, PopupBoxInputType.Alpha, "Cancel", "Ok", null, null, PopupBoxTransition.FadeIn, (b, w, t) =>
                 {
-                    if (w == 0)
+                    if (w == PopupBox.Ok)
                     {
                         var fixedName = t.Trim();
                         if (fixedName.Length > 0)
@@ -489,7 +489,7 @@ namespace BravaLin.Views.SatFinder
         {
             PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_SetLocation, null, new string[] { AppResources.Button_UseMyLocation, AppResources.Button_ChooseOnMap }, -1, "Cancel", PopupBoxTransition.FadeIn, (b, w, t) =>
               {
-                  if (w != -1)
+                  if (w != PopupBox.Cancel)
                   {
                       switch (w)
                       {

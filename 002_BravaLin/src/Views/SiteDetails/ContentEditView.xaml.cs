@@ -542,8 +542,8 @@ namespace BravaLin.Views.SiteDetails
 				AppResources.Button_Cancel, AppResources.Button_Post,
 				null, null, PopupBoxTransition.Overlap,
 			(box, which, txt) => {
-				// Only which == 0 saves. Any other choice closes the box unchanged.
-				if (which == 0)
+				// Only Ok saves. Any other choice closes the box unchanged.
+				if (which == PopupBox.Ok)
 				{
 					// The 50-character limit is checked on the HTML-encoded length, so text with
 					// characters that expand when encoded can be rejected under 50 visible
@@ -671,8 +671,8 @@ namespace BravaLin.Views.SiteDetails
 			null, null, AppResources.Button_Cancel, AppResources.Button_Delete,
 			null, null, false, PopupBoxTransition.Overlap,
 			(box, which, txt) => {
-				// Only which == 0 deletes. Any other choice cancels.
-				if (which == 0)
+				// Only Ok deletes. Any other choice cancels.
+				if (which == PopupBox.Ok)
 				{
 					PopupBox wheel = PopupBox.Wheel(MainPageView.Current,
 						AppResources.PopupBox_Message_PleaseWait);

@@ -78,8 +78,8 @@ namespace BravaLin.Views.SiteDetails
 
 			PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_ReportSite, null, reasons, -1, "Cancel", PopupBoxTransition.SlideBottomTop, (box1, which1, text1) =>
 			{
-				// -1 means no reason was picked, so nothing is sent.
-				if (which1 == -1) return;
+				// Cancel means no reason was picked, so nothing is sent.
+				if (which1 == PopupBox.Cancel) return;
 
 				// Incorrect
 				if (which1 == 0)
@@ -92,7 +92,7 @@ namespace BravaLin.Views.SiteDetails
 					                  {
 						                  // Answering here does not post a report. It only opens
 						                  // the normal edit flow, with the same guest check.
-						                  if (which2 != 0) return;
+						                  if (which2 != PopupBox.Ok) return;
 						                  BtnEdit_Clicked(sender, e);
 					                  });
 				}
@@ -115,7 +115,7 @@ namespace BravaLin.Views.SiteDetails
 						                // whether the user cancels or confirms.
 						                view.Unfocus();
 
-						                if (which != 0) return;
+						                if (which != PopupBox.Ok) return;
 
 						                // Each failing check calls DontClose so the popup stays
 						                // open for correction. A permanent closure needs only a
@@ -228,7 +228,7 @@ namespace BravaLin.Views.SiteDetails
 					PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_ReportReason, AppResources.PopupBox_Message_ProvideAShortDescription, null, string.Empty, "", 50, PopupBoxInputType.Default, "Cancel", "Ok", null, null, PopupBoxTransition.SlideBottomTop,
 					               (box2, which2, text2) =>
 					               {
-						               if (which2 != 0) return;
+						               if (which2 != PopupBox.Ok) return;
 
 						               ActReport.IsRunning = true;
 						               BtnReport.TextColor = Color.Transparent;

@@ -92,9 +92,9 @@ namespace BravaLin.Views.SiteDetails
                 var score = view.Rating;
 
                 // The rater works on a 1–10 scale, and (Rating + 1) / 2 turns it into a 1–5 label
-                // index: 7 gives 4, and 9 or 10 give 5. Only button 0 (the one relabelled on each
+                // index: 7 gives 4, and 9 or 10 give 5. Only Ok (the button relabelled on each
                 // change) commits, and only with a score in 1–10.
-                if (which == 0 && score >= 1 && score <= 10)
+                if (which == PopupBox.Ok && score >= 1 && score <= 10)
                 {
                     // The previous offline rating is removed and returned before the new one is
                     // added. Re-rating therefore replaces the earlier vote in the totals instead

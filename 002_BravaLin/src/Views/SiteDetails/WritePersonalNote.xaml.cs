@@ -86,9 +86,9 @@ namespace BravaLin.Views.SiteDetails
 				                  null, null, false, PopupBoxTransition.Popup,
 				                  (b, w, t) =>
 				                  {
-					                  // Only answer 0 closes the popup; any other answer keeps the
+					                  // Only Ok (Yes) closes the popup; any other answer keeps the
 					                  // editor open.
-					                  if(w == 0)
+					                  if(w == PopupBox.Ok)
 					                  {
 						                  OnBackPressed();
 					                  }

@@ -77,10 +77,10 @@ namespace BravaLin.Views.SiteDetails {
 
 		void BtnBack_Clicked (object sender, EventArgs e) {
 			// Closing asks for confirmation only when more than 10 characters were changed. Only
-			// answer 0 closes the popup.
+			// Ok (Yes) closes the popup.
 			if (TxtComment.Text != null && TxtComment.Text.Length > 10 && TxtComment.Text != originalText)
 				PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_Cancel, AppResources.PopupBox_Message_CancelQuestion, _cancel: AppResources.Button_Back, _ok: AppResources.Button_Yes, _transition: PopupBoxTransition.None, _callback: (PopupBox b, int w, string t) => {
-					if (w == 0)
+					if (w == PopupBox.Ok)
 						OnBackPressed();
 				});
 			else

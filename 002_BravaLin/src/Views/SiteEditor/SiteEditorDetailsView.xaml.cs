@@ -122,8 +122,8 @@ namespace BravaLin.Views.SiteEditor
 				"Cancel",
 				PopupBoxTransition.Up,
 				(box, which, text) => {
-					// -1 means the list was cancelled; the region text stays unchanged.
-					if (which == -1)
+					// Cancel means the list was cancelled; the region text stays unchanged.
+					if (which == PopupBox.Cancel)
 						return;
 
 					TxtRegion.Text = regions[which];

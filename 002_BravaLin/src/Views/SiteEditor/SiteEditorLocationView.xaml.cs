@@ -205,9 +205,9 @@ namespace BravaLin.Views.SiteEditor
 
                                          null, null, Localization.AppResources.Button_Back, Localization.AppResources.Button_Continue, null, null, false, PopupBoxTransition.Fade,
                                          (box, which, text) => {
-                                             // The callback gets true only for the answer at index
-                                             // 0.
-                                             callback(which == 0);
+                                             // The callback gets true only for the Ok answer
+                                             // (Continue).
+                                             callback(which == PopupBox.Ok);
                                          });
 
                 return;
@@ -261,7 +261,7 @@ namespace BravaLin.Views.SiteEditor
 										 PopupBoxTransition.Fade, (box, which, text) =>
 			{
 
-				if (which != -1)
+				if (which != PopupBox.Cancel)
 				{
 					// Choices are matched by their text, not their index, so inserting the
 					// sorting-pin option does not shift the other branches.
@@ -293,7 +293,7 @@ namespace BravaLin.Views.SiteEditor
         private void LookUpAddress(string defaultText)
         {
             PopupBox.Input(MainPageView.Current, Localization.AppResources.PopupBox_Title_EnterStreetAddress, null, null, defaultText, "", 100, PopupBoxInputType.Default, "Cancel", "Ok", null, null, PopupBoxTransition.Fade, (box, which, text) => {
-                if (which == 0) {
+                if (which == PopupBox.Ok) {
                     var query = text.Trim();
 
                     if (query.Length > 0) {
@@ -306,7 +306,7 @@ namespace BravaLin.Views.SiteEditor
 							else if (list.Count == 1)
 							{
 								PopupBox.Question(MainPageView.Current, Localization.AppResources.PopupBox_Title_UseThisAddress, list[0].name, null, null, Localization.AppResources.Button_No, Localization.AppResources.Button_Yes, null, null, false, PopupBoxTransition.Fade, (b, w, t) => {
-									if (w == 0) {
+									if (w == PopupBox.Ok) {
 										OpenMap(list[0].coords, 15);
 										// This must follow OpenMap, because OpenMap clears
 										// addressQuery.
@@ -325,7 +325,7 @@ namespace BravaLin.Views.SiteEditor
 								}
 
 								PopupBox.List(MainPageView.Current, Localization.AppResources.PopupBox_Title_SelectAnAddress, null, options, -1, "Cancel", PopupBoxTransition.Fade, (b, w, t) => {
-									if (w != -1) {
+									if (w != PopupBox.Cancel) {
 										OpenMap(list[w].coords, 15);
 										addressQuery = list[w];
 									} else {

@@ -91,9 +91,9 @@ namespace BravaLin.Views.SiteEditor
                             _ok: AppResources.Button_Change,
                             _callback: (popupClicked, index, text) =>
                             {
-                                // Only index 0 applies the change; any other answer leaves the
+                                // Only Ok applies the change; any other answer leaves the
                                 // type as it was.
-                                if (index == 0)
+                                if (index == PopupBox.Ok)
                                 {
                                     showChangeWarning = false;
                                     SelectType(siteTypeVM.Type);

@@ -161,8 +161,8 @@ namespace BravaLin.Views.SiteEditor
                 PopupBoxTransition.Pop,
                 (box, which, text) =>
                 {
-                    // Only answer index 0 closes the editor, discarding the input.
-                    if (which == 0)
+                    // Only Ok (Yes) closes the editor, discarding the input.
+                    if (which == PopupBox.Ok)
                     {
                         animating = true;
                         Hide(null);

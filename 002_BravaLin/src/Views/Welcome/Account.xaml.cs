@@ -128,9 +128,9 @@ namespace BravaLin.Views.Welcome
 			}
 
 			PopupBox.List (MainPageView.Current, AppResources.PopupBox_Title_SelectYourState, _list: states.ToArray (), _transition: PopupBoxTransition.Bottom, _tapCallback: (box, index, text) => {
-				// Index maps back into states, which follows Region.List order; -1 means nothing
+				// Index maps back into states, which follows Region.List order; Cancel means nothing
 				// was picked.
-				if (index != -1)
+				if (index != PopupBox.Cancel)
 				{
 					TxtNewState.Text = states [index];
 				}
