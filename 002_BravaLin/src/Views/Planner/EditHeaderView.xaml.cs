@@ -143,7 +143,7 @@ namespace BravaLin.Views.Planner
                               if (which == PopupBox.Ok)
                               {
                                  // Sets only the lowest bit, leaving other Hide bits as they were.
-                                 vm.Hide |= 1;
+                                 vm.Hide |= TripEntryHideFlags.Hidden;
                                  OnBackPressed();
                               }
                            });

@@ -92,7 +92,7 @@ namespace BravaLin.Views.Planner
                 {
                     // Sets only the lowest bit of Hide and keeps any other bits; the entry is not
                     // removed.
-                    vm.Hide |= 1;
+                    vm.Hide |= TripEntryHideFlags.Hidden;
                     OnBackPressed();
                 }
             });

@@ -1216,7 +1216,7 @@ namespace BravaLin.Views.Planner
 
     public void CopyPlace(TripEntryViewModel placeVM)
     {
-      TripEntryViewModel vm = new TripEntryViewModel(new TripEntry { Type = TripEntryType.Place, Changes = 253, SiteAvailability = placeVM.Entry.SiteAvailability, SiteLink = placeVM.Entry.SiteLink })
+      TripEntryViewModel vm = new TripEntryViewModel(new TripEntry { Type = TripEntryType.Place, Changes = (int)TripEntryHidden.All, SiteAvailability = placeVM.Entry.SiteAvailability, SiteLink = placeVM.Entry.SiteLink })
       {
         Name = placeVM.Name,
         Address = placeVM.Address,
