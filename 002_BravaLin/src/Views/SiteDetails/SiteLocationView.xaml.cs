@@ -163,7 +163,7 @@ namespace BravaLin.Views.SiteDetails
             }
         }
 
-        private void Label_SizeChanged_1(object sender, EventArgs e)
+        private void LblLatitude_SizeChanged(object sender, EventArgs e)
         {
             if ((sender as Label).Height > 0)
             {
@@ -173,7 +173,7 @@ namespace BravaLin.Views.SiteDetails
             }
         }
 
-        private void Label_SizeChanged_2(object sender, EventArgs e)
+        private void LblLongitude_SizeChanged(object sender, EventArgs e)
         {
             if ((sender as Label).Height > 0)
             {
