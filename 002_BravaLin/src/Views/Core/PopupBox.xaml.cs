@@ -98,7 +98,7 @@ namespace BravaLin.Views.Core
             string _title, string _message, FormattedString _formattedMessage, string _note, bool _wheel,
             string _cancel, Color? _cancelTextColor,
             string _ok, Color? _okTextColor,
-            string _neutral, Color? _neuralTextColor,
+            string _neutral, Color? _neutralTextColor,
             bool _closeButton = false
             )
         {
@@ -113,7 +113,7 @@ namespace BravaLin.Views.Core
             ActWheel.IsActive = _wheel;
             SetButton (Cancel, _cancel, _cancelTextColor);
             SetButton (Ok, _ok, _okTextColor);
-            SetButton (Neutral, _neutral, _neuralTextColor);
+            SetButton (Neutral, _neutral, _neutralTextColor);
             // With no button text at all the whole button row is hidden and back presses do
             // nothing, so the caller must call Hide.
             if (_cancel == null && _ok == null && _neutral == null) GrdButtons.IsVisible = false;
