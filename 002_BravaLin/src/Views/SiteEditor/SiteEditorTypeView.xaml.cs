@@ -89,11 +89,11 @@ namespace BravaLin.Views.SiteEditor
                             AppResources.PopupBox_Message_ChangeSiteTypeQuestion,
                             _cancel: AppResources.Button_No,
                             _ok: AppResources.Button_Change,
-                            _callback: (popupClicked, index, text) =>
+                            _callback: (box, which, text) =>
                             {
                                 // Only Ok applies the change; any other answer leaves the
                                 // type as it was.
-                                if (index == PopupBox.Ok)
+                                if (which == PopupBox.Ok)
                                 {
                                     showChangeWarning = false;
                                     SelectType(siteTypeVM.Type);
