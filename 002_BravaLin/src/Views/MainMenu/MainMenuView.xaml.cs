@@ -70,7 +70,7 @@ namespace BravaLin.Views.MainMenu
 
 			// While the menu stays visible and parented, this reschedules itself every 5000 ms.
 			// Hiding the menu ends the loop.
-			if (((BindableObject)GrdHome).BindingContext is UserViewModel activity &&
+			if (GrdHome.BindingContext is UserViewModel activity &&
 				Parent != null)
 			{
 				// First do a local refresh

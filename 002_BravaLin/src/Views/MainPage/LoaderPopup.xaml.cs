@@ -70,7 +70,7 @@ namespace BravaLin.Views.MainPage
                 // The divisor 18.1 rather than 18 keeps the last step below 100: step 18 gives
                 // (int)(1800 / 18.1) = 99%, and step 9 gives 49%. A non-zero sub-step is appended
                 // after a dot, so step 5 with migrate 3 shows "27.3%".
-                LblPercent.Text = ((int)(((float)currentStep * 100.0) / 18.1)).ToString() + extend + "%";
+                LblPercent.Text = ((int)((currentStep * 100.0) / 18.1)).ToString() + extend + "%";
             });
         }
 

@@ -148,7 +148,7 @@ namespace BravaLin.Views.Planner
                         Icon = tripEntryOld.Icon,
                         Routing = tripEntryOld.Routing,
                         SiteLink = tripEntryOld.SiteLink,
-                        Changes = tripEntryOld.Type == TripEntryType.Site ? (byte)253 : (byte)29
+                        Changes = tripEntryOld.Type == TripEntryType.Site ? 253 : 29
                     };
 
                     newTrip.EntriesById.Add(tripEntry);

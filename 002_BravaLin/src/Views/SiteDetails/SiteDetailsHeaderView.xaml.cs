@@ -151,7 +151,7 @@ namespace BravaLin.Views.SiteDetails
 			if (!heroLoaded)
 			{
 				ActHero.IsActive = true;
-				HeroesDB.LoadHero((View)this, ImgHero, true, ImgHero_OnImageDownloaded);
+				HeroesDB.LoadHero(this, ImgHero, true, ImgHero_OnImageDownloaded);
 			}
 		}
 

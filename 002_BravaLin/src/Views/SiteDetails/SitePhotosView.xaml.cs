@@ -200,7 +200,7 @@ namespace BravaLin.Views.SiteDetails
                 // Only the first matching entry is removed.
                 if (p.SitePhoto.Equals(photo)) 
                 {
-                    photoList.Remove((object) p);
+                    photoList.Remove(p);
                     break;
                 }
             }

@@ -59,7 +59,7 @@ namespace BravaLin.Views.SiteEditor
 
                         // Reference comparison puts a separator before every cell except the
                         // first.
-                        if ((object)type != (object)SiteType.List[0])
+                        if (type != SiteType.List[0])
                             StkTypes.Children.Add(new BoxView
                             {
                                 HeightRequest = Display.OnePx,
