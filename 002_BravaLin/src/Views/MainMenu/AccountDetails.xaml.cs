@@ -94,9 +94,9 @@ namespace BravaLin.Views.MainMenu
 			TxtFavoritePlaceToCamp.Text = User.MyFavoritePlaceToCamp ?? "";
 			SetBirthDate();
 			// Bits 2, 4 and 8 map to the three forum toggles; GetFlags packs them the same way.
-			ChkFollowCreate.IsChecked = (User.MyFlags & 2) != 0;
-			ChkFollowComment.IsChecked = (User.MyFlags & 4) != 0;
-			ChkForumNotify.IsChecked = (User.MyFlags & 8) != 0;
+			ChkFollowCreate.IsChecked = (User.MyFlags & User.Flag_AutoFollowCreate) != 0;
+			ChkFollowComment.IsChecked = (User.MyFlags & User.Flag_AutoFollowComment) != 0;
+			ChkForumNotify.IsChecked = (User.MyFlags & User.Flag_ForumNotify) != 0;
 			UpdateSaveButton();
 
 			// Only UWP reaches the delayed blank-and-refill below; other platforms return here.
@@ -180,7 +180,7 @@ namespace BravaLin.Views.MainMenu
 		int GetFlags()
 		{
 			// For example, follow-create and notify on gives 2 | 8 = 10.
-			return (ChkFollowCreate.IsChecked ? 2 : 0) | (ChkFollowComment.IsChecked ? 4 : 0) | (ChkForumNotify.IsChecked ? 8 : 0);
+			return (ChkFollowCreate.IsChecked ? User.Flag_AutoFollowCreate : 0) | (ChkFollowComment.IsChecked ? User.Flag_AutoFollowComment : 0) | (ChkForumNotify.IsChecked ? User.Flag_ForumNotify : 0);
 		}
 		static bool CheckSettings(Grid grdMain, InputBoxView txtEmail, InputBoxView txtUsername, InputBoxView txtPassword, InputBoxView txtConfirm, InputBoxView txtPhone, InputBoxView txtState, InputBoxView txtDateOfBirth, ToggleView chkChangePassword)
 		{
@@ -300,9 +300,9 @@ namespace BravaLin.Views.MainMenu
 		{
 			if (User.Me.Id > 0)
 			{
-				// MyFlags & 14 keeps only bits 2, 4 and 8, the ones GetFlags can produce. Other
+				// MyFlags & Flag_Mask keeps only bits 2, 4 and 8, the ones GetFlags can produce. Other
 				// bits in MyFlags never enable saving.
-				BtnUpdate.IsEnabled = TxtEmail.Text != User.MyEmail || TxtName.Text != User.Me.Name || (ChkChangePassword.IsChecked && TxtPassword.Text != User.MyPassword) || GetFlags() != (User.MyFlags & 14) || newAvatar != null;
+				BtnUpdate.IsEnabled = TxtEmail.Text != User.MyEmail || TxtName.Text != User.Me.Name || (ChkChangePassword.IsChecked && TxtPassword.Text != User.MyPassword) || GetFlags() != (User.MyFlags & User.Flag_Mask) || newAvatar != null;
 				LblUpdate.TextColor = BtnUpdate.IsEnabled ? WikiColor.Blue : WikiColor.LightGray;
 			}
 		}
