@@ -38,7 +38,7 @@ namespace BravaLin.Views.Compass
                     compass.Start(OnCompassReading, null);
                 }
                 else {
-                    if (User.MyAdminSites.Contains(-5)) Toast.Show(MainPageView.Current, AppResources.Toast_DeviceDoesntHaveCompass, 2000);
+                    if (User.MyAdminSites.Contains(Admin.SiteIdSuper)) Toast.Show(MainPageView.Current, AppResources.Toast_DeviceDoesntHaveCompass, 2000);
                     else PopupBox.Message(MainPageView.Current, AppResources.PopupBox_Title_Compass, AppResources.PopupBox_Message_Compass_NotSupported, null, false, AppResources.Button_Ok, null, PopupBoxTransition.Bounce, null, false);
                 }
             }, null);

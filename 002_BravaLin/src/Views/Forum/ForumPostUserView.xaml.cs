@@ -21,7 +21,7 @@ namespace BravaLin.Views.Forum
         /// </summary>
         private void BtnUser_Clicked(object sender, EventArgs e)
         {
-            if (User.MyAdminSites.Contains(-3))
+            if (User.MyAdminSites.Contains(Admin.SiteIdAllSites))
             {
                 if (BindingContext is ForumPostViewModel post)
                 {

@@ -144,7 +144,7 @@ namespace BravaLin.Views.Forum
             LstPosts.SourceDelegate = this;
 
             // Site -1 marks forum admins.
-            AmIAdmin = User.MyAdminSites.Contains(-1);
+            AmIAdmin = User.MyAdminSites.Contains(Admin.SiteIdForum);
             LoadPosts();
 
             // Check if not signed in
@@ -873,7 +873,7 @@ namespace BravaLin.Views.Forum
                     // indices 2 and 3 exist only when those buttons do.
                     if (vm.Type == TypeThread || vm.Type == TypeThreadHome)
                     {
-                        if (User.MyAdminSites.Contains(-1))
+                        if (User.MyAdminSites.Contains(Admin.SiteIdForum))
                         {
                             buttons.Add(vm.Post.locked == 0 ? AppResources.Button_Lock : AppResources.Button_Unlock);
                             buttons.Add(string.Format(AppResources.Button_PriorityWithNumber, vm.Post.priority));

@@ -211,7 +211,7 @@ namespace BravaLin.Views.MainMenu
 				ok = false;
 			}
 			// An account whose MyAdminSites contains -2 skips the username check.
-			if (!User.MyAdminSites.Contains(-2) && !username.IsValidUserName())
+			if (!User.MyAdminSites.Contains(Admin.SiteIdReports) && !username.IsValidUserName())
 			{
 				txtUsername.FlashError(AppResources.FlashError_NotAValidUsername);
 				// Only the first failing field takes focus. Later failures still flash their

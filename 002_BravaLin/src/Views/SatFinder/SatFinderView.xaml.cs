@@ -70,7 +70,7 @@ namespace BravaLin.Views.SatFinder
                 }
                 else
                 {
-                    if (User.MyAdminSites.Contains(-5))
+                    if (User.MyAdminSites.Contains(Admin.SiteIdSuper))
                     {
                         Toast.Show(MainPageView.Current, AppResources.Toast_DeviceDoesntHaveCompass, 2000);
                         UpdateUserLocation();

@@ -25,7 +25,7 @@ namespace BravaLin.Views.SiteDetails
         /// </summary>
         private void BtnUser_Clicked(object sender, EventArgs e)
         {
-            if (User.MyAdminSites.Contains(-3))
+            if (User.MyAdminSites.Contains(Admin.SiteIdAllSites))
             {
                 var vm = this.BindingContext as SiteContentViewModel;
 

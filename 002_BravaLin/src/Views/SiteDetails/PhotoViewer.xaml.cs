@@ -34,7 +34,7 @@ namespace BravaLin.Views.SiteDetails
             // Prev/Next buttons appear only on UWP. Other platforms change photos with swipes.
             GrdPrev.IsVisible = GrdNext.IsVisible = Device.RuntimePlatform == Device.UWP;
 
-            if (User.MyAdminSites.Contains(-5))
+            if (User.MyAdminSites.Contains(Admin.SiteIdSuper))
 			{
                 // The admin buttons sit on the right, stacked at 65 and 120 from the top, below
                 // the Prev/Next row.
