@@ -1084,8 +1084,8 @@ namespace BravaLin.Views.Forum
                     // Follow is sent as 2 for a reply when flag 4 is set, as 1 for a new thread
                     // when flag 2 is set, and 0 otherwise. With MyFlags = 6, a reply sends 2 and a
                     // thread sends 1.
-                    var admin = type == TypePost && (User.MyFlags & User.Flag_AutoFollowComment) != 0 ? 2 : 0;
-                    var follow = type == TypeThread && (User.MyFlags & User.Flag_AutoFollowCreate) != 0 ? 1 : admin;
+                    var replyFollow = type == TypePost && (User.MyFlags & User.Flag_AutoFollowComment) != 0 ? 2 : 0;
+                    var follow = type == TypeThread && (User.MyFlags & User.Flag_AutoFollowCreate) != 0 ? 1 : replyFollow;
                     var requestEntity = new ForumPostRequestEntity(PostDataEx.GetUserBasePostDataRequestEntity());
                     requestEntity.OldId = entry.id;
                     requestEntity.ParentId = entry.parentId;
