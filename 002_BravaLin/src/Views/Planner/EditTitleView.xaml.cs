@@ -75,7 +75,7 @@ namespace BravaLin.Views.Planner
                 BindingContext = vm;
                 // The trip is dereferenced here, so a view model must come with a trip. Bit 2 of
                 // Flags is the same public bit written by ChangeFlags in FinishSaving.
-                ChkPublic.IsChecked = (trip.Flags & 2) != 0;
+                ChkPublic.IsChecked = (trip.Flags & TripFlags.Public) != 0;
             }
 
             // The animation starts from the XAML values Scale 1.1 and Opacity 0 and dims the
@@ -162,7 +162,7 @@ namespace BravaLin.Views.Planner
 
                 trip.ChangeName(name);
                 // Bit 2 marks the trip public.
-                trip.ChangeFlags(2, isPublic);
+                trip.ChangeFlags(TripFlags.Public, isPublic);
                 trip.ChangeEconomy(kmPerLitre, pricePerLitre);
 
                 // The metadata comes from the most recently picked photo. It is only written when

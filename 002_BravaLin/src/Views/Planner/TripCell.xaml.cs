@@ -43,7 +43,7 @@ namespace BravaLin.Views.Planner
 
                                 // Runs off the UI thread, with bit 1 added to the trip's existing
                                 // flags.
-                                TripPlanner.DeleteTrip(trip, true, false, trip.Flags | 1, true);
+                                TripPlanner.DeleteTrip(trip, true, false, trip.Flags | TripFlags.Hidden, true);
                             });
                         else
                             TripPlanner.DeleteArchive(trip);
