@@ -41,7 +41,7 @@ namespace BravaLin.Views.SiteEditor
         public static ObservableCollection<SiteDistance> GetList()
         {
             // Keyed on metres so the list comes out nearest first.
-            var people = new OrderedList<SiteDistance>(x => x.metres);
+            var nearSites = new OrderedList<SiteDistance>(x => x.metres);
             foreach (var site in SiteList.All)
             {
                 if (SiteEditorView.NewSite.Type != site.Type)
@@ -51,12 +51,12 @@ namespace BravaLin.Views.SiteEditor
                 // Strictly under 5 km, so a site exactly at 5 km is left out. Metres are
                 // truncated, e.g. 1.2347 km gives 1234.
                 if (km < rangeKm)
-                    people.Add(new SiteDistance { metres = (int)(km * 1000), site = site });
+                    nearSites.Add(new SiteDistance { metres = (int)(km * 1000), site = site });
             }
 
             var list = new ObservableCollection<SiteDistance>();
-            foreach (var person in people)
-                list.Add(person);
+            foreach (var nearSite in nearSites)
+                list.Add(nearSite);
             return list;
         }
 
