@@ -278,7 +278,7 @@ namespace BravaLin.Views.Planner
             // Empty text is allowed so the field can be cleared. Any other text that does not
             // parse as a decimal number, with '.' or ',' as the mark, reverts to the old text.
             // Both fuel fields share this handler.
-            if (e.NewTextValue.Length > 0 && !double.TryParse(e.NewTextValue.Replace(',', '.'), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var willBeString))
+            if (e.NewTextValue.Length > 0 && !double.TryParse(e.NewTextValue.Replace(',', '.'), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _))
                 ((InputBoxView)sender).Text = e.OldTextValue;
         }
 
