@@ -760,7 +760,7 @@ namespace BravaLin.Views.Core
                     // "New Satellite" and title "Satellites".
                     if (i != 0 || item != "New Satellite" || _title != "Satellites")
                     {
-                        var tgg = new ButtonView2
+                        var btnDelete = new ButtonView2
                         {
                             HorizontalOptions = LayoutOptions.End,
                             VerticalOptions = LayoutOptions.Center,
@@ -770,7 +770,7 @@ namespace BravaLin.Views.Core
                             Padding = 15,
                             CornerRadius = 22,
                         };
-                        tgg.Clicked += (sender, e) =>
+                        btnDelete.Clicked += (sender, e) =>
                         {
                             // The confirmation opens on MainPageView.Current rather than _page, on
                             // top of the list, and the list stays open after a delete.
@@ -793,7 +793,7 @@ namespace BravaLin.Views.Core
                                 }
                             );
                         };
-                        grid.Children.Add (tgg);
+                        grid.Children.Add (btnDelete);
                     }
                 }
 
