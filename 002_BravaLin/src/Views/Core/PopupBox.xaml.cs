@@ -340,8 +340,7 @@ namespace BravaLin.Views.Core
         /// </summary>
         public void Hide ()
         {
-            var content = page.Content;
-            if (content is Grid grid)
+            if (page.Content is Grid grid)
             {
                 if (transition != PopupBoxTransition.Instant)
                 {
@@ -781,8 +780,7 @@ namespace BravaLin.Views.Core
                                 {
                                     if (which == Ok)
                                     {
-                                        var sView = sender as View;
-                                        var parentBox = sView?.GetParentView<PopupBox> ();
+                                        var parentBox = (sender as View)?.GetParentView<PopupBox> ();
                                         var btn = (sender as View)?.GetParentView<ButtonGrid2> ();
                                         // Read before RemoveFromParent, since the row can only be
                                         // found in the layout while it is still attached.

@@ -47,8 +47,7 @@ namespace BravaLin.Views.MainMenu
 
       private void OnLongTouch(TapGestureGrid grid, double x, double y)
       {
-         object ctx = BindingContext;
-         RegionContentViewModel regionVM = ctx as RegionContentViewModel;
+         RegionContentViewModel regionVM = BindingContext as RegionContentViewModel;
 
          if (regionVM != null)
          {
