@@ -98,7 +98,7 @@ namespace BravaLin.Views.Core
             string _title, string _message, FormattedString _formattedMessage, string _note, bool _wheel,
             string _cancel, Color? _cancelTextColor,
             string _ok, Color? _okTextColor,
-            string _neutral, Color? _neuralTextColor,
+            string _neutral, Color? _neutralTextColor,
             bool _closeButton = false
             )
         {
@@ -113,7 +113,7 @@ namespace BravaLin.Views.Core
             ActWheel.IsActive = _wheel;
             SetButton (Cancel, _cancel, _cancelTextColor);
             SetButton (Ok, _ok, _okTextColor);
-            SetButton (Neutral, _neutral, _neuralTextColor);
+            SetButton (Neutral, _neutral, _neutralTextColor);
             // With no button text at all the whole button row is hidden and back presses do
             // nothing, so the caller must call Hide.
             if (_cancel == null && _ok == null && _neutral == null) GrdButtons.IsVisible = false;
@@ -340,8 +340,7 @@ namespace BravaLin.Views.Core
         /// </summary>
         public void Hide ()
         {
-            var content = page.Content;
-            if (content is Grid grid)
+            if (page.Content is Grid grid)
             {
                 if (transition != PopupBoxTransition.Instant)
                 {
@@ -760,7 +759,7 @@ namespace BravaLin.Views.Core
                     // "New Satellite" and title "Satellites".
                     if (i != 0 || item != "New Satellite" || _title != "Satellites")
                     {
-                        var tgg = new ButtonView2
+                        var btnDelete = new ButtonView2
                         {
                             HorizontalOptions = LayoutOptions.End,
                             VerticalOptions = LayoutOptions.Center,
@@ -770,7 +769,7 @@ namespace BravaLin.Views.Core
                             Padding = 15,
                             CornerRadius = 22,
                         };
-                        tgg.Clicked += (sender, e) =>
+                        btnDelete.Clicked += (sender, e) =>
                         {
                             // The confirmation opens on MainPageView.Current rather than _page, on
                             // top of the list, and the list stays open after a delete.
@@ -781,8 +780,7 @@ namespace BravaLin.Views.Core
                                 {
                                     if (which == Ok)
                                     {
-                                        var sView = sender as View;
-                                        var parentBox = sView?.GetParentView<PopupBox> ();
+                                        var parentBox = (sender as View)?.GetParentView<PopupBox> ();
                                         var btn = (sender as View)?.GetParentView<ButtonGrid2> ();
                                         // Read before RemoveFromParent, since the row can only be
                                         // found in the layout while it is still attached.
@@ -793,7 +791,7 @@ namespace BravaLin.Views.Core
                                 }
                             );
                         };
-                        grid.Children.Add (tgg);
+                        grid.Children.Add (btnDelete);
                     }
                 }
 

@@ -94,9 +94,9 @@ namespace BravaLin.Views.MainMenu
 			TxtFavoritePlaceToCamp.Text = User.MyFavoritePlaceToCamp ?? "";
 			SetBirthDate();
 			// Bits 2, 4 and 8 map to the three forum toggles; GetFlags packs them the same way.
-			ChkFollowCreate.IsChecked = (User.MyFlags & 2) != 0;
-			ChkFollowComment.IsChecked = (User.MyFlags & 4) != 0;
-			ChkForumNotify.IsChecked = (User.MyFlags & 8) != 0;
+			ChkFollowCreate.IsChecked = (User.MyFlags & User.Flag_AutoFollowCreate) != 0;
+			ChkFollowComment.IsChecked = (User.MyFlags & User.Flag_AutoFollowComment) != 0;
+			ChkForumNotify.IsChecked = (User.MyFlags & User.Flag_ForumNotify) != 0;
 			UpdateSaveButton();
 
 			// Only UWP reaches the delayed blank-and-refill below; other platforms return here.
@@ -180,7 +180,7 @@ namespace BravaLin.Views.MainMenu
 		int GetFlags()
 		{
 			// For example, follow-create and notify on gives 2 | 8 = 10.
-			return (ChkFollowCreate.IsChecked ? 2 : 0) | (ChkFollowComment.IsChecked ? 4 : 0) | (ChkForumNotify.IsChecked ? 8 : 0);
+			return (ChkFollowCreate.IsChecked ? User.Flag_AutoFollowCreate : 0) | (ChkFollowComment.IsChecked ? User.Flag_AutoFollowComment : 0) | (ChkForumNotify.IsChecked ? User.Flag_ForumNotify : 0);
 		}
 		static bool CheckSettings(Grid grdMain, InputBoxView txtEmail, InputBoxView txtUsername, InputBoxView txtPassword, InputBoxView txtConfirm, InputBoxView txtPhone, InputBoxView txtState, InputBoxView txtDateOfBirth, ToggleView chkChangePassword)
 		{
@@ -211,7 +211,7 @@ namespace BravaLin.Views.MainMenu
 				ok = false;
 			}
 			// An account whose MyAdminSites contains -2 skips the username check.
-			if (!User.MyAdminSites.Contains(-2) && !username.IsValidUserName())
+			if (!User.MyAdminSites.Contains(Admin.SiteIdReports) && !username.IsValidUserName())
 			{
 				txtUsername.FlashError(AppResources.FlashError_NotAValidUsername);
 				// Only the first failing field takes focus. Later failures still flash their
@@ -300,9 +300,9 @@ namespace BravaLin.Views.MainMenu
 		{
 			if (User.Me.Id > 0)
 			{
-				// MyFlags & 14 keeps only bits 2, 4 and 8, the ones GetFlags can produce. Other
+				// MyFlags & Flag_Mask keeps only bits 2, 4 and 8, the ones GetFlags can produce. Other
 				// bits in MyFlags never enable saving.
-				BtnUpdate.IsEnabled = TxtEmail.Text != User.MyEmail || TxtName.Text != User.Me.Name || (ChkChangePassword.IsChecked && TxtPassword.Text != User.MyPassword) || GetFlags() != (User.MyFlags & 14) || newAvatar != null;
+				BtnUpdate.IsEnabled = TxtEmail.Text != User.MyEmail || TxtName.Text != User.Me.Name || (ChkChangePassword.IsChecked && TxtPassword.Text != User.MyPassword) || GetFlags() != (User.MyFlags & User.Flag_Mask) || newAvatar != null;
 				LblUpdate.TextColor = BtnUpdate.IsEnabled ? WikiColor.Blue : WikiColor.LightGray;
 			}
 		}
@@ -319,9 +319,9 @@ namespace BravaLin.Views.MainMenu
 				}
 				PopupBox.Input(MainPageView.Current, AppResources.PopupBox_Title_SaveChanges, AppResources.PopupBox_Message_PleaseEnterYourCurrentPassword, null, filledPassword, "", 30, PopupBoxInputType.Password, "Cancel", "Ok", null, null, PopupBoxTransition.Slide, new PopupBox.Callback((box, which, text) =>
 				{
-					// Only which 0 saves, matching the confirming choice in the sign-out question;
+					// Only Ok saves, matching the confirming choice in the sign-out question;
 					// an empty entry saves nothing.
-					if (which == 0)
+					if (which == PopupBox.Ok)
 					{
 						string oldPassword = text.Trim();
 						if (text.Length > 0)
@@ -352,7 +352,7 @@ namespace BravaLin.Views.MainMenu
 		{
 			PopupBox.Question(MainPageView.Current, AppResources.PopupBox_Title_SigningOut, AppResources.PopupBox_Message_SigningOut, null, null, AppResources.Button_No, AppResources.Button_Yes, null, null, false, PopupBoxTransition.Slide, new PopupBox.Callback((box, which, text) =>
 			{
-				if (which == 0)
+				if (which == PopupBox.Ok)
 				{
 					// Sign the user out //
 
@@ -478,7 +478,7 @@ namespace BravaLin.Views.MainMenu
 
 			PopupBox.List(MainPageView.Current, AppResources.PopupBox_Title_SelectYourState, null, states.ToArray(), -1, "Cancel", PopupBoxTransition.Slide, new PopupBox.Callback((b, w, t) =>
 			{
-				if (w != -1)
+				if (w != PopupBox.Cancel)
 				{
 					// w indexes states, which follows the order of Region.List.
 					TxtState.Text = states[w];

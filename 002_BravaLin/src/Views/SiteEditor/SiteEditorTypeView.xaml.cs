@@ -59,7 +59,7 @@ namespace BravaLin.Views.SiteEditor
 
                         // Reference comparison puts a separator before every cell except the
                         // first.
-                        if ((object)type != (object)SiteType.List[0])
+                        if (type != SiteType.List[0])
                             StkTypes.Children.Add(new BoxView
                             {
                                 HeightRequest = Display.OnePx,
@@ -89,11 +89,11 @@ namespace BravaLin.Views.SiteEditor
                             AppResources.PopupBox_Message_ChangeSiteTypeQuestion,
                             _cancel: AppResources.Button_No,
                             _ok: AppResources.Button_Change,
-                            _callback: (popupClicked, index, text) =>
+                            _callback: (box, which, text) =>
                             {
-                                // Only index 0 applies the change; any other answer leaves the
+                                // Only Ok applies the change; any other answer leaves the
                                 // type as it was.
-                                if (index == 0)
+                                if (which == PopupBox.Ok)
                                 {
                                     showChangeWarning = false;
                                     SelectType(siteTypeVM.Type);
