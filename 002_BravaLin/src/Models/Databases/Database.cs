@@ -5,7 +5,7 @@ using BravaLin.Models.Wiki;
 namespace BravaLin.Models.Databases
 {
     /// <summary>
-    /// The app's databases, opened once by Load (loader step 4). Content types: 1 comments, 2
+    /// The app's databases, opened once by Load. Content types: 1 comments, 2
     /// prices, 4 photos. Each region keeps its thumbnails in a FileDB of its own.
     /// </summary>
     public static class Database
