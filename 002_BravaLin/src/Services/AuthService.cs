@@ -243,7 +243,7 @@ namespace BravaLin.Services
                                     null, formattedString, false, AppResources.Button_Resend_Link, null,
                                     PopupBoxTransition.SlideUp, (box, which, text) =>
                                 {
-                                    if (which == 0)
+                                    if (which == PopupBox.Ok)
                                         SendResetLink(txtEmail.Text, AppResources.PopupBox_Title_SendResetPasswordLink);
                                 }, true);
                             }
@@ -522,7 +522,7 @@ namespace BravaLin.Services
                 PopupBoxInputType.Default, "Cancel", "Ok", null, null, PopupBoxTransition.SlideUp,
                 (box, which, text) =>
                 {
-                    if (which == 0)
+                    if (which == PopupBox.Ok)
                     {
                         email = text.Trim();
 
@@ -651,7 +651,7 @@ namespace BravaLin.Services
                                     {
                                         // Only button 0, Permanently Delete Account, opens the
                                         // typed-confirmation step.
-                                        if (which == 0)
+                                        if (which == PopupBox.Ok)
                                         {
                                         #region DeleteAccount
 
@@ -698,7 +698,7 @@ namespace BravaLin.Services
                                             null, PopupBoxTransition.SlideUp,
                                             (box1, which1, text1) =>
                                             {
-                                                if (which1 == 0)
+                                                if (which1 == PopupBox.Ok)
                                                 {
                                                     // Dismisses the keyboard before the popup either
                                                     // closes or shows the retry toast.
@@ -848,11 +848,11 @@ namespace BravaLin.Services
         /// </summary>
         void OnInvalidPassword(int which, InputBoxView txtEmail, InputBoxView txtPassword)
         {
-            if (which == 0)
+            if (which == PopupBox.Ok)
             {
                 SendResetLink(txtEmail.Text, AppResources.PopupBox_Title_SendResetPasswordLink);
             }
-            else if (which == 1)
+            else if (which == PopupBox.Neutral)
             {
                 txtPassword.Text = "";
                 txtPassword.Focus();
@@ -1036,7 +1036,7 @@ namespace BravaLin.Services
                     AppResources.PopupBox_Message_IncorrectPassword2, null, null, AppResources.Button_Reset,
                     AppResources.Button_Ok, null, null, false, _callback: (b, w, t) =>
                 {
-                    if (w == -1)
+                    if (w == PopupBox.Cancel)
                         SendResetLink(User.MyEmail, AppResources.PopupBox_Title_SendResetPasswordLink);
                 });
             }

@@ -72,7 +72,7 @@ namespace BravaLin.Services
 							(b2, w2, t2) =>
 							{
 								// Only button index 0 goes on to send the report.
-								if (w2 != 0) return;
+								if (w2 != PopupBox.Ok) return;
 
 								PopupBox wheel = null;
 								wheel = PopupBox.Wheel(MainPageView.Current,
@@ -148,7 +148,7 @@ namespace BravaLin.Services
 							null, null, false, PopupBoxTransition.Fade,
 							(b2, w2, t2) =>
 							{
-								if (w2 != 0) return;
+								if (w2 != PopupBox.Ok) return;
 
 								// The block is only stored locally. The forum view is then
 								// refreshed so it re-reads blocked users.

@@ -258,7 +258,7 @@ namespace BravaLin.Models.AccountBans
                         (popup, buttonIndex, textEntry) =>
                         {
                             // callback runs only for button 0, the Dismiss button.
-                            if (buttonIndex == 0)
+                            if (buttonIndex == Views.Core.PopupBox.Ok)
                             {
                                 callback?.Invoke();
                             }
@@ -422,7 +422,7 @@ namespace BravaLin.Models.AccountBans
                         // Identifiers are stored only when button 0 is pressed, so a popup closed
                         // another way keeps the same bans unseen and they are listed again on the
                         // next call.
-                        if (buttonIndex == 0)
+                        if (buttonIndex == Views.Core.PopupBox.Ok)
                         {
                             // Which bans were shown is found by matching localized labels in
                             // banFrom, so the three labels must stay distinct from each other.

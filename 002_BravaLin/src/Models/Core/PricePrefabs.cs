@@ -69,7 +69,7 @@ namespace BravaLin.Models.Core
 
             PopupBox.List(MainPageView.Current, AppResources.Button_ChooseADescription, null, names, Array.IndexOf(names, current), AppResources.Button_Cancel, PopupBoxTransition.Bottom, (box, which, text) =>
             {
-                if (which != -1) callback?.Invoke(names[which]);
+                if (which != PopupBox.Cancel) callback?.Invoke(names[which]);
             });
         }
     }

@@ -104,7 +104,7 @@ namespace BravaLin.Models.Wiki
                     null, null, false, Common.Enums.PopupBoxTransition.Fade,
                     delegate (PopupBox box, int which, string text)
                     {
-                        if (which == 0)
+                        if (which == PopupBox.Ok)
                         {
                             Launcher.UpdateApp();
                             // After launching the store for a required update, the check runs
