@@ -81,7 +81,7 @@ namespace BravaLin.ViewModels
         public string Address
         {
             get {
-                var street = Loader.GetDetail(1);
+                var street = Loader.GetDetail(SiteDetail.TypeAddress);
                 var region = Region.List.Find(Site.Region);
                 var state = region != null ? region.Name : "";
 
@@ -94,48 +94,48 @@ namespace BravaLin.ViewModels
 
         public string Street
         {
-            get { return Loader.GetDetail(1); }
+            get { return Loader.GetDetail(SiteDetail.TypeAddress); }
         }
 
         public bool HasPhone1
         {
-            get { return Loader.GetDetail(2).Length > 0; }
+            get { return Loader.GetDetail(SiteDetail.TypePhone1).Length > 0; }
         }
 
         public string Phone1
         {
-            get { return Loader.GetDetail(2); }
+            get { return Loader.GetDetail(SiteDetail.TypePhone1); }
         }
 
         public bool HasPhone2
         {
-            get { return Loader.GetDetail(3).Length > 0; }
+            get { return Loader.GetDetail(SiteDetail.TypePhone2).Length > 0; }
         }
 
         public string Phone2
         {
-            get { return Loader.GetDetail(3); }
+            get { return Loader.GetDetail(SiteDetail.TypePhone2); }
         }
 
         public bool HasEmail
         {
-            get { return Loader.GetDetail(4).Length > 0; }
+            get { return Loader.GetDetail(SiteDetail.TypeEmail).Length > 0; }
         }
 
         public string Email
         {
-            get { return Loader.GetDetail(4); }
+            get { return Loader.GetDetail(SiteDetail.TypeEmail); }
         }
 
         public bool HasWebsite
         {
-            get { return Loader.GetDetail(5).Length > 0; }
+            get { return Loader.GetDetail(SiteDetail.TypeWebsite).Length > 0; }
         }
 
         public string Website
         {
             get {
-                var web = Loader.GetDetail(5);
+                var web = Loader.GetDetail(SiteDetail.TypeWebsite);
                 if (web.Length > 0)
                 {
                     var i = web.IndexOf("://");
@@ -153,7 +153,7 @@ namespace BravaLin.ViewModels
         {
             get
             {
-                var web = Loader.GetDetail(5);
+                var web = Loader.GetDetail(SiteDetail.TypeWebsite);
 
                 if (web != null && !web.StartsWith("http"))
                     web = "https://" + web;
@@ -183,12 +183,12 @@ namespace BravaLin.ViewModels
 
 		public bool HasFacebook
 		{
-			get { return Loader.GetDetail(6).Length > 0; }
+			get { return Loader.GetDetail(SiteDetail.TypeFacebook).Length > 0; }
 		}
 
         public string Facebook
         {
-            get { return Loader.GetDetail(6); }
+            get { return Loader.GetDetail(SiteDetail.TypeFacebook); }
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace BravaLin.ViewModels
         {
             get
             {
-                var desc = Loader.GetDetail(9);
+                var desc = Loader.GetDetail(SiteDetail.TypeDescription);
                 
                 if (desc.Length > 0)
                     return desc;
@@ -396,7 +396,7 @@ namespace BravaLin.ViewModels
         {
             get
             {
-                var s = Loader.GetDetail(8);
+                var s = Loader.GetDetail(SiteDetail.TypeVideo);
                 // A detail of length 0 or 1 counts as no video link and returns null.
                 if (s.Length > 1)
                     return s;

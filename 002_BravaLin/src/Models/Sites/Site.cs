@@ -646,7 +646,7 @@ namespace BravaLin.Models.Sites
         {
             get
             {
-                var street = Loader.GetDetail(1);
+                var street = Loader.GetDetail(SiteDetail.TypeAddress);
                 var wikiRegion = global::BravaLin.Models.Wiki.Region.List.Find(Region);
                 var regionName = wikiRegion != null ? wikiRegion.Name : "";
                 // Gives "street, region" or just the region name; an unknown region gives an empty
@@ -655,27 +655,27 @@ namespace BravaLin.Models.Sites
             }
         }
 
-        public string Street => Loader.GetDetail(1);
+        public string Street => Loader.GetDetail(SiteDetail.TypeAddress);
 
-        public bool HasPhone1 => Loader.GetDetail(2).Length > 0;
+        public bool HasPhone1 => Loader.GetDetail(SiteDetail.TypePhone1).Length > 0;
 
-        public string Phone1 => Loader.GetDetail(2);
+        public string Phone1 => Loader.GetDetail(SiteDetail.TypePhone1);
 
-        public bool HasPhone2 => Loader.GetDetail(3).Length > 0;
+        public bool HasPhone2 => Loader.GetDetail(SiteDetail.TypePhone2).Length > 0;
 
-        public string Phone2 => Loader.GetDetail(3);
+        public string Phone2 => Loader.GetDetail(SiteDetail.TypePhone2);
 
-        public bool HasEmail => Loader.GetDetail(4).Length > 0;
+        public bool HasEmail => Loader.GetDetail(SiteDetail.TypeEmail).Length > 0;
 
-        public string Email => Loader.GetDetail(4);
+        public string Email => Loader.GetDetail(SiteDetail.TypeEmail);
 
-        public bool HasWebsite => Loader.GetDetail(5).Length > 0;
+        public bool HasWebsite => Loader.GetDetail(SiteDetail.TypeWebsite).Length > 0;
 
         public string Website
         {
             get
             {
-                var website = Loader.GetDetail(5);
+                var website = Loader.GetDetail(SiteDetail.TypeWebsite);
                 if (website.Length > 0)
                 {
                     var startIndex = website.IndexOf("://");
@@ -691,7 +691,7 @@ namespace BravaLin.Models.Sites
         {
             get
             {
-                var website = Loader.GetDetail(5);
+                var website = Loader.GetDetail(SiteDetail.TypeWebsite);
                 // "http" also matches "https"; only bare hosts get the prefix. Null passes through
                 // unchanged.
                 if ((website != null) && (!website.StartsWith("http")))
@@ -729,9 +729,9 @@ namespace BravaLin.Models.Sites
             }
         }
 
-        public bool HasFacebook => Loader.GetDetail(6).Length > 0;
+        public bool HasFacebook => Loader.GetDetail(SiteDetail.TypeFacebook).Length > 0;
 
-        public string Facebook => Loader.GetDetail(6);
+        public string Facebook => Loader.GetDetail(SiteDetail.TypeFacebook);
 
         public string PersonalNote
         {
@@ -924,7 +924,7 @@ namespace BravaLin.Models.Sites
             get
             {
                 // Use description if present, otherwise use the generator
-                var desc = Loader.GetDetail(9);
+                var desc = Loader.GetDetail(SiteDetail.TypeDescription);
                 if (desc.Length > 0)
                     return desc;
                 return DescriptionBuilder.GetDescription(this);
@@ -935,7 +935,7 @@ namespace BravaLin.Models.Sites
         {
             get
             {
-                var videolink = Loader.GetDetail(8);
+                var videolink = Loader.GetDetail(SiteDetail.TypeVideo);
                 // A single-character value counts as no link.
                 if (videolink.Length > 1)
                     return videolink;
