@@ -67,9 +67,9 @@ namespace BravaLin.Models.Databases
         {
             switch (type)
             {
-                case 1: return Comments;
-                case 2: return Prices;
-                case 4: return Photos;
+                case SiteContent.TypeComment: return Comments;
+                case SiteContent.TypePrice: return Prices;
+                case SiteContent.TypePhoto: return Photos;
                 default: return null;
             }
         }

@@ -24,7 +24,7 @@ namespace BravaLin.Models.Sites
         /// <summary>
         /// Matches SiteContent.TypeComment.
         /// </summary>
-        public override int Type => 1;
+        public override int Type => TypeComment;
 
         public bool Upload(bool showAlerts)
         {

@@ -21,7 +21,7 @@ namespace BravaLin.Models.Sites
         public string File { get; set; }
         public string Text { get; set; }
         public string Metadata { get; set; }
-        public override int Type => 4;
+        public override int Type => TypePhoto;
 
 
 
@@ -111,7 +111,7 @@ namespace BravaLin.Models.Sites
     {
 		public int Value { get; set; }
 		public string Text { get; set; }
-		public override int Type => 2;
+		public override int Type => TypePrice;
 
 		/// <summary>
 		/// Returns true without posting for a negative site id. After a reply, it returns true even

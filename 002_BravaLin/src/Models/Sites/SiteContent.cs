@@ -31,7 +31,7 @@ namespace BravaLin.Models.Sites
         /// </summary>
         public static int GetTypeMask(bool comments, bool prices, bool photos)
         {
-            return (comments ? 1 : 0) | (prices ? 2 : 0) | (photos ? 4 : 0);
+            return (comments ? TypeComment : 0) | (prices ? TypePrice : 0) | (photos ? TypePhoto : 0);
         }
 
 		[PrimaryKey]
