@@ -470,7 +470,7 @@ namespace BravaLin.Models.Sites
             if (Region != x.Region) return false;
             if ((Coords.Lat != x.Coords.Lat) || (Coords.Lng != x.Coords.Lng)) return false;
             if ((object)Type != (object)x.Type) return false;
-            if ((Flags != x.Flags) || (Facility != x.Facility) || ((Extras & 2147483392) != (x.Extras & 2147483392))) return false;
+            if ((Flags != x.Flags) || (Facility != x.Facility) || ((Extras & SiteExtras.OTHER_FLAGS) != (x.Extras & SiteExtras.OTHER_FLAGS))) return false;
             return true;
         }
 

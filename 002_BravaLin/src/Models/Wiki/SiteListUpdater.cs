@@ -164,7 +164,7 @@ namespace BravaLin.Models.Wiki
                                                             // server. Bits 8–30 are kept and the top bit is
                                                             // cleared. For example, 0x00001234 with extra 0x1FF
                                                             // gives 0x12FF.
-                                                            site.Extras = (site.Extras & 0x7FFFFF00) | (reader.GetAttribute("extra").ToInt() & 0xFF);
+                                                            site.Extras = (site.Extras & SiteExtras.OTHER_FLAGS) | (reader.GetAttribute("extra").ToInt() & SiteExtras.HAS_FLAGS);
                                                             site.Score = reader.GetAttribute("score").ToInt();
                                                             site.Ratings = reader.GetAttribute("rats").ToInt();
                                                             Database.Sites.UpdateSiteRatings(site);
