@@ -83,7 +83,7 @@ namespace BravaLin.ViewModels
         /// <summary>
         /// Authors may edit their own posts, as may anyone whose admin sites include -1.
         /// </summary>
-        public bool CanEdit => post.user.Id == User.Me.Id || User.MyAdminSites.Contains(-1);
+        public bool CanEdit => post.user.Id == User.Me.Id || User.MyAdminSites.Contains(Admin.SiteIdForum);
 
         public void SetText(string text)
         {
