@@ -1065,7 +1065,7 @@ namespace BravaLin.Services
         /// </summary>
         private async Task SaveCrendentialsToSecureStorage(string email, string password)
         {
-            if (Device.RuntimePlatform != "UWP")
+            if (Device.RuntimePlatform != Device.UWP)
             {
                 await SecureStorage.SetAsync(PreferenceKeys.CurrentUsername, email);
                 await SecureStorage.SetAsync(PreferenceKeys.CurrentPassword, password);
