@@ -184,7 +184,7 @@ namespace BravaLin.Models.Wiki
                             // Entries whose id does not resolve to a positive id are not sent.
                             if (siteId > 0)
                             {
-                                if (site.State == -1)
+                                if (site.State == (int)JsonBoolean.BoolFalse)
                                 {
                                     siteId = 0 - siteId;
                                 }
@@ -291,7 +291,7 @@ namespace BravaLin.Models.Wiki
                                             {
                                                 if (!getDislikeIntList.Contains(x))
                                                 {
-                                                    newLikes.Add(new Favourite() { SiteId = x, State = 1, UserId = User.AccountId });
+                                                    newLikes.Add(new Favourite() { SiteId = x, State = (int)JsonBoolean.BoolTrue, UserId = User.AccountId });
                                                 }
                                             }
 
@@ -300,7 +300,7 @@ namespace BravaLin.Models.Wiki
                                             {
                                                 if (!listLikesIntList.Contains(x))
                                                 {
-                                                    newDislikes.Add(new Dislike() { SiteId = x, State = 1, UserId = User.AccountId });
+                                                    newDislikes.Add(new Dislike() { SiteId = x, State = (int)JsonBoolean.BoolTrue, UserId = User.AccountId });
                                                 }
                                             }
 

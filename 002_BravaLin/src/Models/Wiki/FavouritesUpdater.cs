@@ -37,7 +37,7 @@ namespace BravaLin.Models.Wiki
                         var fav = startList[i];
                         // Only states -1 and 1 are sent; entries in any other state are left off
                         // the list.
-                        if (fav.State == -1 || fav.State == 1)
+                        if (fav.State == Favourite.State_OffPending || fav.State == Favourite.State_OnPending)
                         {
                             var id = fav.SiteId;
                             // A negative site id is mapped through SiteList to its Previous id; if
@@ -52,7 +52,7 @@ namespace BravaLin.Models.Wiki
                             {
                                 // State -1 is sent as a negated id, e.g. site 42 becomes "-42,".
                                 // The list keeps its trailing comma.
-                                if (fav.State == -1)
+                                if (fav.State == Favourite.State_OffPending)
                                     id = 0 - id;
                                 list += id + "," ;
                             }
@@ -109,16 +109,16 @@ namespace BravaLin.Models.Wiki
                                             var f = currentList.Find(siteId);
                                             if (f != null)
                                             {
-                                                if (f.State != 2)
+                                                if (f.State != Favourite.State_OnSynced)
                                                 {
-                                                    f.State = 2;
+                                                    f.State = Favourite.State_OnSynced;
                                                     Database.Favourites.UpdateFavourite(f);
                                                 }
                                                 exportList.Add(f);
                                             }
                                             else
                                             {
-                                                f = new Favourite(siteId, 2);
+                                                f = new Favourite(siteId, Favourite.State_OnSynced);
                                                 Database.Favourites.UpdateFavourite(f);
                                                 exportList.Add(f);
                                                 currentList.Add(f);
@@ -153,9 +153,9 @@ namespace BravaLin.Models.Wiki
                                             {
                                                 if (f.State <= 0)
                                                     Database.Favourites.Delete(f.SiteId);
-                                                else if (f.State == 1)
+                                                else if (f.State == Favourite.State_OnPending)
                                                 {
-                                                    f.State = 2;
+                                                    f.State = Favourite.State_OnSynced;
                                                     Database.Favourites.UpdateFavourite(f);
                                                 }
                                             }
@@ -170,7 +170,7 @@ namespace BravaLin.Models.Wiki
                                     var im = currentList.Find(ex.SiteId);
                                     // A local edit is re-applied only where the stored row points
                                     // the other way, e.g. a local -1 over a stored 2.
-                                    if (im == null || (ex.State == -1 && im.State > 0) || (ex.State == 1 && im.State < 1))
+                                    if (im == null || (ex.State == Favourite.State_OffPending && im.State > 0) || (ex.State == Favourite.State_OnPending && im.State < 1))
                                     {
                                         Database.Favourites.UpdateFavourite(ex);
                                         currentList.AddOrReplace(ex);
@@ -207,7 +207,7 @@ namespace BravaLin.Models.Wiki
                                     // Only sites with a positive SafeId are flagged: 2 when in the
                                     // merged list, otherwise 0.
                                     if (siteId > 0)
-                                        site.Favourite = currentList.Contains(siteId) ? 2 : 0;
+                                        site.Favourite = currentList.Contains(siteId) ? Favourite.State_OnSynced : Favourite.State_OffSynced;
                                 }
                                 // The site list is rebuilt only after a full resync.
                                 if (listStr != null)

@@ -51,7 +51,7 @@ namespace BravaLin.Models.Wiki
                     for (var i = 0; i < startList.Count; i++)
                     {
                         var user = startList[i];
-                        if (user.State == 1)
+                        if (user.State == FilteredUser.State_OnPending)
                         {
                             // Ids are comma-terminated, e.g. pending ids 12 and 40 give "12,40,".
                             add += user.Id.ToString() + ",";
@@ -63,7 +63,7 @@ namespace BravaLin.Models.Wiki
                                 post.Add(new PostData(string.Format("{0}{1}", PostDataKeys.U, user.Id), encodedName));
                             }
                         }
-                        else if (user.State == -1)
+                        else if (user.State == FilteredUser.State_OffPending)
                         {
                             rem += user.Id.ToString() + ",";
                         }
@@ -139,9 +139,9 @@ namespace BravaLin.Models.Wiki
                                                             {
                                                                 Database.UserFilter.DeleteUser(user);
                                                             }
-                                                            else if (user.State == 1)
+                                                            else if (user.State == FilteredUser.State_OnPending)
                                                             {
-                                                                user.State = 2;
+                                                                user.State = FilteredUser.State_OnSynced;
                                                                 Database.UserFilter.UpdateUser(user);
                                                             }
                                                         }
@@ -160,9 +160,9 @@ namespace BravaLin.Models.Wiki
                                                 var user = currentList.Find(id);
                                                 if (user != null)
                                                 {
-                                                    if (user.State != 2)
+                                                    if (user.State != FilteredUser.State_OnSynced)
                                                     {
-                                                        user.State = 2;
+                                                        user.State = FilteredUser.State_OnSynced;
                                                         Database.UserFilter.Update(user);
                                                     }
                                                     newList.Add(user);
@@ -171,7 +171,7 @@ namespace BravaLin.Models.Wiki
                                                 {
                                                     // A user unknown locally is stored as confirmed
                                                     // (State 2).
-                                                    user = new FilteredUser(id, 2, name);
+                                                    user = new FilteredUser(id, FilteredUser.State_OnSynced, name);
                                                     Database.UserFilter.UpdateUser(user);
                                                     newList.Add(user);
                                                     currentList.Add(user);
@@ -208,7 +208,7 @@ namespace BravaLin.Models.Wiki
                                 {
                                     var user = localList[i];
                                     var currentUser = currentList.Find(user.Id);
-                                    if (currentUser == null || user.State == -1 && currentUser.State > 0 || user.State == 1 && currentUser.State < 1)
+                                    if (currentUser == null || user.State == FilteredUser.State_OffPending && currentUser.State > 0 || user.State == FilteredUser.State_OnPending && currentUser.State < 1)
                                     {
                                         Database.UserFilter.UpdateUser(user);
                                         currentList.AddOrReplace(user);
