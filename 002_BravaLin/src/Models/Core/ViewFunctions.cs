@@ -205,19 +205,19 @@ namespace BravaLin.Models.Core
             if (view.IsEnabled && view.IsVisible && (view.GestureRecognizers.Count > 0 || view.LogicalChildren.Count > 0))
             {
                 offsetX += view.TranslationX;
-                double right = view.X + offsetX;
+                double left = view.X + offsetX;
 
                 // Children are tested against bounds shifted by this view's position and
                 // translation.
                 offsetX += view.X;
                 // The left and top edges are inclusive and the right and bottom edges exclusive.
-                if (x >= right && x < right + view.Width)
+                if (x >= left && x < left + view.Width)
                 {
                     offsetY += view.TranslationY;
-                    double bottom = view.Y + offsetY;
+                    double top = view.Y + offsetY;
 
                     offsetY += view.Y;
-                    if (y >= bottom && y < bottom + view.Height)
+                    if (y >= top && y < top + view.Height)
                     {
                         // A view with recognizers wins over its children. Among children, the
                         // first match in LogicalChildren order wins.
