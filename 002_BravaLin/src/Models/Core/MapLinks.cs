@@ -149,9 +149,9 @@ namespace BravaLin.Models.Core
                                         string[] regions = file.Link.Regions.Split(',');
                                         for (int j = 0; j < regions.Length; j++)
                                         {
-                                            var reg = regions[j].ToInt();
-                                            var regId = Wiki.Region.List.Find(x => x.Offline && x.Id == reg);
-                                            if (regId != null)
+                                            var regionId = regions[j].ToInt();
+                                            var region = Wiki.Region.List.Find(x => x.Offline && x.Id == regionId);
+                                            if (region != null)
                                             {
                                                 var state = file.GetState(true);
                                                 if (state == MapState.NotDownloaded || state == MapState.Missing)
