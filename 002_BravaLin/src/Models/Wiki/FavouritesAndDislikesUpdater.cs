@@ -168,10 +168,10 @@ namespace BravaLin.Models.Wiki
                     string list = "";
                     for (int i = 0; i < startLikes.Count; i++)
                     {
-                        Favourite site = startLikes[i];
-                        if (site.State == (int)JsonBoolean.BoolFalse || site.State == (int)JsonBoolean.BoolTrue)
+                        Favourite favourite = startLikes[i];
+                        if (favourite.State == (int)JsonBoolean.BoolFalse || favourite.State == (int)JsonBoolean.BoolTrue)
                         {
-                            int siteId = site.SiteId;
+                            int siteId = favourite.SiteId;
                             if (siteId < 0)
                             {
                                 Site siteTemp = SiteList.GetSite(siteId);
@@ -184,7 +184,7 @@ namespace BravaLin.Models.Wiki
                             // Entries whose id does not resolve to a positive id are not sent.
                             if (siteId > 0)
                             {
-                                if (site.State == (int)JsonBoolean.BoolFalse)
+                                if (favourite.State == (int)JsonBoolean.BoolFalse)
                                 {
                                     siteId = 0 - siteId;
                                 }
@@ -199,13 +199,13 @@ namespace BravaLin.Models.Wiki
 
                     List<SiteReaction> siteDislikesList = new List<SiteReaction>();
 
-                    startDislikes.ToList().ForEach((Dislike site) =>
+                    startDislikes.ToList().ForEach((Dislike dislike) =>
                     {
                         // Entries in either default state are not sent; true is sent with an empty
                         // method, every other sent state as "delete".
-                        if (site.State != (int)JsonBoolean.BoolDefaultReverse && site.State != (int)JsonBoolean.BoolDefault)
+                        if (dislike.State != (int)JsonBoolean.BoolDefaultReverse && dislike.State != (int)JsonBoolean.BoolDefault)
                         {
-                            int siteId = site.SiteId;
+                            int siteId = dislike.SiteId;
                             if (siteId < 0)
                             {
                                 Site siteTemp = SiteList.GetSite(siteId);
@@ -220,7 +220,7 @@ namespace BravaLin.Models.Wiki
                                 siteDislikesList.Add(new SiteReaction
                                 {
                                     SiteId = siteId,
-                                    Method = site.State == (int)JsonBoolean.BoolTrue ? string.Empty : "delete",
+                                    Method = dislike.State == (int)JsonBoolean.BoolTrue ? string.Empty : "delete",
                                     ReactionTypeId = 2
                                 });
                             }
@@ -248,25 +248,25 @@ namespace BravaLin.Models.Wiki
                             PostData siteDislikesArg = new PostData(PostDataKeys.SiteAndReactions, JsonSerializer.Serialize(siteDislikesList, GenericJsonSerializerOptions.GetOptions));
                             PostData reactionTypeArg = new PostData(PostDataKeys.ReactionTypeId, 2);
 
-                            var dislikeCheckPostData = new List<PostData> { new PostData(PostDataKeys.Email, Encode.Base64Encode(User.MyEmail)) };
-                            dislikeCheckPostData.PostAccountId();
+                            var writeReactionPostData = new List<PostData> { new PostData(PostDataKeys.Email, Encode.Base64Encode(User.MyEmail)) };
+                            writeReactionPostData.PostAccountId();
 
-                            List<PostData> writeReactionPostData = new List<PostData>(dislikeCheckPostData);
+                            List<PostData> dislikeCheckPostData = new List<PostData>(writeReactionPostData);
 
-                            dislikeCheckPostData.Add(siteDislikesArg);
-                            writeReactionPostData.Add(reactionTypeArg);
+                            writeReactionPostData.Add(siteDislikesArg);
+                            dislikeCheckPostData.Add(reactionTypeArg);
 
-                            var writeReactionTask = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.SiteReactions.BulkUploadCampsiteReactions, dislikeCheckPostData, null, true);
+                            var writeReactionReply = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.SiteReactions.BulkUploadCampsiteReactions, writeReactionPostData, null, true);
 
-                            var dislikeCheckTask = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.SiteReactions.GetCampsitesByReaction, writeReactionPostData, null, true);
+                            var dislikeCheckReply = Downloader.PostToString(WikiSettings.UrlHeader + WikiApiEndpoints.SiteReactions.GetCampsitesByReaction, dislikeCheckPostData, null, true);
 
                             // Success is reported once the favourites upload is accepted, even if
                             // the reaction requests that follow fail.
                             success = true;
 
-                            Downloader.ProcessJsonCustom<List<SiteReactionResponseDataContract>>(writeReactionTask, (postData) =>
+                            Downloader.ProcessJsonCustom<List<SiteReactionResponseDataContract>>(writeReactionReply, (reactionResults) =>
                             {
-                                Downloader.ProcessJsonCustom<List<string>>(dislikeCheckTask, getDislikeData =>
+                                Downloader.ProcessJsonCustom<List<string>>(dislikeCheckReply, getDislikeData =>
                                 {
                                     var listLikesStr = favouritesXml.GetXMLString("list");
                                     if (listLikesStr == null)
