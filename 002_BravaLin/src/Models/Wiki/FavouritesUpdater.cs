@@ -166,14 +166,14 @@ namespace BravaLin.Models.Wiki
                                 //[Database] update favourites
                                 for (var l = 0; l < localList.Count; l++)
                                 {
-                                    var ex = localList[l];
-                                    var im = currentList.Find(ex.SiteId);
+                                    var local = localList[l];
+                                    var stored = currentList.Find(local.SiteId);
                                     // A local edit is re-applied only where the stored row points
                                     // the other way, e.g. a local -1 over a stored 2.
-                                    if (im == null || (ex.State == Favourite.State_OffPending && im.State > 0) || (ex.State == Favourite.State_OnPending && im.State < 1))
+                                    if (stored == null || (local.State == Favourite.State_OffPending && stored.State > 0) || (local.State == Favourite.State_OnPending && stored.State < 1))
                                     {
-                                        Database.Favourites.UpdateFavourite(ex);
-                                        currentList.AddOrReplace(ex);
+                                        Database.Favourites.UpdateFavourite(local);
+                                        currentList.AddOrReplace(local);
                                     }
                                 }
 
