@@ -53,6 +53,6 @@ namespace BravaLin.Models.Core
 			return number;
 		}
 
-		public static void Map(string v, Location coords) => iLauncher.Map(v, coords);
+		public static void Map(string name, Location coords) => iLauncher.Map(name, coords);
 	}
 }
