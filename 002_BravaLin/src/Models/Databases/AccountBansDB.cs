@@ -1,4 +1,3 @@
-using setting = BravaLin.Models.AccountBans;
 using BravaLin.Models.AccountBans;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +13,8 @@ namespace BravaLin.Models.Databases
 
         public AccountBansDB() : base(FILE)
         {
-            CreateTable<setting.AccountUserBan>();
-            CreateTable<setting.AccountSiteBan>();
+            CreateTable<AccountUserBan>();
+            CreateTable<AccountSiteBan>();
         }
 
         /// <summary>
@@ -24,8 +23,8 @@ namespace BravaLin.Models.Databases
         /// </summary>
         public void ClearAll()
         {
-            setting.AccountUserBan.Current = null;
-            setting.AccountSiteBan.Current = new List<setting.AccountSiteBan>();
+            AccountUserBan.Current = null;
+            AccountSiteBan.Current = new List<AccountSiteBan>();
             Task.Run(() =>
             {
                 Open(() =>
@@ -54,12 +53,12 @@ namespace BravaLin.Models.Databases
         {
             // Only the first row is kept if a user has several, and Current becomes null when the
             // user has none.
-            setting.AccountUserBan.Current = db.Query<setting.AccountUserBan>("SELECT * FROM [AccountUserBan] WHERE UserId=?", userId).FirstOrDefault();
+            AccountUserBan.Current = db.Query<AccountUserBan>("SELECT * FROM [AccountUserBan] WHERE UserId=?", userId).FirstOrDefault();
         }
 
         public void LoadSiteBans(int userId)
         {
-            setting.AccountSiteBan.Current = db.Query<setting.AccountSiteBan>("SELECT * FROM [AccountSiteBan] WHERE UserId=?", userId);
+            AccountSiteBan.Current = db.Query<AccountSiteBan>("SELECT * FROM [AccountSiteBan] WHERE UserId=?", userId);
         }
 
         public void InsertData(List<AccountBanEntity> accounts, Action callback)
@@ -128,7 +127,7 @@ namespace BravaLin.Models.Databases
                         account.SiteBans ??= new List<SiteBanEntity>();
                         foreach (var siteBan in account.SiteBans)
                         {
-                            var setting = new AccountSiteBan()
+                            var newSiteBan = new AccountSiteBan()
                             {
                                 Id = GetNewSiteBanId(account.UserId, siteBan.SiteId),
                                 UserId = account.UserId,
@@ -137,7 +136,7 @@ namespace BravaLin.Models.Databases
                                 Reason = siteBan.Reason,
                                 SiteId = siteBan.SiteId
                             };
-                            Insert(setting, typeof(AccountSiteBan));
+                            Insert(newSiteBan, typeof(AccountSiteBan));
                         }
                     }
                 }
