@@ -59,8 +59,7 @@ namespace BravaLin.Services
 					// The account email is attached only for a signed-in user (Id > 0).
 					if (User.Me.Id > 0)
 					{
-						var accEmailB64 = User.MyEmail.Base64Encode();
-						requestEntity.AccEmail = accEmailB64;
+						requestEntity.AccEmail = User.MyEmail.Base64Encode();
 					}
 
 					var result = await _wikiManager.SendContactUsEmail(requestEntity);

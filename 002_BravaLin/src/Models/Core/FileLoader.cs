@@ -157,8 +157,7 @@ namespace BravaLin.Models.Core
 		/// </summary>
 		public static void FromFileOrUrl(string url, string filename, bool cache, ProcessLimiter limiter, ProcessCancelToken token, Action<byte[]> callback)
 		{
-			byte[] bytes = null;
-			bytes = ReadFileBytes(filename, cache);
+			byte[] bytes = ReadFileBytes(filename, cache);
 			if (bytes != null)
 			{
 				if (token == null || !token.Canceled)

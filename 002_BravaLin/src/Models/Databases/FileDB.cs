@@ -113,8 +113,7 @@ namespace BravaLin.Models.Databases
         public void FromDBOrUrl(string url, string filename, ProcessLimiter limiter, ProcessCancelToken token, Action<byte[]> callback)
         {
             // check for existance
-            byte[] bytes = null;
-            bytes = ReadFile(filename);
+            byte[] bytes = ReadFile(filename);
 
             // On a cache hit, or with no url to download from, the callback gets the cached bytes
             // or null. It is skipped if the token is canceled.

@@ -26,7 +26,6 @@ namespace BravaLin.Models.Databases
 		{
 			Open(() =>
 			{
-				var then = Time.NowMillis;
 				var all = db.Query<SiteX>("SELECT * FROM [" + table + "] ORDER BY Id ASC");
 				for (int i = 0; i < all.Count; i++)
 					list.Push(all[i].original);
@@ -34,8 +33,6 @@ namespace BravaLin.Models.Databases
 				for (int i = 0; i < list.Count && list[i].Id < 0; i++)
 					if(list[i].Previous > 0)
 						list.Remove(list[i].Previous);
-
-				var now = Time.NowMillis;
 			});
 		}
 
@@ -126,7 +123,6 @@ namespace BravaLin.Models.Databases
 
 		public void Load(OrderedList<Site> list)
 		{
-			var then = Time.NowMillis;
 			Open(false, () =>
 			{
 				var all = db.All<SiteZ>().OrderBy(x => x.Id);
@@ -137,8 +133,6 @@ namespace BravaLin.Models.Databases
 					if (list[i].Previous > 0)
 						list.Remove(list[i].Previous);
 			});
-
-			var now = Time.NowMillis;
 		}
 
 		public Site SelectSite(int siteId)

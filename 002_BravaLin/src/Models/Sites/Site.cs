@@ -404,8 +404,7 @@ namespace BravaLin.Models.Sites
                 d = (float)Math.Atan2(Coords.Lng - Filters.UserLocation.Lng, Coords.Lat - Filters.UserLocation.Lat);
             while (d < 0)
                 d += (float)Math.PI * 2;
-            var i = (int)((d / (Math.PI / 4)) + 8) % 8;
-            return i;
+            return (int)((d / (Math.PI / 4)) + 8) % 8;
         }
 
         private static readonly string[] DirectionNames = { "N", "NE", "E", "SE", "S", "SW", "W", "NW" };

@@ -43,8 +43,7 @@ namespace BravaLin.Models.Wiki
                         {
                             foreach (var admin in data.Admins)
                             {
-                                Admin admin1 = new Admin() { AccountId = admin.AccountId, SiteId = admin.SiteId, EndTime = admin.EndTime };
-                                Database.Admins.InsertAdmin(admin1);
+                                Database.Admins.InsertAdmin(new Admin() { AccountId = admin.AccountId, SiteId = admin.SiteId, EndTime = admin.EndTime });
                             }
 
                             lastAdminsTime = data.LastAdminsTime;
