@@ -281,11 +281,11 @@ namespace BravaLin.Models.Core
             if (srcAR < dstAR)
             {
                 srcWidth = dstWidth;
-                srcHeight = (int)System.Math.Round((double)(dstWidth / srcAR));
+                srcHeight = (int)System.Math.Round(dstWidth / srcAR);
             }
             else
             {
-                srcWidth = (int)System.Math.Round((double)(dstHeight * srcAR));
+                srcWidth = (int)System.Math.Round(dstHeight * srcAR);
                 srcHeight = dstHeight;
             }
 

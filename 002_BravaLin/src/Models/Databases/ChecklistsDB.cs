@@ -118,9 +118,9 @@ namespace BravaLin.Models.Databases
                             group.UpdateTitle();
                         }
                     }
-                    Device.BeginInvokeOnMainThread(new Action(()=> {
+                    Device.BeginInvokeOnMainThread(()=> {
                         callback?.Invoke(lists);
-                    }));
+                    });
                 });
             });
         }
@@ -157,9 +157,9 @@ namespace BravaLin.Models.Databases
                             group.UpdateTitle();
                         }
                     }
-                    Device.BeginInvokeOnMainThread(new Action(()=> {
+                    Device.BeginInvokeOnMainThread(()=> {
                         callback?.Invoke(lists);
-                    }));
+                    });
                 });
             });
         }

@@ -468,7 +468,7 @@ namespace BravaLin.Models.Sites
             if (Name.CompareTo(x.Name) != 0) return false;
             if (Region != x.Region) return false;
             if ((Coords.Lat != x.Coords.Lat) || (Coords.Lng != x.Coords.Lng)) return false;
-            if ((object)Type != (object)x.Type) return false;
+            if (Type != x.Type) return false;
             if ((Flags != x.Flags) || (Facility != x.Facility) || ((Extras & SiteExtras.OTHER_FLAGS) != (x.Extras & SiteExtras.OTHER_FLAGS))) return false;
             return true;
         }
