@@ -49,8 +49,8 @@ namespace BravaLin.Models.Databases
 						list.Add(all[i]);
 
 					//Check for legacy User Table
-					var exct = db.Query<object>("SELECT name FROM sqlite_master WHERE type='table' AND name='User'");
-					if (exct.Count > 0)
+					var legacyTables = db.Query<object>("SELECT name FROM sqlite_master WHERE type='table' AND name='User'");
+					if (legacyTables.Count > 0)
 					{
 						var oldUsers = db.Query<User>("SELECT * FROM [User] ORDER BY Id ASC");
 						for (int i = 0; i < oldUsers.Count; i++)
