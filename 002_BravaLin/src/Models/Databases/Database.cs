@@ -5,7 +5,7 @@ using BravaLin.Models.Wiki;
 namespace BravaLin.Models.Databases
 {
     /// <summary>
-    /// The app's databases, opened once by Load (loader step 4). Content types: 1 comments, 2
+    /// The app's databases, opened once by Load. Content types: 1 comments, 2
     /// prices, 4 photos. Each region keeps its thumbnails in a FileDB of its own.
     /// </summary>
     public static class Database
@@ -67,9 +67,9 @@ namespace BravaLin.Models.Databases
         {
             switch (type)
             {
-                case 1: return Comments;
-                case 2: return Prices;
-                case 4: return Photos;
+                case SiteContent.TypeComment: return Comments;
+                case SiteContent.TypePrice: return Prices;
+                case SiteContent.TypePhoto: return Photos;
                 default: return null;
             }
         }

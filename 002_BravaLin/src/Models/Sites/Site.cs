@@ -404,8 +404,7 @@ namespace BravaLin.Models.Sites
                 d = (float)Math.Atan2(Coords.Lng - Filters.UserLocation.Lng, Coords.Lat - Filters.UserLocation.Lat);
             while (d < 0)
                 d += (float)Math.PI * 2;
-            var i = (int)((d / (Math.PI / 4)) + 8) % 8;
-            return i;
+            return (int)((d / (Math.PI / 4)) + 8) % 8;
         }
 
         private static readonly string[] DirectionNames = { "N", "NE", "E", "SE", "S", "SW", "W", "NW" };
@@ -469,8 +468,8 @@ namespace BravaLin.Models.Sites
             if (Name.CompareTo(x.Name) != 0) return false;
             if (Region != x.Region) return false;
             if ((Coords.Lat != x.Coords.Lat) || (Coords.Lng != x.Coords.Lng)) return false;
-            if ((object)Type != (object)x.Type) return false;
-            if ((Flags != x.Flags) || (Facility != x.Facility) || ((Extras & 2147483392) != (x.Extras & 2147483392))) return false;
+            if (Type != x.Type) return false;
+            if ((Flags != x.Flags) || (Facility != x.Facility) || ((Extras & SiteExtras.OTHER_FLAGS) != (x.Extras & SiteExtras.OTHER_FLAGS))) return false;
             return true;
         }
 
@@ -646,7 +645,7 @@ namespace BravaLin.Models.Sites
         {
             get
             {
-                var street = Loader.GetDetail(1);
+                var street = Loader.GetDetail(SiteDetail.TypeAddress);
                 var wikiRegion = global::BravaLin.Models.Wiki.Region.List.Find(Region);
                 var regionName = wikiRegion != null ? wikiRegion.Name : "";
                 // Gives "street, region" or just the region name; an unknown region gives an empty
@@ -655,27 +654,27 @@ namespace BravaLin.Models.Sites
             }
         }
 
-        public string Street => Loader.GetDetail(1);
+        public string Street => Loader.GetDetail(SiteDetail.TypeAddress);
 
-        public bool HasPhone1 => Loader.GetDetail(2).Length > 0;
+        public bool HasPhone1 => Loader.GetDetail(SiteDetail.TypePhone1).Length > 0;
 
-        public string Phone1 => Loader.GetDetail(2);
+        public string Phone1 => Loader.GetDetail(SiteDetail.TypePhone1);
 
-        public bool HasPhone2 => Loader.GetDetail(3).Length > 0;
+        public bool HasPhone2 => Loader.GetDetail(SiteDetail.TypePhone2).Length > 0;
 
-        public string Phone2 => Loader.GetDetail(3);
+        public string Phone2 => Loader.GetDetail(SiteDetail.TypePhone2);
 
-        public bool HasEmail => Loader.GetDetail(4).Length > 0;
+        public bool HasEmail => Loader.GetDetail(SiteDetail.TypeEmail).Length > 0;
 
-        public string Email => Loader.GetDetail(4);
+        public string Email => Loader.GetDetail(SiteDetail.TypeEmail);
 
-        public bool HasWebsite => Loader.GetDetail(5).Length > 0;
+        public bool HasWebsite => Loader.GetDetail(SiteDetail.TypeWebsite).Length > 0;
 
         public string Website
         {
             get
             {
-                var website = Loader.GetDetail(5);
+                var website = Loader.GetDetail(SiteDetail.TypeWebsite);
                 if (website.Length > 0)
                 {
                     var startIndex = website.IndexOf("://");
@@ -691,7 +690,7 @@ namespace BravaLin.Models.Sites
         {
             get
             {
-                var website = Loader.GetDetail(5);
+                var website = Loader.GetDetail(SiteDetail.TypeWebsite);
                 // "http" also matches "https"; only bare hosts get the prefix. Null passes through
                 // unchanged.
                 if ((website != null) && (!website.StartsWith("http")))
@@ -729,9 +728,9 @@ namespace BravaLin.Models.Sites
             }
         }
 
-        public bool HasFacebook => Loader.GetDetail(6).Length > 0;
+        public bool HasFacebook => Loader.GetDetail(SiteDetail.TypeFacebook).Length > 0;
 
-        public string Facebook => Loader.GetDetail(6);
+        public string Facebook => Loader.GetDetail(SiteDetail.TypeFacebook);
 
         public string PersonalNote
         {
@@ -924,7 +923,7 @@ namespace BravaLin.Models.Sites
             get
             {
                 // Use description if present, otherwise use the generator
-                var desc = Loader.GetDetail(9);
+                var desc = Loader.GetDetail(SiteDetail.TypeDescription);
                 if (desc.Length > 0)
                     return desc;
                 return DescriptionBuilder.GetDescription(this);
@@ -935,7 +934,7 @@ namespace BravaLin.Models.Sites
         {
             get
             {
-                var videolink = Loader.GetDetail(8);
+                var videolink = Loader.GetDetail(SiteDetail.TypeVideo);
                 // A single-character value counts as no link.
                 if (videolink.Length > 1)
                     return videolink;
