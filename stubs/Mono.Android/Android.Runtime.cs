@@ -281,7 +281,7 @@ namespace Android.Runtime
             }
         }
 
-        // The vector map (001's Map) keeps the position it is set to (setMapPosition(lat, lng, scale)), read back
+        // The vector map (AndroidVTM's Map) keeps the position it is set to (setMapPosition(lat, lng, scale)), read back
         // through the objects its getMapPosition() gives: getGeoPoint().getLatitude() and getLongitude(), getZoom().
         // Its layers() keeps the layers added to it, and after each move those that listen (Map.UpdateListener) get
         // the map's POSITION_EVENT on the main loop, as the map's next frame gives it.

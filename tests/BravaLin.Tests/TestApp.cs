@@ -134,7 +134,7 @@ namespace BravaLin.Tests
         }
 
         /// <summary>
-        /// The raw resources the Android head ships (003_BravaLinDroid/Resources/raw).
+        /// The raw resources the Android head ships (BravaLin.Android/Resources/raw).
         /// </summary>
         public static readonly string RawFolder = FindRawFolder(AppContext.BaseDirectory);
 
@@ -142,7 +142,7 @@ namespace BravaLin.Tests
         {
             while (!File.Exists(Path.Combine(dir, "BravaLin.sln")))
                 dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "003_BravaLinDroid", "Resources", "raw");
+            return Path.Combine(dir, "BravaLin.Android", "Resources", "raw");
         }
     }
 }
