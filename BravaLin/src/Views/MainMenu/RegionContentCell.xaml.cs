@@ -82,13 +82,13 @@ namespace BravaLin.Views.MainMenu
                               DeleteContentFromSites(Database.Comments, siteList, wheel, 0);
                               Settings.Remove("cStart"+region);
                               Settings.Commit();
-                              regionVM.OfflineRegion.Count[0] = 0;
+                              regionVM.OfflineRegion.Count[RegionContent.CountIndexComments] = 0;
                               regionVM.OnPropertyChanged("CommentCount");
 
                               DeleteContentFromSites(Database.Prices, siteList, wheel, 25);
                               Settings.Remove("pStart"+region);
                               Settings.Commit();
-                              regionVM.OfflineRegion.Count[1] = 0;
+                              regionVM.OfflineRegion.Count[RegionContent.CountIndexPrices] = 0;
                               regionVM.OnPropertyChanged("PriceCount");
                            }
 
@@ -126,7 +126,7 @@ namespace BravaLin.Views.MainMenu
 
                            // Photos only resets just the photo count; thumbnail rows and counts
                            // stay.
-                           regionVM.OfflineRegion.Count[3] = 0;
+                           regionVM.OfflineRegion.Count[RegionContent.CountIndexPhotos] = 0;
                            regionVM.OnPropertyChanged("PhotoCount");
 
                            if (w == 0)
@@ -146,7 +146,7 @@ namespace BravaLin.Views.MainMenu
                               DeleteContentFromSites(Database.Photos, siteList, wheel, 75);
                               Settings.Remove("iStart"+region);
                               Settings.Commit();
-                              regionVM.OfflineRegion.Count[2] = 0;
+                              regionVM.OfflineRegion.Count[RegionContent.CountIndexThumbs] = 0;
                               regionVM.OnPropertyChanged("ThumbCount");
                            }
 

@@ -35,12 +35,11 @@ namespace BravaLin.Views.MainMenu
                 RegionContent rc = regions.Find(region.Id);
                 if (rc != null)
                 {
-                    // Count slots: 0 comments, 1 prices, 2 entries (rows in the region's file
-                    // database), 3 photos. Nothing is added before a view has built the list, or
-                    // for a region not in it.
-                    rc.Count[0] += comments;
-                    rc.Count[1] += prices;
-                    rc.Count[2] += thumbs;
+                    // The thumbnails are the rows in the region's file database. Nothing is added
+                    // before a view has built the list, or for a region not in it.
+                    rc.Count[RegionContent.CountIndexComments] += comments;
+                    rc.Count[RegionContent.CountIndexPrices] += prices;
+                    rc.Count[RegionContent.CountIndexThumbs] += thumbs;
                     rc.SyncTime = Time.NowUTC;
                 }
             }
@@ -171,7 +170,7 @@ namespace BravaLin.Views.MainMenu
                     if (db != null)
                         db.Open(() =>
                         {
-                            region.Count[2] = db.CountRows();
+                            region.Count[RegionContent.CountIndexThumbs] = db.CountRows();
                         });
                     // Set even without a file database, so that region shows as loaded with zero
                     // entries.
@@ -225,7 +224,7 @@ namespace BravaLin.Views.MainMenu
                         {
                             Site site = SiteList.GetSite(list[0].SiteId);
                             if (site != null)
-                                regions.Find(site.Region).Count[3]++;
+                                regions.Find(site.Region).Count[RegionContent.CountIndexPhotos]++;
                         }
                     }
                 });
