@@ -514,11 +514,7 @@ namespace BravaLin.Tests
             var unsent = Queued();
             unsent.Id = -99;
             var url = WikiSettings.UrlHeader;
-            // No answer: a free loopback port nothing listens on.
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            TestApp.PointAt($"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/");
-            probe.Stop();
+            TestApp.PointAt(TestApp.UnansweredUrl());
             try
             {
                 OnMain(() => SiteContentUploader.Add(unsent));

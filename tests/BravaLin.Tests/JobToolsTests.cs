@@ -138,10 +138,7 @@ namespace BravaLin.Tests
             Assert.Equal(("Camping", 20), TestApp.OnMain(() => (Checklist.All.First().Name, Checklist.All.First().TotalItems)));
 
             // With no server answering, the sync says so and its button stops spinning.
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            TestApp.PointAt($"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/");
-            probe.Stop();
+            TestApp.PointAt(TestApp.UnansweredUrl());
             try
             {
                 Tap(lists, "BtnSyncChecklist_Clicked");

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using BravaLin.Common.Enums;
@@ -34,10 +33,7 @@ namespace BravaLin.Tests
         private static async Task<(T result, string path, string form)> Serve<T>(string reply, Func<Task<T>> call)
         {
             TestApp.Start();
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/api/";
-            probe.Stop();
+            var url = TestApp.UnansweredUrl() + "api/";
 
             using var listener = new HttpListener();
             listener.Prefixes.Add(url);

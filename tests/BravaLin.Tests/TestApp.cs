@@ -127,6 +127,18 @@ namespace BravaLin.Tests
             ((IAppHttpClient)typeof(WebServiceBase).GetField("_httpClient", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(planner)).SetBaseAddress(url);
         }
 
+        /// <summary>
+        /// An address on a free loopback port that nothing listens on, so no call to it is answered.
+        /// </summary>
+        public static string UnansweredUrl()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var url = $"http://127.0.0.1:{((System.Net.IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            return url;
+        }
+
         private static void Assert(bool condition, string message)
         {
             if (!condition)
