@@ -31,6 +31,7 @@ using BravaLin.Views.MainPage;
 using BravaLin.Views.Maps;
 using BravaLin.Views.Welcome;
 using BravaLin.WebServices;
+using DryIoc;
 using SQLite;
 using Xamarin.Forms;
 using Xunit;
@@ -142,6 +143,11 @@ namespace BravaLin.Tests
             public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.Internet;
         }
 
+        private class Offline : Xamarin.Essentials.Interfaces.IConnectivity
+        {
+            public Xamarin.Essentials.NetworkAccess NetworkAccess => Xamarin.Essentials.NetworkAccess.None;
+        }
+
         // Help / FAQ lists the topics of the help document, the one shipped with the app
         // as on a new install (no copy stored yet); a topic opens its questions and a question its
         // answer.
@@ -181,6 +187,17 @@ namespace BravaLin.Tests
             Until(() => Popup(AppResources.PopupBox_Title_MessageSent));
             using var db = new SQLiteConnection(Path.Combine(ServerData, "wiki.db"));
             Assert.StartsWith("The Otago map is out of date.", db.ExecuteScalar<string>("SELECT text FROM mails WHERE kind = 'contact' AND name = ?", "Ann Lee"));
+        }
+
+        // Sent with no connection, the message is not sent and the app says it can't connect.
+        [Fact]
+        public void MessageSentWithNoConnectionSaysSo()
+        {
+            var offline = new WikiManager(new ManagerToolkit(new Offline(), new ServiceMapper()), null, null);
+            new Services.WikiService(offline, App.Container.Resolve<Common.Interfaces.IAppDialogService>(), App.Container.Resolve<Common.Interfaces.IExceptionHandler>())
+                .SendEmail("Ann Lee", "ann@example.com", "The map is old.", null);
+
+            Tap(Until(() => Popup(AppResources.PopupBox_Title_ConnectionError)), AppResources.Button_Ok);
         }
 
         // Community Guidelines and Disclaimer show the server's documents; the guidelines

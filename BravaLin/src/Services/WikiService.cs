@@ -62,7 +62,7 @@ namespace BravaLin.Services
 						requestEntity.AccEmail = User.MyEmail.Base64Encode();
 					}
 
-					var result = await _wikiManager.SendContactUsEmail(requestEntity);
+					var result = await _exceptionHandler.HandlerRequestTaskAsync(() => _wikiManager.SendContactUsEmail(requestEntity));
 
 					// The callback runs on the main thread. After a GeneralException it is never
 					// invoked, and a dialog is shown instead.

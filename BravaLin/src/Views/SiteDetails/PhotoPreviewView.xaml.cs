@@ -305,6 +305,14 @@ namespace BravaLin.Views.SiteDetails
                         });
                     });
                 }
+                else
+                {
+                    // A changed caption is saved on the phone and sent to the server, and the
+                    // panel closes.
+                    photoVM.RefreshContent();
+                    OnBackPressed();
+                    Task.Run(() => { Database.Photos.Open(true, () => Database.Photos.Update(photo)); photo.Upload(true, null); });
+                }
             });
         }
     }
